@@ -1,0 +1,8 @@
+namespace controltest
+{
+    using System.Windows;
+
+    public partial class App : Application
+    {
+    }
+}
