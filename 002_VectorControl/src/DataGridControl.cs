@@ -308,7 +308,7 @@ namespace VectorControl
                             for (int i = 0; i < lenght; i++)
                             {
                                 //*на сам расчет
-                                var S = vektI[i].NormComplex * vektU[i].NormComplex;
+                                var S = vektU[i].NormComplex * Complex.Conjugate(vektI[i].NormComplex);
                                 // GetS takes SignalId + 1, so SignalId 0 becomes "a"; ids of 4 or
                                 // more become "n" or "x".
                                 string TransName = "S" + GetS(vektI[i].SignalId + 1) + "_" + vektI[i].PotokId.ToString();

@@ -52,6 +52,7 @@ namespace VectorControl
                     }
                 case DataGridControl.FillDataType.linear:
                     {
+                        Decart_Item.Checked = true;
                         break;
                     }
             }
@@ -72,9 +73,9 @@ namespace VectorControl
             SettingsDgv();
 
             DataGridControl.FillTable(LoadedVectorList, VektorsAndCalcsFromVektorsTable, TypesList,RowsCount);
-            // From here on the control holds the list that FillTable computed, not the list the
-            // caller passed in.
-            VektorDate.VektorsList = DataGridControl.CalcedVectList;
+            // From here on the control holds a copy of the list that FillTable computed, not the
+            // list the caller passed in; the next fill clears CalcedVectList itself.
+            VektorDate.VektorsList = DataGridControl.CalcedVectList.ToList();
             for (int i = 0; i < VektorDate.VektorsList.Count; i++)
             {
                 VektorDate.VektorsList[i].NormComplex = Complex.FromPolarCoordinates(VektorDate.VektorsList[i].NormComplex.Magnitude, VektorDate.VektorsList[i].NormComplex.Phase);
@@ -157,7 +158,9 @@ namespace VectorControl
             // The Graphics object is valid only during this Paint event, so all drawing has to
             // happen inside it.
             VektorGraphicsOb.CurrentGraphics = e.Graphics;
+            VektorGraphicsOb.CalcAddValues(this);
             VektorGraphicsOb.DrawSetka(this);
+            VektorGraphicsOb.FillDrawLeftRectangle();
             VektorGraphicsOb.DrawVektorValues(VektorGraphicsOb.Radius);
         }
         private void DrawPanel_Resize(object sender, EventArgs e)

@@ -492,18 +492,12 @@ namespace VectorControl
 
         public void SaveImage(string path)
         {
-            System.Windows.Forms.SaveFileDialog D1 = new System.Windows.Forms.SaveFileDialog();
-            D1.Filter = "BMP images (.bmp)|*.bmp";
             Bitmap bitmap = CreateImage();
 
-            // The bitmap is captured before the dialog opens. A save error, or a cancel that
-            // leaves the name empty, is swallowed, so nothing is written and no error is shown.
-            // The path argument is not used.
-            D1.ShowDialog();
-
+            // A save error is swallowed, so nothing is written and no error is shown.
             try
             {
-                bitmap.Save(D1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
 
             }
             catch
