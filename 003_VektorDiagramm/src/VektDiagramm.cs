@@ -219,7 +219,6 @@ namespace VektorDiagramm
 		public void LoadSignals(Signal[] SignalsList)
         {
             this.GSignalsList = (Signal[])SignalsList.Clone();
-            this.dbPanel1.Refresh();
             this.toolStripComboBox1.Items.Clear();
             this.toolStripComboBox2.Items.Clear();
             // Signals with an empty name are left out of both pickers and cannot be recoloured or
@@ -239,6 +238,7 @@ namespace VektorDiagramm
                 this.LabelsRegions = new RectangleF[SignalsList.Length];
             }
             this.toolStripComboBox1.Text = "выберите сигнал";
+            this.dbPanel1.Refresh();
         }
 
 		private void toolStripComboBox1_SelectedIndexChanged_1(object sender, EventArgs e)
