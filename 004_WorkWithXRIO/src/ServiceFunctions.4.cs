@@ -443,12 +443,13 @@ namespace WorkWithXRIO
                                         }
                                         if (!Z.FI[i].Info[part].bLineOrArc)
                                         {
-                                            // A vertical line has no finite slope. Nudging its
-                                            // angle by 0.0001 keeps it marked as vertical for
-                                            // CmpLineUgols, while later tan calls stay finite.
-                                            // slope and intercept are not updated in that case and
-                                            // keep the previous line's values.
-                                            if (CmpLineUgols(Z.FI[i].Info[part].Angle, 90.0))
+                                            // A vertical line has no finite slope. Its angle is
+                                            // nudged by 0.0001 so that later tan calls stay finite;
+                                            // the nudge ends the exact CmpLineUgols match, so the
+                                            // corner below asks the flag taken before it. slope and
+                                            // intercept are not updated in that case.
+                                            bool vertical = CmpLineUgols(Z.FI[i].Info[part].Angle, 90.0);
+                                            if (vertical)
                                             {
                                                 Z.FI[i].Info[part].Angle += 0.0001f;
                                             }
@@ -474,7 +475,7 @@ namespace WorkWithXRIO
                                             // set to their shared intersection.
                                             if (!Z.FI[i].Info[(part + 1) % Z.FI[i].Info.Length].bLineOrArc)
                                             {
-                                                if (CmpLineUgols(Z.FI[i].Info[part].Angle, 90.0))
+                                                if (vertical)
                                                 {
                                                     if (CmpLineUgols(Z.FI[i].Info[(part + 1) % Z.FI[i].Info.Length].Angle, 90.0))
                                                     {

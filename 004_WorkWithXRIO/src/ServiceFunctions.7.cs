@@ -98,11 +98,13 @@ namespace WorkWithXRIO
                             }
                         }
                         if (Figure.Info[i].bLineOrArc) continue;
-                        if (CmpLineUgols(Figure.Info[i].Angle, 90))
+                        bool vertical = CmpLineUgols(Figure.Info[i].Angle, 90);
+                        if (vertical)
                         {
                             // Nudges an exact vertical off 90° so tan stays finite. After the
                             // nudge, the exact CmpLineUgols test against 90 no longer matches this
-                            // segment, so later branches treat it as a very steep sloped line.
+                            // segment, so the corner below asks the flag taken before it; the
+                            // tolerance pass further down treats it as a very steep sloped line.
                             Figure.Info[i].Angle += 0.0001f;
                         }
                         else
@@ -117,7 +119,7 @@ namespace WorkWithXRIO
                         // A corner is only solved between two line segments. A neighbour that is
                         // still an arc is left untouched.
                         if (Figure.Info[(i + 1) % Figure.Info.Length].bLineOrArc) continue;
-                        if (CmpLineUgols(Figure.Info[i].Angle, 90))
+                        if (vertical)
                         {
                             if (CmpLineUgols(Figure.Info[(i + 1) % Figure.Info.Length].Angle, 90))
                             {

@@ -4,7 +4,7 @@ using System.Xml;
 
 namespace WorkWithXRIO
 {
-    public class ServiceFunctions
+    public partial class ServiceFunctions
     {
         WwRIO Parent;
 

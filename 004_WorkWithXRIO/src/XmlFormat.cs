@@ -21,7 +21,7 @@ namespace WorkWithXRIO
             XDocument XmlRio = new XDocument(new XDeclaration("1.0", "utf-8", "yes"),
                                                new XElement("DataXml"));
 
-            XmlRio.Root.Add(new XElement("PROTECTIONDEVICE", new XElement("LINEANGLE"),zi.LineAngle));
+            XmlRio.Root.Add(new XElement("PROTECTIONDEVICE", new XElement("LINEANGLE", zi.LineAngle)));
 
             XmlRio.Root.Add(new XElement("PROTECTEDOBJECT", new XElement("Parameter", new XAttribute("Name", "ДлинаЛинии"), new XAttribute("Value", "")),
                                                             new XElement("Parameter", new XAttribute("Name", "УголЛинии"), new XAttribute("Value", zi.LineAngle)),
