@@ -15,8 +15,8 @@ namespace controltest
         /// </summary>
         public MainWindow(List<float> list)
         {
-            InitializeComponent();
             glist = list;
+            InitializeComponent();
             tchart.Cursor1 = 200;
             tchart.Cursor2 = 500;
         }
