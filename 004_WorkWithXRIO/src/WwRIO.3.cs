@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
-using WinformsDrawingExample;
-using DrawLib;
 using System.Drawing.Drawing2D;
 using System.Security.AccessControl;
 using System.Security.Principal;

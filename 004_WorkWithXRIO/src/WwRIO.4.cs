@@ -130,7 +130,7 @@ namespace WorkWithXRIO
                 PostObrabotka();
                 //отображение загруженных данных об устройстве
 
-                var element = XDocument.Load(ExportFileName).Root.Element("DEVICE");
+                var element = XDocument.Load(FileName).Root.Element("DEVICE");
                 if (element != null)
                     ShowDeviceDataToForm(element);
                 GraphicZones.Refresh();
@@ -226,6 +226,7 @@ namespace WorkWithXRIO
             if (openFileRIO.FileName.ToString().Length != 0)
             {
                 FileName = openFileRIO.FileName;
+                FN = FileName;
                 if (FileName.Contains(".xml"))
                 {
                     OpenXMl_file(FileName);
@@ -331,13 +332,8 @@ namespace WorkWithXRIO
                 }
                 if (az.OP.Length != 0)
                 {
-                    // Saving happens only when the first zone has points; here no points are
-                    // added, so this check depends on what AllZones sets up.
-                    if (az.OP[0].Points != null)
-                    {
-                        XmlFormat.SaveZonesDataToXml(saveFileDialog1.FileName, ZoneData);
-                        SaveDeviceToXml(saveFileDialog1.FileName);
-                    }
+                    XmlFormat.SaveZonesDataToXml(saveFileDialog1.FileName, ZoneData);
+                    SaveDeviceToXml(saveFileDialog1.FileName);
                 }
             }
         }
@@ -412,9 +408,10 @@ namespace WorkWithXRIO
                                 az.OP[i].AddPoint((float)(Radius * Math.Cos(j * Math.PI / 180)) + PosX + Radius,
                                     (float)(Radius * Math.Sin(j * Math.PI / 180)) + PosY - Radius);
                             }
-                            // The figure is rebuilt with one extra slot: Info[0] keeps position,
-                            // radius and delta, and slots 1..72 hold the sampled points.
-                            ZoneData.FI[i] = new FigureInfo(az.OP[i].Points.Length + 1);
+                            // The figure keeps its parameters and gets one extra slot: Info[0] keeps
+                            // position, radius and delta, and slots 1..72 hold the sampled points.
+                            ZoneData.FI[i] = (FigureInfo)ZoneData.FI[i].Clone();
+                            ZoneData.FI[i].Info = new Coordinats[az.OP[i].Points.Length + 1];
                             int count = 0;
                             // Out and in bands use radius plus and minus delta at the same
                             // 5-degree steps; with Radius 10 and Delta 1 the band radii are 11 and
@@ -487,7 +484,8 @@ namespace WorkWithXRIO
 
                             // Slot 0 is kept free for the original parameters, which are restored
                             // from tempInfo after the points are written into slots 1 and up.
-                            ZoneData.FI[i] = new FigureInfo(az.OP[i].Points.Length + 1);
+                            ZoneData.FI[i] = (FigureInfo)ZoneData.FI[i].Clone();
+                            ZoneData.FI[i].Info = new Coordinats[az.OP[i].Points.Length + 1];
                             angle = CheckAngle;
                             float par3 = 360.00f - startangle - angle;
                             while (angle > 0)

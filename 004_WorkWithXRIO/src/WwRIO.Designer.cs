@@ -80,7 +80,7 @@ namespace WorkWithXRIO
             this.Distance = new System.Windows.Forms.TabPage();
             this.tbcntrlDISTANCEBLOCK = new System.Windows.Forms.TabControl();
             this.SystemSettings = new System.Windows.Forms.TabPage();
-            this.dbPanel1 = new DBPanel();
+            this.dbPanel1 = new VectorControl.DbPanel();
             this.button2 = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
             this.MouseLocY1 = new System.Windows.Forms.TextBox();
@@ -135,7 +135,7 @@ namespace WorkWithXRIO
             this.label5 = new System.Windows.Forms.Label();
             this.ZoneSettings = new System.Windows.Forms.TabPage();
             this.groupBox32 = new System.Windows.Forms.GroupBox();
-            this.dbPanel3 = new DBPanel();
+            this.dbPanel3 = new VectorControl.DbPanel();
             this.button5 = new System.Windows.Forms.Button();
             this.button6 = new System.Windows.Forms.Button();
             this.label158 = new System.Windows.Forms.Label();
@@ -147,7 +147,7 @@ namespace WorkWithXRIO
             this.hScrollBar3 = new System.Windows.Forms.HScrollBar();
             this.btnUnlockdbPanel2 = new System.Windows.Forms.Button();
             this.groupBox14 = new System.Windows.Forms.GroupBox();
-            this.dbPanel2 = new DBPanel();
+            this.dbPanel2 = new VectorControl.DbPanel();
             this.button3 = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
             this.hScrollBar2 = new System.Windows.Forms.HScrollBar();
@@ -171,7 +171,7 @@ namespace WorkWithXRIO
             this.CreateStupen = new System.Windows.Forms.Button();
             this.groupBox39 = new System.Windows.Forms.GroupBox();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.GraphicZones = new DBPanel();
+            this.GraphicZones = new VectorControl.DbPanel();
             this.groupBox38 = new System.Windows.Forms.GroupBox();
             this.dataGridViewZoneParameters = new System.Windows.Forms.DataGridView();
             this.elementHost1 = new System.Windows.Forms.Integration.ElementHost();

@@ -1,8 +1,5 @@
 namespace WorkWithXRIO
 {
-    using CustomAttributesLibrary;
-    using HandTestLib.Objects;
-    using NumericUpDownLib;
     using System;
     using System.CodeDom.Compiler;
     using System.Collections.Generic;
@@ -11,7 +8,6 @@ namespace WorkWithXRIO
     using System.Runtime.InteropServices.ComTypes;
     using System.Windows.Forms;
     using System.Xml.Linq;
-    using WorkWithUKIET;
 
     public partial class WwRIO : Form
     {

@@ -9,7 +9,9 @@ using Xunit;
 
 namespace WorkWithXRIO.Tests
 {
-    // One class, so the tests that share WinGeometry.FiguresList never run at the same time.
+    // One collection with the window tests, so the tests that share WinGeometry.FiguresList never
+    // run at the same time.
+    [Collection("WinGeometry")]
     public class ZoneGeometryTests
     {
         static readonly string Xrio = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "zones.xrio");

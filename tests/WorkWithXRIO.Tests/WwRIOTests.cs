@@ -1,0 +1,207 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace WorkWithXRIO.Tests
+{
+    // The window as Programm.Main and a host program create it, driven through its menu handlers.
+    // Modal dialogs are answered from inside their loop by a timer.
+    [Collection("WinGeometry")]
+    public class WwRIOTests
+    {
+        static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+        static readonly string ZonesXml = Path.Combine(Dir, "zones.xml");
+        static readonly string Xrio = Path.Combine(Dir, "zones.xrio");
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static T Get<T>(WwRIO w, string name)
+        {
+            return (T)typeof(WwRIO).GetField(name, Any).GetValue(w);
+        }
+
+        static void Call(WwRIO w, string name, params object[] args)
+        {
+            try
+            {
+                typeof(WwRIO).GetMethod(name, Any).Invoke(w, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        static void Menu(WwRIO w, string handler)
+        {
+            Call(w, handler, null, EventArgs.Empty);
+        }
+
+        static Timer Answer(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                answer(dialog);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void ChooseFile(WwRIO w, string dialog, string handler, string path)
+        {
+            Get<FileDialog>(w, dialog).FileName = path;
+            Answer(f => f.AcceptButton.PerformClick());
+            Menu(w, handler);
+        }
+
+        static WwRIO Shown(Func<WwRIO> create)
+        {
+            Exception error = null;
+            ThreadExceptionEventHandler onError = (s, e) => error = e.Exception;
+            Application.ThreadException += onError;
+            WwRIO w = create();
+            w.Show();
+            Application.DoEvents();
+            Application.ThreadException -= onError;
+            Assert.Null(error);
+            return w;
+        }
+
+        static string Temp(string name)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + name);
+            return path;
+        }
+
+        static string[] Names(WwRIO w)
+        {
+            return w.ZoneData.FI.Select(f => f.Nazvanie).ToArray();
+        }
+
+        [Fact]
+        public void StartsEmptyFromMainAndWithTheZonesOfAHost()
+        {
+            using (WwRIO w = Shown(() => new WwRIO()))
+                Assert.Empty(w.ZoneData.FI);
+            using (WwRIO w = Shown(() => new WwRIO(IntPtr.Zero, ZonesXml)))
+                Assert.Equal(new[] { "Z1", "Z2" }, Names(w));
+        }
+
+        [Fact]
+        public void OpenZonesXmlFillsTablesDeviceAndContours()
+        {
+            using (WwRIO w = Shown(() => new WwRIO()))
+            {
+                ChooseFile(w, "openFileRIO", "открытьToolStripMenuItem_Click", ZonesXml);
+
+                Assert.Equal(new[] { "Z1", "Z2" }, Names(w));
+                Assert.Equal(2, Get<DataGridView>(w, "dataGridViewZoneParameters").RowCount);
+                Assert.Equal("Z2", Get<DataGridView>(w, "dataZoneSettings")["ZONE", 1].Value);
+                Assert.Equal("ПС-2", Get<TextBox>(w, "txtbxSUBSTATION").Text);
+                Assert.All(WinGeometry.FiguresList, f => Assert.NotEmpty(f.OutKonturPoints));
+                Assert.Equal(2, WinGeometry.FiguresList.Count);
+            }
+        }
+
+        [Fact]
+        public void OpenXrioFillsTreeDeviceAndZoneCorners()
+        {
+            using (WwRIO w = Shown(() => new WwRIO()))
+            {
+                ChooseFile(w, "openFileRIO", "открытьToolStripMenuItem_Click", Xrio);
+
+                Assert.Equal("XRio", Get<TreeView>(w, "RIODataTree").Nodes[0].Text);
+                Assert.Equal("ПС-1", Get<TextBox>(w, "txtbxSUBSTATION").Text);
+                Assert.Equal(3, w.ZoneData.FI.Length);
+                Assert.Contains(w.ZoneData.FI[0].Info, c => Math.Abs(c.begX - 4) < 1e-3 && Math.Abs(c.begY + 1) < 1e-3);
+                Assert.Equal(3, Get<DataGridView>(w, "dataGridViewZoneParameters").RowCount);
+            }
+        }
+
+        [Fact]
+        public void SaveAndSaveAsWriteFilesThatOpenAgain()
+        {
+            string saved = Temp("saved.xml"), savedAs = Temp("savedas.xml");
+            using (WwRIO w = Shown(() => new WwRIO(IntPtr.Zero, ZonesXml)))
+            {
+                ChooseFile(w, "saveFileDialog1", "сохранитьToolStripMenuItem_Click", saved);
+                ChooseFile(w, "saveFileDialog1", "сохранитьКакToolStripMenuItem_Click", savedAs);
+            }
+            foreach (string file in new[] { saved, savedAs })
+            {
+                Assert.Equal("75", XDocument.Load(file).Root.Element("PROTECTIONDEVICE").Element("LINEANGLE").Value);
+                using (WwRIO w = Shown(() => new WwRIO(IntPtr.Zero, file)))
+                {
+                    Assert.Equal(new[] { "Z1", "Z2" }, Names(w));
+                    Assert.Equal("MHOSHAPE", w.ZoneData.FI[1].NameOfFigure);
+                    Assert.Equal("L-L", w.ZoneData.FI[1].FaultLoop);
+                    Assert.Equal("ПС-2", Get<TextBox>(w, "txtbxSUBSTATION").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void AddToXrioWritesPointsUnderEachZone()
+        {
+            string xrio = Temp(".xrio");
+            File.Copy(Xrio, xrio);
+            using (WwRIO w = Shown(() => new WwRIO()))
+            {
+                ChooseFile(w, "openFileRIO", "открытьToolStripMenuItem_Click", xrio);
+                Answer(f => f.DialogResult = DialogResult.OK);
+                Get<Button>(w, "AddToXrio").PerformClick();
+            }
+            XDocument added = XDocument.Load(xrio.Insert(xrio.Length - 5, "Added"));
+            var zones = added.Descendants("ZONE").Where(z => z.Element("Decart") != null).ToList();
+            Assert.Equal(3, zones.Count);
+            Assert.All(zones, z => Assert.NotEmpty(z.Element("Decart").Descendants("Point")));
+            Assert.All(zones, z => Assert.NotNull(z.Element("Polar")));
+        }
+
+        [Fact]
+        public void ResetLeavesNothingDrawn()
+        {
+            using (WwRIO w = Shown(() => new WwRIO(IntPtr.Zero, ZonesXml)))
+            {
+                Menu(w, "Reset_Click");
+                Assert.Equal(0, Get<DataGridView>(w, "dataGridViewZoneParameters").RowCount);
+                Assert.Equal(-1, Get<int>(w, "RowCount"));
+                Assert.Empty(WinGeometry.FiguresList);
+                Assert.True(Get<Button>(w, "PaintBtn").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ClosingAsksOnlyWithUnsavedChanges()
+        {
+            using (WwRIO w = Shown(() => new WwRIO()))
+            {
+                bool asked = false;
+                Timer timer = Answer(f => { asked = true; f.DialogResult = DialogResult.No; });
+                w.Close();
+                timer.Dispose();
+                Assert.False(asked);
+                Assert.True(w.IsDisposed);
+            }
+            using (WwRIO w = Shown(() => new WwRIO()))
+            {
+                ChooseFile(w, "openFileRIO", "открытьToolStripMenuItem_Click", ZonesXml);
+                Answer(f => f.DialogResult = DialogResult.Cancel);
+                w.Close();
+                Assert.True(w.Visible);
+                Answer(f => f.DialogResult = DialogResult.No);
+                w.Close();
+                Assert.True(w.IsDisposed);
+            }
+        }
+    }
+}
