@@ -78,8 +78,7 @@ namespace WorkWithXRIO.Tests
 
         static string Temp(string name)
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + name);
-            return path;
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + name);
         }
 
         static string[] Names(WwRIO w)
