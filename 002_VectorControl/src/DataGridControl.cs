@@ -78,7 +78,8 @@ namespace VectorControl
                         {
                             DataTable[0, i + RowToWriteIndex].Value = VectorsList[i].name;
                             DataTable[1, i + RowToWriteIndex].Value = VectorsList[i].NormComplex.Real;
-                            DataTable[2, i + RowToWriteIndex].Value = VectorsList[i].NormComplex.Imaginary;
+                            // Angles are stored clockwise, so Y is shown with its sign flipped like the phase.
+                            DataTable[2, i + RowToWriteIndex].Value = -VectorsList[i].NormComplex.Imaginary;
 
                         }
                         RowToWriteIndex += VectorsList.Count;
@@ -395,7 +396,7 @@ namespace VectorControl
                     {
                         string TransName = "Q" + GetS(index) + "_" + potok;
                         dgv[0, RowToWriteIndex].Value = TransName;
-                        dgv[1, RowToWriteIndex].Value = p.Imaginary;
+                        dgv[1, RowToWriteIndex].Value = -p.Imaginary;
                         RowToWriteIndex++;
                         index++;
                     }
@@ -405,8 +406,8 @@ namespace VectorControl
 
         /// <summary>
         /// The product is built as |U|·|I| at angle (first phase minus second phase), so Real gives
-        /// P = UI·cos and Imaginary gives Q = UI·sin. For example, U=100∠30° and I=2∠0° give
-        /// P≈173.2 and Q=100.
+        /// P = UI·cos and Imaginary gives UI·sin, which is shown with its sign flipped as Q, like
+        /// the angles. For example, U=100∠30° and I=2∠0° as stored give P≈173.2 and Q=-100.
         /// </summary>
         private static List<Complex> MakeToZeroIparaU(List<VektorsData.Vektor> IList, List<VektorsData.Vektor> UList)
         {

@@ -16,6 +16,8 @@ namespace VectorControl
         public VektorsGraphics VektorGraphicsOb;
        
         public VektorsData VektorDate=new VektorsData();
+        // The vectors as the caller loaded them; the table is always filled from these.
+        List<VektorsData.Vektor> LoadedVektorsList = new List<VektorsData.Vektor>();
 
         List<DataGridControl.FillDataType> TypesList;
         DataGridControl.FillDataType ViewType =DataGridControl.FillDataType.phase;
@@ -56,6 +58,8 @@ namespace VectorControl
                         break;
                     }
             }
+            // The diagram draws the vectors of the new view, which the load computes.
+            LoadVektors(LoadedVectorList_trans);
         }
         /// <summary>
         /// (Re)Load Vectors in control
@@ -68,13 +72,13 @@ namespace VectorControl
             VektorDate.MaxI = 0;
             VektorDate.MaxU = 0;
             // The new list has to be stored before SettingsDgv, because RowsCount is counted from
-            // VektorDate.VektorsList.
-            VektorDate.VektorsList = LoadedVectorList;
+            // LoadedVektorsList.
+            LoadedVektorsList = LoadedVectorList;
             SettingsDgv();
 
             DataGridControl.FillTable(LoadedVectorList, VektorsAndCalcsFromVektorsTable, TypesList,RowsCount);
-            // From here on the control holds a copy of the list that FillTable computed, not the
-            // list the caller passed in; the next fill clears CalcedVectList itself.
+            // The diagram draws a copy of the list that FillTable computed for the current view; the
+            // next fill clears CalcedVectList itself.
             VektorDate.VektorsList = DataGridControl.CalcedVectList.ToList();
             for (int i = 0; i < VektorDate.VektorsList.Count; i++)
             {
@@ -131,7 +135,7 @@ namespace VectorControl
             // ViewTypesChanging, which clears this list.
             TypesList = new List<DataGridControl.FillDataType>();
             
-            // This raises ViewTypesChanging, so VektorDate.VektorsList must already be non-null
+            // This raises ViewTypesChanging, so LoadedVektorsList must already be non-null
             // here.
             Phase_Item.Checked = true;
             Set_PokazateliButton_by_vis(false);
@@ -279,7 +283,7 @@ namespace VectorControl
             
            
             
-            DataGridControl.FillTable(VektorDate.VektorsList, VektorsAndCalcsFromVektorsTable, TypesList,RowsCount);
+            DataGridControl.FillTable(LoadedVektorsList, VektorsAndCalcsFromVektorsTable, TypesList,RowsCount);
         }
         private void SettingsDgv()
         {
@@ -289,23 +293,23 @@ namespace VectorControl
             // + 4 + 1 + 1 = 10 rows.
             if (Phase_Item.Checked)
             {
-                RowsCount += VektorDate.VektorsList.Count;
+                RowsCount += LoadedVektorsList.Count;
                 RowsCount++;
             }
 
             if (Decart_Item.Checked)
             {
-                RowsCount += VektorDate.VektorsList.Count;
+                RowsCount += LoadedVektorsList.Count;
                 RowsCount++;
             }
 
             var coof = GlobalData.CountPhases;
-            if (VektorDate.VektorsList.Count == 0)
+            if (LoadedVektorsList.Count == 0)
             {
                 coof = -1;
             }
             // This counts the distinct PotokId values. An empty list gives 0.
-            GlobalData.CountPotoks = VektorDate.VektorsList.GroupBy(a => a.PotokId).Count();
+            GlobalData.CountPotoks = LoadedVektorsList.GroupBy(a => a.PotokId).Count();
 
             if (P_Item.Checked)
             {

@@ -74,13 +74,13 @@ namespace VectorControl.Tests
         }
 
         [Fact]
-        public void ToggledViewType_KeepsTheLoadedVectors()
+        public void ChangeViewTypeSymmetrical_DrawsComponentsAndTableKeepsTheLoadedVectors()
         {
             using (var control = Loaded())
             {
-                Field<CheckBox>(control, "Symmetric_Item").Checked = true;
+                control.ChangeViewType(DataGridControl.FillDataType.symmetrical, ThreePhases());
+                Assert.Equal("I1_0", control.VektorDate.VektorsList[0].name);
                 Field<CheckBox>(control, "Symmetric_Item").Checked = false;
-                Assert.Equal(6, control.VektorDate.VektorsList.Count);
                 Assert.Equal("Ia", Table(control)[0, 1].Value);
             }
         }
@@ -97,6 +97,7 @@ namespace VectorControl.Tests
                 Assert.Equal("Ua", table[0, header + 4].Value);
                 Assert.Equal(100.0, (double)table[1, header + 4].Value, 6);
                 Assert.Equal(0.0, (double)table[2, header + 4].Value, 6);
+                Assert.Equal(-86.603, (double)table[2, header + 5].Value, 3);
             }
         }
 
@@ -105,6 +106,9 @@ namespace VectorControl.Tests
         {
             using (var control = Loaded())
             {
+                var vectors = ThreePhases();
+                for (int i = 0; i < 3; i++) vectors[i].NormComplex = DataGridControl.RotateVektor(vectors[i].NormComplex, 30); // shown 30° behind U
+                control.LoadVektors(vectors);
                 Field<CheckBox>(control, "P_Item").Checked = true;
                 Field<CheckBox>(control, "Symmetric_Item").Checked = true;
                 var table = Table(control);
@@ -112,10 +116,10 @@ namespace VectorControl.Tests
                 {
                     int r = RowOf(table, s);
                     Assert.Equal(500.0, (double)table[1, r].Value, 3);
-                    Assert.Equal(0.0, System.Convert.ToDouble(table[2, r].Value), 3);
+                    Assert.Equal(30.0, System.Convert.ToDouble(table[2, r].Value), 3);
                 }
-                Assert.Equal(500.0, (double)table[1, RowOf(table, "Pb_0")].Value, 3);
-                Assert.Equal(0.0, (double)table[1, RowOf(table, "Qb_0")].Value, 3);
+                Assert.Equal(433.013, (double)table[1, RowOf(table, "Pb_0")].Value, 3);
+                Assert.Equal(250.0, (double)table[1, RowOf(table, "Qb_0")].Value, 3);
                 Assert.Equal(100.0, (double)table[1, RowOf(table, "U1_0")].Value, 3);
                 Assert.Equal(0.0, (double)table[1, RowOf(table, "U2_0")].Value, 3);
                 Assert.Equal(0.0, (double)table[1, RowOf(table, "I0_0")].Value, 3);
