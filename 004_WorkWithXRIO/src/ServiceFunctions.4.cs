@@ -559,8 +559,10 @@ namespace WorkWithXRIO
                                     // For example, reach 10 and offset -2 give radius 6, and the
                                     // offset is measured against that radius.
                                     radius = (pointX + Math.Abs(pointY)) / 2f;
+                                    // The centre lies radius - |offset| along the angle.
                                     pointY = radius - Math.Abs(pointY);
-                                    pointX = (float)(pointY / Math.Tan(angle * 0.017453292519943295));
+                                    pointX = (float)(pointY * Math.Cos(angle * 0.017453292519943295));
+                                    pointY = (float)(pointY * Math.Sin(angle * 0.017453292519943295));
                                     pointX -= radius;
                                     pointY += radius;
                                     // The figure is replaced by 72 points, one for every 5 degrees
@@ -717,11 +719,9 @@ namespace WorkWithXRIO
                                     Z.FI[i].Info = new Coordinats[0x48];
                                     Z.FI[i].Info[0] = fi.Info[0];
                                     // The plotted outline is an ellipse with semi-axes of half the
-                                    // length and half the length times the width ratio, turned by
-                                    // -tilt. ArchABkoef holds the raw Radius input whether or not
-                                    // it was scaled.
+                                    // length and half the width, turned by -tilt.
                                     float halfAxisX = (fi.Info[0].ArchAvzone + fi.Info[0].Archoffset) / 2f;
-                                    float halfAxisY = halfAxisX * fi.Info[0].ArchABkoef;
+                                    float halfAxisY = width / 2f;
                                     Z.FI[i].delta = delta;
                                     float tilt = fi.Info[0].ArchAngle;
                                     pointX = (float)(((fi.Info[0].ArchAvzone - fi.Info[0].Archoffset) / 2f) * Math.Cos(-tilt * 0.017453292519943295));

@@ -396,15 +396,16 @@ namespace WorkWithXRIO
                             break;
 
                         case "MHOSHAPE":
-                            float PosX = ZoneData.FI[i].Info[0].begX;
-                            float PosY = ZoneData.FI[i].Info[0].begY;
-                            float Radius = ZoneData.FI[i].Info[0].Radius;
+                            Coordinats mhoInfo = ZoneData.FI[i].Info[0];
+                            float PosX = mhoInfo.ArchX;
+                            float PosY = mhoInfo.ArchY;
+                            float Radius = mhoInfo.ArchR;
                             float Delta = (float)ZoneData.FI[i].delta;
                             for (int j = 0; j < 360; j += 5)
                             {
                                 // The circle is sampled every 5 degrees, 72 points, centred at
-                                // (PosX + Radius, PosY - Radius), so Info[0] holds the corner of
-                                // the bounding square and not the centre.
+                                // (PosX + Radius, PosY - Radius), so Info[0].ArchX and ArchY hold
+                                // the corner of the bounding square and not the centre.
                                 az.OP[i].AddPoint((float)(Radius * Math.Cos(j * Math.PI / 180)) + PosX + Radius,
                                     (float)(Radius * Math.Sin(j * Math.PI / 180)) + PosY - Radius);
                             }
@@ -433,8 +434,7 @@ namespace WorkWithXRIO
                                 ZoneData.FI[i].Info[(j + 1)].begX = az.OP[i].Points[j].X;
                                 ZoneData.FI[i].Info[(j + 1)].begY = az.OP[i].Points[j].Y;
                             }
-                            ZoneData.FI[i].Info[0].begX = PosX;
-                            ZoneData.FI[i].Info[0].begY = PosY;
+                            ZoneData.FI[i].Info[0] = mhoInfo;
                             ZoneData.FI[i].Info[0].Radius = Radius;
                             ZoneData.FI[i].delta = Delta;
 
@@ -446,8 +446,8 @@ namespace WorkWithXRIO
                         case "LENSTOMATOSHAPE":
                             Coordinats tempInfo = new Coordinats();
                             tempInfo = ZoneData.FI[i].Info[0];
-                            float LSx = ZoneData.FI[i].Info[0].begX;
-                            float LSy = ZoneData.FI[i].Info[0].begY;
+                            float LSx = ZoneData.FI[i].Info[0].ArchX;
+                            float LSy = ZoneData.FI[i].Info[0].ArchY;
                             float LEx = ZoneData.FI[i].Info[0].endX;
                             float LEy = ZoneData.FI[i].Info[0].endY;
                             float radius = ZoneData.FI[i].Info[0].Radius;
@@ -465,8 +465,8 @@ namespace WorkWithXRIO
                             float par = 360.00f - (float)(ZoneData.FI[i].Info[0].StartAngle * 180 / Math.PI) - angle;
                             while (angle > 0)
                             {
-                                az.OP[i].AddPoint((float)(radius * Math.Cos(par * Math.PI / 180)) + ZoneData.FI[i].Info[0].begX + radius,
-                                    (float)(radius * Math.Sin(par * Math.PI / 180)) + ZoneData.FI[i].Info[0].begY - radius);
+                                az.OP[i].AddPoint((float)(radius * Math.Cos(par * Math.PI / 180)) + LSx + radius,
+                                    (float)(radius * Math.Sin(par * Math.PI / 180)) + LSy - radius);
                                 par += 1;
                                 angle--;
                             }

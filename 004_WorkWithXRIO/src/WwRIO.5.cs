@@ -389,6 +389,9 @@ namespace WorkWithXRIO
                     }
                     catch { }
                 }
+                // DataSerialize writes only the zones that are active before it runs.
+                List<int> activeZones = new List<int>();
+                for (int i = 0; i < ZoneData.FI.Length; i++) if (ZoneData.FI[i].active) activeZones.Add(i);
                 // The zone file must be written before it is loaded on the next lines. It is
                 // written next to FN with "add" appended to the name.
                 DataSerialize(FN + "add");
@@ -402,16 +405,16 @@ namespace WorkWithXRIO
                 // ImportNode makes the generated Zones subtree belong to xmlSecond. AppendChild
                 // below then moves the Decart and Polar nodes rather than copying them.
                 XmlNode rootNode = xmlSecond.ImportNode(xmlFirst.DocumentElement["Zones"], true);
+                // ZoneData.FI holds the ZONEs that are not Enabled="false", in file order, and
+                // the generated file holds only the active ones of them.
+                XmlNodeList enabledZones = xmlSecond.DocumentElement["RIO"]["DISTANCE"]["PROTECTIONDEVICE"]["ZONES"].SelectNodes("ZONE[not(@Enabled='false')]");
                 for (int i = 0; i < rootNode.ChildNodes.Count; i++)
                 {
                     XmlNode Decart = rootNode.ChildNodes[i]["Decart"];
                     XmlNode Polar = rootNode.ChildNodes[i]["Polar"];
-                    // Zone i of the generated file goes to the i-th child of ZONES in the
-                    // template. This only matches up if the template lists the zones in the same
-                    // order as the active rows of the settings table. Inactive zones are skipped
-                    // during serialization, so they shift the pairing.
-                    xmlSecond.DocumentElement["RIO"]["DISTANCE"]["PROTECTIONDEVICE"]["ZONES"].ChildNodes[i].AppendChild(Decart);
-                    xmlSecond.DocumentElement["RIO"]["DISTANCE"]["PROTECTIONDEVICE"]["ZONES"].ChildNodes[i].AppendChild(Polar);
+                    // Zone i of the generated file goes to the ZONE of the i-th active zone.
+                    enabledZones[activeZones[i]].AppendChild(Decart);
+                    enabledZones[activeZones[i]].AppendChild(Polar);
                 }
                 XmlSerializer x = new XmlSerializer(typeof(XmlDocument));
                 // Inserts "Added" before the last five characters of FN, so a name like

@@ -172,7 +172,7 @@ namespace WorkWithXRIO
         /// <summary>
         /// For GENERICSHAPE that is not napravlen, delta = delta_percent of the larger bounding-box
         /// side. Example: 10 wide, 4 high, 5% gives 0.5. MHOSHAPE and LENSTOMATOSHAPE use ArchR of
-        /// Info[0] instead, and update delta only when ProcentChange is set.
+        /// Info[0] instead. Every shape updates delta only when ProcentChange is set.
         /// </summary>
         public void DeltaMathCalc(int zone, ZoneInfo ZoneData, bool ProcentChange = false)
         {
@@ -210,8 +210,10 @@ namespace WorkWithXRIO
                         StartDelta = Math.Max(MaxP.X - MinP.X, MaxP.Y - MinP.Y);
                     }
                 }
-                // The percentage is applied even when StartDelta stayed 0, which gives delta = 0.
-                ZoneData.FI[zone].delta = StartDelta * (ZoneData.FI[zone].delta_percent / 100);
+                if (ProcentChange)
+                {
+                    ZoneData.FI[zone].delta = StartDelta * (ZoneData.FI[zone].delta_percent / 100);
+                }
             }
             if (ZoneData.FI[zone].NameOfFigure == "MHOSHAPE")
             {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -18,6 +19,7 @@ namespace WorkWithXRIO.Tests
         static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
         static readonly string ZonesXml = Path.Combine(Dir, "zones.xml");
         static readonly string Xrio = Path.Combine(Dir, "zones.xrio");
+        static readonly string South = Path.Combine(Dir, "south.xrio");
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         static T Get<T>(WwRIO w, string name)
@@ -79,6 +81,37 @@ namespace WorkWithXRIO.Tests
         static string Temp(string name)
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + name);
+        }
+
+        static string OpenCopy(WwRIO w, string sample)
+        {
+            string xrio = Temp(".xrio");
+            File.Copy(sample, xrio);
+            ChooseFile(w, "openFileRIO", "открытьToolStripMenuItem_Click", xrio);
+            return xrio;
+        }
+
+        static XDocument AddToXrio(WwRIO w, string xrio)
+        {
+            Answer(f => f.DialogResult = DialogResult.OK);
+            Get<Button>(w, "AddToXrio").PerformClick();
+            return XDocument.Load(xrio.Insert(xrio.Length - 5, "Added"));
+        }
+
+        // The written points of a ZONE, turned so that X runs along the given angle.
+        static PointF[] Turned(XDocument added, string zone, double angle)
+        {
+            double a = angle * Math.PI / 180;
+            return added.Descendants("ZONE").Single(z => z.Element("Name").Value == zone)
+                .Element("Decart").Element("ZonePoints").Elements("Point")
+                .Select(p => new PointF((float)((float)p.Element("X") * Math.Cos(a) + (float)p.Element("Y") * Math.Sin(a)),
+                                        (float)((float)p.Element("Y") * Math.Cos(a) - (float)p.Element("X") * Math.Sin(a))))
+                .ToArray();
+        }
+
+        static void Near(double expected, double actual)
+        {
+            Assert.InRange(actual, expected - 0.05, expected + 0.05);
         }
 
         static string[] Names(WwRIO w)
@@ -149,21 +182,67 @@ namespace WorkWithXRIO.Tests
         }
 
         [Fact]
-        public void AddToXrioWritesPointsUnderEachZone()
+        public void AddToXrioWritesEachZoneUnderItsOwnZone()
         {
-            string xrio = Temp(".xrio");
-            File.Copy(Xrio, xrio);
+            XDocument added;
+            using (WwRIO w = Shown(() => new WwRIO()))
+                added = AddToXrio(w, OpenCopy(w, South));
+            var zones = added.Descendants("ZONE").Where(z => z.Element("Decart") != null).ToList();
+            Assert.Equal(new[] { "A1", "A2", "A4" }, zones.Select(z => z.Element("Name").Value));
+            Assert.All(zones, z => Assert.NotNull(z.Element("Polar")));
+            PointF[] a4 = Turned(added, "A4", 0);
+            Near(-6.95, a4.Min(p => p.X));
+            Near(11.05, a4.Max(p => p.X));
+        }
+
+        [Fact]
+        public void OpenXrioKeepsToleranceOfGenericShape()
+        {
             using (WwRIO w = Shown(() => new WwRIO()))
             {
-                ChooseFile(w, "openFileRIO", "открытьToolStripMenuItem_Click", xrio);
-                Answer(f => f.DialogResult = DialogResult.OK);
-                Get<Button>(w, "AddToXrio").PerformClick();
+                OpenCopy(w, South);
+                Assert.Equal(0.15, w.ZoneData.FI[0].delta, 6);
+                WinGeometry.Figure a1 = WinGeometry.FiguresList[0];
+                Near(a1.KonturPoints.Max(p => p.X) + 0.15, a1.OutKonturPoints.First().Max(p => p.X));
+                Near(a1.KonturPoints.Max(p => p.X) - 0.15, a1.InKonturPoints.First().Max(p => p.X));
             }
-            XDocument added = XDocument.Load(xrio.Insert(xrio.Length - 5, "Added"));
-            var zones = added.Descendants("ZONE").Where(z => z.Element("Decart") != null).ToList();
-            Assert.Equal(3, zones.Count);
-            Assert.All(zones, z => Assert.NotEmpty(z.Element("Decart").Descendants("Point")));
-            Assert.All(zones, z => Assert.NotNull(z.Element("Polar")));
+        }
+
+        [Fact]
+        public void LensGivenByWidthIsThatWide()
+        {
+            using (WwRIO w = Shown(() => new WwRIO()))
+            {
+                OpenCopy(w, Path.Combine(Dir, "south_width.xrio"));
+                double a = 80 * Math.PI / 180;
+                var across = w.ZoneData.FI[1].Info.Select(c => c.begY * Math.Cos(a) - c.begX * Math.Sin(a)).ToList();
+                var along = w.ZoneData.FI[1].Info.Select(c => c.begX * Math.Cos(a) + c.begY * Math.Sin(a)).ToList();
+                Near(5, across.Max() - across.Min());
+                Near(14, along.Max() - along.Min());
+            }
+        }
+
+        [Fact]
+        public void SaveAsKeepsMhoAndLensZones()
+        {
+            string savedAs = Temp("savedas.xml"), saved = Temp("saved.xml");
+            XDocument added;
+            using (WwRIO w = Shown(() => new WwRIO()))
+            {
+                string xrio = OpenCopy(w, South);
+                ChooseFile(w, "saveFileDialog1", "сохранитьКакToolStripMenuItem_Click", savedAs);
+                added = AddToXrio(w, xrio);
+                ChooseFile(w, "saveFileDialog1", "сохранитьToolStripMenuItem_Click", saved);
+            }
+            // A4: the circle through 15∠70° and 3∠250°, so of radius 9 about 6∠70°.
+            Assert.All(Turned(added, "A4", 70), p => Near(9, Math.Sqrt((p.X - 6) * (p.X - 6) + p.Y * p.Y)));
+            // A2: the lens from 2∠260° to 12∠80°, 0.4 of its length wide.
+            PointF[] a2 = Turned(added, "A2", 80);
+            Near(-2, a2.Min(p => p.X));
+            Near(12, a2.Max(p => p.X));
+            Near(5.6, a2.Max(p => p.Y) - a2.Min(p => p.Y));
+            XElement a4 = XDocument.Load(saved).Descendants("Zone").Single(z => (string)z.Attribute("ZoneName") == "A4").Element("Structure");
+            Assert.Equal(new[] { "15", "3", "70" }, new[] { "Avzone", "Offset", "Ugol" }.Select(n => a4.Element(n).Value));
         }
 
         [Fact]
