@@ -177,7 +177,7 @@ namespace WorkWithXRIO
         public void DeltaMathCalc(int zone, ZoneInfo ZoneData, bool ProcentChange = false)
         {
             //Создаём отступ от многоугольника
-            if (ZoneData.FI[zone].NameOfFigure == "GENERICSHAPE" && !ZoneData.FI[zone].napravlen)
+            if (ZoneData.FI[zone].NameOfFigure == "GENERICSHAPE" && !ZoneData.FI[zone].napravlen && ProcentChange)
             {
                 double StartDelta = 0;
                 if (WinGeometry.FiguresList.Count > zone)
@@ -210,10 +210,8 @@ namespace WorkWithXRIO
                         StartDelta = Math.Max(MaxP.X - MinP.X, MaxP.Y - MinP.Y);
                     }
                 }
-                if (ProcentChange)
-                {
-                    ZoneData.FI[zone].delta = StartDelta * (ZoneData.FI[zone].delta_percent / 100);
-                }
+                // The percentage is applied even when StartDelta stayed 0, which gives delta = 0.
+                ZoneData.FI[zone].delta = StartDelta * (ZoneData.FI[zone].delta_percent / 100);
             }
             if (ZoneData.FI[zone].NameOfFigure == "MHOSHAPE")
             {
