@@ -743,12 +743,12 @@ namespace WorkWithXRIO
                                             PointF point = new PointF();
                                             point.X = (halfAxisX + delta) * cosDegree;
                                             point.Y = (halfAxisY + delta) * sinDegree;
-                                            Z.FI[i].Info[index].begXin = pointX + point.X * cosTilt + point.Y * sinTilt;
-                                            Z.FI[i].Info[index].begYin = -pointY + point.X * -sinTilt + point.Y * cosTilt;
+                                            Z.FI[i].Info[index].begXout = pointX + point.X * cosTilt + point.Y * sinTilt;
+                                            Z.FI[i].Info[index].begYout = -pointY + point.X * -sinTilt + point.Y * cosTilt;
                                             // When delta is larger than a semi-axis, that axis of
                                             // the shrunk band is clamped to zero instead of
-                                            // turning negative. Note that begXin gets the grown
-                                            // (+delta) ellipse and begXout the shrunk one.
+                                            // turning negative. begXout gets the grown (+delta)
+                                            // ellipse and begXin the shrunk one.
                                             if (delta <= halfAxisX)
                                             {
                                                 point.X = (halfAxisX - delta) * cosDegree;
@@ -765,8 +765,8 @@ namespace WorkWithXRIO
                                             {
                                                 point.Y = 0f;
                                             }
-                                            Z.FI[i].Info[index].begXout = pointX + point.X * cosTilt + point.Y * sinTilt;
-                                            Z.FI[i].Info[index].begYout = -pointY + point.X * -sinTilt + point.Y * cosTilt;
+                                            Z.FI[i].Info[index].begXin = pointX + point.X * cosTilt + point.Y * sinTilt;
+                                            Z.FI[i].Info[index].begYin = -pointY + point.X * -sinTilt + point.Y * cosTilt;
                                             point = new PointF();
                                             point.X = halfAxisX * cosDegree;
                                             point.Y = halfAxisY * sinDegree;

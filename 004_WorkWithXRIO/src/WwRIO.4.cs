@@ -396,6 +396,9 @@ namespace WorkWithXRIO
                             break;
 
                         case "MHOSHAPE":
+                            // A zone opened from xml holds its outline and Structure but no
+                            // circle box, so it is saved from its outline as it was opened.
+                            if (ZoneData.FI[i].Info[0].ArchR == 0) goto case "GENERICSHAPE";
                             Coordinats mhoInfo = ZoneData.FI[i].Info[0];
                             float PosX = mhoInfo.ArchX;
                             float PosY = mhoInfo.ArchY;
@@ -444,6 +447,8 @@ namespace WorkWithXRIO
                             break;
 
                         case "LENSTOMATOSHAPE":
+                            // The same for a lens opened from xml, which has no arcs.
+                            if (ZoneData.FI[i].Info[0].EndAngle == 0) goto case "GENERICSHAPE";
                             Coordinats tempInfo = new Coordinats();
                             tempInfo = ZoneData.FI[i].Info[0];
                             float LSx = ZoneData.FI[i].Info[0].ArchX;
@@ -490,12 +495,12 @@ namespace WorkWithXRIO
                             float par3 = 360.00f - startangle - angle;
                             while (angle > 0)
                             {
-                                // Here out uses radius minus delta and in uses radius plus delta,
-                                // the opposite of the mho case.
-                                ZoneData.FI[i].Info[i3].begXout = ((radius - delta) * (float)Math.Cos(par3 * Math.PI / 180) + LSx + radius);
-                                ZoneData.FI[i].Info[i3].begYout = ((radius - delta) * (float)Math.Sin(par3 * Math.PI / 180) + LSy - radius);
-                                ZoneData.FI[i].Info[i3].begXin = ((radius + delta) * (float)Math.Cos(par3 * Math.PI / 180) + LSx + radius);
-                                ZoneData.FI[i].Info[i3].begYin = ((radius + delta) * (float)Math.Sin(par3 * Math.PI / 180) + LSy - radius);
+                                // As in the mho case, out uses radius plus delta and in uses
+                                // radius minus delta.
+                                ZoneData.FI[i].Info[i3].begXout = ((radius + delta) * (float)Math.Cos(par3 * Math.PI / 180) + LSx + radius);
+                                ZoneData.FI[i].Info[i3].begYout = ((radius + delta) * (float)Math.Sin(par3 * Math.PI / 180) + LSy - radius);
+                                ZoneData.FI[i].Info[i3].begXin = ((radius - delta) * (float)Math.Cos(par3 * Math.PI / 180) + LSx + radius);
+                                ZoneData.FI[i].Info[i3].begYin = ((radius - delta) * (float)Math.Sin(par3 * Math.PI / 180) + LSy - radius);
                                 par3 += 1;
                                 angle -= 1;
                                 i3++;
@@ -504,10 +509,10 @@ namespace WorkWithXRIO
                             float par4 = 360.00f - startangle_ - angle;
                             while (angle > 0)
                             {
-                                ZoneData.FI[i].Info[i3].begXout = ((radius - delta) * (float)Math.Cos(par4 * Math.PI / 180) + LEx + radius);
-                                ZoneData.FI[i].Info[i3].begYout = ((radius - delta) * (float)Math.Sin(par4 * Math.PI / 180) + LEy - radius);
-                                ZoneData.FI[i].Info[i3].begXin = ((radius + delta) * (float)Math.Cos(par4 * Math.PI / 180) + LEx + radius);
-                                ZoneData.FI[i].Info[i3].begYin = ((radius + delta) * (float)Math.Sin(par4 * Math.PI / 180) + LEy - radius);
+                                ZoneData.FI[i].Info[i3].begXout = ((radius + delta) * (float)Math.Cos(par4 * Math.PI / 180) + LEx + radius);
+                                ZoneData.FI[i].Info[i3].begYout = ((radius + delta) * (float)Math.Sin(par4 * Math.PI / 180) + LEy - radius);
+                                ZoneData.FI[i].Info[i3].begXin = ((radius - delta) * (float)Math.Cos(par4 * Math.PI / 180) + LEx + radius);
+                                ZoneData.FI[i].Info[i3].begYin = ((radius - delta) * (float)Math.Sin(par4 * Math.PI / 180) + LEy - radius);
                                 par4 += 1;
                                 angle -= 1;
                                 i3++;

@@ -98,12 +98,17 @@ namespace WorkWithXRIO.Tests
             return XDocument.Load(xrio.Insert(xrio.Length - 5, "Added"));
         }
 
-        // The written points of a ZONE, turned so that X runs along the given angle.
-        static PointF[] Turned(XDocument added, string zone, double angle)
+        // The ZONE of an XRIO file or the Zone of a zones XML with that name.
+        static XElement Zone(XDocument file, string name)
+        {
+            return file.Descendants().Single(z => (z.Name == "ZONE" && (string)z.Element("Name") == name) || (string)z.Attribute("ZoneName") == name);
+        }
+
+        // The written points of a zone, turned so that X runs along the given angle.
+        static PointF[] Turned(XDocument file, string zone, double angle, string points = "ZonePoints")
         {
             double a = angle * Math.PI / 180;
-            return added.Descendants("ZONE").Single(z => z.Element("Name").Value == zone)
-                .Element("Decart").Element("ZonePoints").Elements("Point")
+            return Zone(file, zone).Element("Decart").Element(points).Elements("Point")
                 .Select(p => new PointF((float)((float)p.Element("X") * Math.Cos(a) + (float)p.Element("Y") * Math.Sin(a)),
                                         (float)((float)p.Element("Y") * Math.Cos(a) - (float)p.Element("X") * Math.Sin(a))))
                 .ToArray();
@@ -112,6 +117,25 @@ namespace WorkWithXRIO.Tests
         static void Near(double expected, double actual)
         {
             Assert.InRange(actual, expected - 0.05, expected + 0.05);
+        }
+
+        static double Across(PointF[] points)
+        {
+            return points.Max(p => p.Y) - points.Min(p => p.Y);
+        }
+
+        // south.xrio's A4 is the circle through 15∠70° and 3∠250°, so of radius 9 about 6∠70°.
+        // Its A2 is the lens from 2∠260° to 12∠80°, 0.4 of its length wide, with its inside
+        // points its DELTA 0.25 within it and its outside points 0.25 beyond it.
+        static void SouthZones(XDocument file)
+        {
+            Assert.All(Turned(file, "A4", 70), p => Near(9, Math.Sqrt((p.X - 6) * (p.X - 6) + p.Y * p.Y)));
+            PointF[] a2 = Turned(file, "A2", 80);
+            Near(-2, a2.Min(p => p.X));
+            Near(12, a2.Max(p => p.X));
+            Near(5.6, Across(a2));
+            Near(5.1, Across(Turned(file, "A2", 80, "InSidePoints")));
+            Near(6.1, Across(Turned(file, "A2", 80, "OffSidePoints")));
         }
 
         static string[] Names(WwRIO w)
@@ -190,9 +214,7 @@ namespace WorkWithXRIO.Tests
             var zones = added.Descendants("ZONE").Where(z => z.Element("Decart") != null).ToList();
             Assert.Equal(new[] { "A1", "A2", "A4" }, zones.Select(z => z.Element("Name").Value));
             Assert.All(zones, z => Assert.NotNull(z.Element("Polar")));
-            PointF[] a4 = Turned(added, "A4", 0);
-            Near(-6.95, a4.Min(p => p.X));
-            Near(11.05, a4.Max(p => p.X));
+            SouthZones(added);
         }
 
         [Fact]
@@ -225,7 +247,7 @@ namespace WorkWithXRIO.Tests
         [Fact]
         public void SaveAsKeepsMhoAndLensZones()
         {
-            string savedAs = Temp("savedas.xml"), saved = Temp("saved.xml");
+            string savedAs = Temp("savedas.xml"), saved = Temp("saved.xml"), savedAgain = Temp("again.xml");
             XDocument added;
             using (WwRIO w = Shown(() => new WwRIO()))
             {
@@ -233,16 +255,17 @@ namespace WorkWithXRIO.Tests
                 ChooseFile(w, "saveFileDialog1", "сохранитьКакToolStripMenuItem_Click", savedAs);
                 added = AddToXrio(w, xrio);
                 ChooseFile(w, "saveFileDialog1", "сохранитьToolStripMenuItem_Click", saved);
+                ChooseFile(w, "openFileRIO", "открытьToolStripMenuItem_Click", saved);
+                ChooseFile(w, "saveFileDialog1", "сохранитьКакToolStripMenuItem_Click", savedAgain);
             }
-            // A4: the circle through 15∠70° and 3∠250°, so of radius 9 about 6∠70°.
-            Assert.All(Turned(added, "A4", 70), p => Near(9, Math.Sqrt((p.X - 6) * (p.X - 6) + p.Y * p.Y)));
-            // A2: the lens from 2∠260° to 12∠80°, 0.4 of its length wide.
-            PointF[] a2 = Turned(added, "A2", 80);
-            Near(-2, a2.Min(p => p.X));
-            Near(12, a2.Max(p => p.X));
-            Near(5.6, a2.Max(p => p.Y) - a2.Min(p => p.Y));
-            XElement a4 = XDocument.Load(saved).Descendants("Zone").Single(z => (string)z.Attribute("ZoneName") == "A4").Element("Structure");
+            SouthZones(added);
+            XElement a4 = Zone(XDocument.Load(saved), "A4").Element("Structure");
             Assert.Equal(new[] { "15", "3", "70" }, new[] { "Avzone", "Offset", "Ugol" }.Select(n => a4.Element(n).Value));
+            // Save As after opening the saved XML writes its zones as they were opened.
+            SouthZones(XDocument.Load(savedAgain));
+            foreach (string zone in new[] { "A2", "A4" })
+                Assert.Equal(Zone(XDocument.Load(saved), zone).Element("Structure").ToString(),
+                    Zone(XDocument.Load(savedAgain), zone).Element("Structure").ToString());
         }
 
         [Fact]
