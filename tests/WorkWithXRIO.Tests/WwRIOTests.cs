@@ -259,13 +259,14 @@ namespace WorkWithXRIO.Tests
                 ChooseFile(w, "saveFileDialog1", "сохранитьКакToolStripMenuItem_Click", savedAgain);
             }
             SouthZones(added);
-            XElement a4 = Zone(XDocument.Load(saved), "A4").Element("Structure");
+            XDocument savedXml = XDocument.Load(saved), savedAgainXml = XDocument.Load(savedAgain);
+            XElement a4 = Zone(savedXml, "A4").Element("Structure");
             Assert.Equal(new[] { "15", "3", "70" }, new[] { "Avzone", "Offset", "Ugol" }.Select(n => a4.Element(n).Value));
             // Save As after opening the saved XML writes its zones as they were opened.
-            SouthZones(XDocument.Load(savedAgain));
+            SouthZones(savedAgainXml);
             foreach (string zone in new[] { "A2", "A4" })
-                Assert.Equal(Zone(XDocument.Load(saved), zone).Element("Structure").ToString(),
-                    Zone(XDocument.Load(savedAgain), zone).Element("Structure").ToString());
+                Assert.Equal(Zone(savedXml, zone).Element("Structure").ToString(),
+                    Zone(savedAgainXml, zone).Element("Structure").ToString());
         }
 
         [Fact]
