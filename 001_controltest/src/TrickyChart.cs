@@ -312,6 +312,9 @@ namespace controltest
                 if (value == null)
                     return;
                 SetValue(_timebarsrc, value);
+                // The cursors are clamped again to the new source's range.
+                CoerceValue(_cursor1);
+                CoerceValue(_cursor2);
                 // The chart area collection becomes a regrouped view of this source. After
                 // SetSource its own AddValue does nothing.
                 ChartAreaItemsSource.SetSource(value);

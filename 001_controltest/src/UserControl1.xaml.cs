@@ -44,6 +44,7 @@ namespace controltest
         public void Reset()
         {
             Primitive.ResetStatics();
+            _maxvalue = 1;
         }
 
         /// <summary>
@@ -65,7 +66,7 @@ namespace controltest
         ////////////////////////////////////////////////////////
         public void AddValue(long val)
         {
-            // Tracks the largest raw value to bound cursor coercion through TRange.
+            // Tracks the largest raw value to bound cursor coercion.
             if (val > _maxvalue)
                 _maxvalue = val;
 
@@ -158,9 +159,10 @@ namespace controltest
             if (cv < 0)
                 cv = 0;
 
-            // Clamps to the largest value seen plus one bucket width.
-            if (cv > TRange)
-                cv = TRange;
+            // Clamps to the largest value seen plus one interval, so the snap below still reaches
+            // the end of the last interval holding data.
+            if (cv > _maxvalue + Interval)
+                cv = _maxvalue + Interval;
 
             // Snaps down to the interval, e.g. 730 with interval 500 becomes 500.
             cv = (cv / Interval) * Interval;    
