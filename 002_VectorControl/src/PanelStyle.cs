@@ -39,7 +39,7 @@ namespace VectorControl
             /// <summary>
             /// The font and pen are GDI objects created per instance and never disposed here.
             /// </summary>
-            public Font FontNames = new Font("TimesNewRoman" , 9 , FontStyle.Regular);
+            public Font FontNames = new Font("Times New Roman" , 9 , FontStyle.Regular);
 
             public SetkaStyle()
             {

@@ -25,8 +25,11 @@ namespace VectorControl
             // The rectangle is rebuilt on every draw, and FindAddedIndex hit-tests against the
             // last drawn rectangle.
             ScrollRecalcLocation();
-            CurrentGraphics.FillRectangle(new SolidBrush(FirstColor), location);
-            CurrentGraphics.DrawRectangle(new Pen(Color.Blue, 1), location);
+            using (SolidBrush FirstBrush = new SolidBrush(FirstColor))
+            {
+                CurrentGraphics.FillRectangle(FirstBrush, location);
+            }
+            CurrentGraphics.DrawRectangle(Pens.Blue, location);
             float BarSz = (float)location.Height/ (float)MaxValue;
             // Starting at MinValue skips the top border. Lines go between the MaxValue slots, each
             // BarSz high.
@@ -34,13 +37,19 @@ namespace VectorControl
             {
                 PointF PrevPoint = new PointF(location.X, location.Y + i * BarSz);
                 PointF NextPoint = new PointF(location.Right, location.Y + i * BarSz);
-                CurrentGraphics.DrawLine(new Pen(LinesColor, 1), PrevPoint, NextPoint);
+                using (Pen LinesPen = new Pen(LinesColor, 1))
+                {
+                    CurrentGraphics.DrawLine(LinesPen, PrevPoint, NextPoint);
+                }
 
             }
             // The knob sits in slot CurrentValue - 1, inset by 2 pixels on each side and 1 on top,
             // so CurrentValue is expected to run from 1 to MaxValue.
             RectangleF Polzunok = new RectangleF(new PointF(location.X + 2, (float)(location.Y + (CurrentValue-1)* BarSz + 1)), new SizeF(location.Width - 4, (float)(BarSz - 2)));
-            CurrentGraphics.FillRectangle(new SolidBrush(PolzunokColor), Polzunok);
+            using (SolidBrush PolzunokBrush = new SolidBrush(PolzunokColor))
+            {
+                CurrentGraphics.FillRectangle(PolzunokBrush, Polzunok);
+            }
             
         }
 

@@ -47,7 +47,7 @@ namespace VectorControl
                     CurrentGraphics.DrawString(
                         MFlabel.SomeDate.Parameters[i],
                         MFlabel.StyleOfPanel.FontNames,
-                        new SolidBrush(Color.Black),
+                        Brushes.Black,
                         new PointF(
                             MFlabel.StyleOfPanel.TextParamsLeft, (i + 1) * (float)MFlabel.StyleOfPanel.FontNames.Size * kostil
                         )
@@ -92,6 +92,7 @@ namespace VectorControl
             // so the labels fit outside the rings. Radius must already hold the half-size of the
             // rectangle.
             float OtstupvProcentah = String2Pixels("180", Font, CurrentGraphics).Width / Radius;
+            Font.Dispose();
 
             // Limited to 30% so that a large font on a small panel still leaves at least 70% of
             // the radius for the grid.
@@ -169,8 +170,12 @@ namespace VectorControl
                 System.Drawing.Drawing2D.GraphicsPath Puthing = new System.Drawing.Drawing2D.GraphicsPath();
                 Puthing.AddEllipse(RectangleCentr.X - R, RectangleCentr.Y - R, 2 * R, 2 * R);
 
-                CurrentGraphics.FillPath(new SolidBrush(MFlabel.StyleOfPanel.BackMeridiansColor[i - 1]), Puthing);
-                CurrentGraphics.DrawPath(new Pen(Color.Black, 1), Puthing);
+                using (SolidBrush MeridianBrush = new SolidBrush(MFlabel.StyleOfPanel.BackMeridiansColor[i - 1]))
+                {
+                    CurrentGraphics.FillPath(MeridianBrush, Puthing);
+                }
+                CurrentGraphics.DrawPath(Pens.Black, Puthing);
+                Puthing.Dispose();
             }
         }
 
@@ -190,9 +195,15 @@ namespace VectorControl
             RectangleF PanelRect = new RectangleF(new PointF(LeftSide, 0), new SizeF(RightSide, MFlabel.VektorDate.DrawingPanel.Height));
             RectangleF LeftPanelRect = new RectangleF(new PointF(0, 0), new SizeF(LeftSide, MFlabel.VektorDate.DrawingPanel.Height));
 
-            CurrentGraphics.FillRectangle(new SolidBrush(MFlabel.StyleOfPanel.RightPanelBackColor), PanelRect);
+            using (SolidBrush RightBrush = new SolidBrush(MFlabel.StyleOfPanel.RightPanelBackColor))
+            {
+                CurrentGraphics.FillRectangle(RightBrush, PanelRect);
+            }
 
-            CurrentGraphics.FillRectangle(new SolidBrush(MFlabel.StyleOfPanel.LeftPanelBackColor), LeftPanelRect);
+            using (SolidBrush LeftBrush = new SolidBrush(MFlabel.StyleOfPanel.LeftPanelBackColor))
+            {
+                CurrentGraphics.FillRectangle(LeftBrush, LeftPanelRect);
+            }
 
 
             return PanelRect;
@@ -283,8 +294,11 @@ namespace VectorControl
 
             Rectangle rectangle = new Rectangle((int)OurRect.X, (int)OurRect.Y, (int)OurRect.Width, (int)OurRect.Height);
             CurrentGraphics.DrawRectangle(Pens.Black, rectangle);
-            CurrentGraphics.FillRectangle(new SolidBrush(Color.FromArgb(150, Color.LightGray)), rectangle);
-            CurrentGraphics.DrawString(Text, MFlabel.StyleOfPanel.FontNames, new SolidBrush(Color.Green), OurRect);
+            using (SolidBrush LabelBrush = new SolidBrush(Color.FromArgb(150, Color.LightGray)))
+            {
+                CurrentGraphics.FillRectangle(LabelBrush, rectangle);
+            }
+            CurrentGraphics.DrawString(Text, MFlabel.StyleOfPanel.FontNames, Brushes.Green, OurRect);
 
         }
 
@@ -433,6 +447,7 @@ namespace VectorControl
 
             System.Drawing.Drawing2D.GraphicsPath P1 = CreateRound(EndPoint, (float)ComplexChislo.Magnitude, (float)StartAngle, (float)SweepAngle);
             CurrentGraphics.FillPath(pen.Brush, P1);
+            P1.Dispose();
 
         }
 
@@ -462,7 +477,7 @@ namespace VectorControl
                     CurrentGraphics.DrawString(
                         MFlabel.SomeDate.Parameters[i],
                         MFlabel.StyleOfPanel.FontNames,
-                        new SolidBrush(Color.Black),
+                        Brushes.Black,
                         new PointF(
                             MFlabel.StyleOfPanel.TextParamsLeft, (i + 1) * (float)MFlabel.StyleOfPanel.FontNames.Size * kostil
                         )
@@ -485,24 +500,20 @@ namespace VectorControl
                 void OptimizeShrift()
         {
             float NewsSize = (float)(Radius * 0.07) * MFlabel.StyleOfPanel.MkoefScroll;
-            MFlabel.StyleOfPanel.FontNames = new Font(MFlabel.StyleOfPanel.FontNames.FontFamily, NewsSize, MFlabel.StyleOfPanel.FontNames.Style);
+            // A panel with no room for the grid gives no font size; the last font is kept.
+            if (NewsSize <= 0) return;
+            Font OldFont = MFlabel.StyleOfPanel.FontNames;
+            MFlabel.StyleOfPanel.FontNames = new Font(OldFont.FontFamily, NewsSize, OldFont.Style);
+            OldFont.Dispose();
         }
 
         List<RectangleF> ListLabelRect = new List<RectangleF>();
 
         public void SaveImage(string path)
         {
-            Bitmap bitmap = CreateImage();
-
-            // A save error is swallowed, so nothing is written and no error is shown.
-            try
+            using (Bitmap bitmap = CreateImage())
             {
                 bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
-
-            }
-            catch
-            {
-
             }
         }
 
@@ -511,12 +522,16 @@ namespace VectorControl
             System.Windows.Forms.PictureBox P1 = new System.Windows.Forms.PictureBox();
             P1.BackColor = MFlabel.VektorDate.DrawingPanel.BackColor;
 
-            Bitmap bitmap = new Bitmap(MFlabel.VektorDate.DrawingPanel.Width, MFlabel.VektorDate.DrawingPanel.Height, P1.CreateGraphics());
+            Graphics P1Graphics = P1.CreateGraphics();
+            Bitmap bitmap = new Bitmap(MFlabel.VektorDate.DrawingPanel.Width, MFlabel.VektorDate.DrawingPanel.Height, P1Graphics);
+            P1Graphics.Dispose();
+            P1.Dispose();
 
             Graphics graph = Graphics.FromImage(bitmap);
 
             // The panel renders itself into the bitmap, so what is saved is what was last painted.
-            MFlabel.VektorDate.DrawingPanel.DrawToBitmap(bitmap, MFlabel.VektorDate.DrawingPanel.Bounds);
+            MFlabel.VektorDate.DrawingPanel.DrawToBitmap(bitmap, new Rectangle(Point.Empty, MFlabel.VektorDate.DrawingPanel.Size));
+            graph.Dispose();
 
             return bitmap;
         }

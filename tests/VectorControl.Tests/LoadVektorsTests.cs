@@ -159,6 +159,7 @@ namespace VectorControl.Tests
             using (var host = new Form())
             using (var control = Loaded())
             {
+                control.Padding = new Padding(40, 30, 0, 0); // the panel is not at the control's corner
                 host.Controls.Add(control);
                 host.Show();
                 Application.DoEvents();
@@ -167,6 +168,17 @@ namespace VectorControl.Tests
             using (var image = Image.FromFile(path))
             {
                 Assert.Equal(System.Drawing.Imaging.ImageFormat.Bmp, image.RawFormat);
+                Assert.Equal(Color.LightGray.ToArgb(), ((Bitmap)image).GetPixel(1, 1).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void Paint_PanelWithNoRoomForTheGrid()
+        {
+            using (var control = Loaded())
+            {
+                control.Size = new Size(600, 0); // minimized
+                using (var bitmap = new Bitmap(1, 1)) Field<DbPanel>(control, "DrawPanel").DrawToBitmap(bitmap, new Rectangle(0, 0, 1, 1));
             }
         }
 

@@ -94,12 +94,12 @@ namespace VectorControl.Resources
             /// <summary>
             /// Локализация для поля Decart
             /// </summary>
-            public static readonly LocalizationString Decart = LocalizationString.Create("Value types", "декартовые");
+            public static readonly LocalizationString Decart = LocalizationString.Create("Cartesian", "декартовые");
 
             /// <summary>
             /// Локализация для поля Polar
             /// </summary>
-            public static readonly LocalizationString Polar = LocalizationString.Create("Value types", "полярные");
+            public static readonly LocalizationString Polar = LocalizationString.Create("Polar", "полярные");
         }
     }
 }
