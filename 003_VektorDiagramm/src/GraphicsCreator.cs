@@ -143,7 +143,7 @@ namespace VektorDiagramm
 			// downward, so positive angles turn counter-clockwise as on the diagram.
 			gp.AddLine(centr.X,centr.Y,centr.X+(float)((dlina-13)*Math.Cos(norm_angle *0.017453292519943295)),centr.Y-(float)((dlina-13)*Math.Sin(norm_angle *0.017453292519943295)));
 			try{
-				CurrentGraphics.DrawPath(new Pen(cvet,w),gp);
+				using (Pen pn = new Pen(cvet,w)) CurrentGraphics.DrawPath(pn,gp);
 				// Lengths between 13 and 15 are raised to 15 so the head is still drawn. An input
 				// length of exactly zero stays at 13, so no head or label is drawn.
 				if (dlina<15&&dlina>0&&!TooCloseToZero) dlina=15;
@@ -151,7 +151,7 @@ namespace VektorDiagramm
 				// wedge back toward the centre. The wedge widens with w, and w/2 uses integer
 				// division.
 				gp = CreateRound(centr.X+(float)(dlina*Math.Cos(norm_angle *0.017453292519943295)),centr.Y-(float)(dlina*Math.Sin(norm_angle *0.017453292519943295)),15,gp,-norm_angle+170-w/2,20+w);
-				if (dlina>=15)CurrentGraphics.FillPath(new SolidBrush(cvet),gp);
+				if (dlina>=15) using (SolidBrush br = new SolidBrush(cvet)) CurrentGraphics.FillPath(br,gp);
 				float BufOY=0;
 				float BufOX=0;
 				// The loop always adds at least 360 and stops only at a non-negative angle. For
@@ -172,12 +172,14 @@ namespace VektorDiagramm
 					}
 					else
 					{ 
-						CurrentGraphics.DrawLine(new Pen(cvet,1),(float)centr.X+(float)((dlina-13)*Math.Cos(norm_angle *0.017453292519943295)),(float)centr.Y-(float)((dlina-13)*Math.Sin(norm_angle *0.017453292519943295)),LabelRegion.X+15,LabelRegion.Y+15);
+						using (Pen pn = new Pen(cvet,1)) CurrentGraphics.DrawLine(pn,(float)centr.X+(float)((dlina-13)*Math.Cos(norm_angle *0.017453292519943295)),(float)centr.Y-(float)((dlina-13)*Math.Sin(norm_angle *0.017453292519943295)),LabelRegion.X+15,LabelRegion.Y+15);
 					}
-					CurrentGraphics.DrawString(podpis,drawFont, new SolidBrush(cvet),LabelRegion);
+					using (SolidBrush br = new SolidBrush(cvet)) CurrentGraphics.DrawString(podpis,drawFont,br,LabelRegion);
 					}
 			}
 			catch{}
+			drawFont.Dispose();
+			gp.Dispose();
 			return CurrentGraphics;
 		}
 
@@ -193,13 +195,15 @@ namespace VektorDiagramm
 			Font drawFont = new Font(FontFamily.GenericSansSerif,9, System.Drawing.FontStyle.Bold);
 			GraphicsPath gp = new GraphicsPath();
 			gp.AddLine(StartPoint,EndPoint);
-			CurrentGraphics.DrawPath(new Pen(Color.Blue,2),gp);
+			using (Pen pn = new Pen(Color.Blue,2)) CurrentGraphics.DrawPath(pn,gp);
 
 			float Norm_angle=(float)GetAngle(StartPoint,EndPoint);
 			// The wedge is centred on the reverse direction, ±15°, so it sits on EndPoint as an
 			// arrow head.
 			gp = CreateRound(EndPoint.X,EndPoint.Y,15,gp,Norm_angle-15,30);
-			CurrentGraphics.FillPath(new SolidBrush(Color.Blue),gp);
+			using (SolidBrush br = new SolidBrush(Color.Blue)) CurrentGraphics.FillPath(br,gp);
+			drawFont.Dispose();
+			gp.Dispose();
 			return CurrentGraphics;
 		}
 

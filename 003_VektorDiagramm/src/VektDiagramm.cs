@@ -112,10 +112,6 @@ namespace VektorDiagramm
                 {
                     Max_I = 0f;
                 }
-                if (Max_U < 0.0001)
-                {
-                    Max_U = 0f;
-                }
                 this.MaxI.Text = "MaxI=" + Max_I.ToString();
                 foreach (Signal signal2 in this.GSignalsList)
                 {
@@ -124,12 +120,17 @@ namespace VektorDiagramm
                         Max_U = Math.Max(signal2.Ampld, Max_U);
                     }
                 }
+                if (Max_U < 0.0001)
+                {
+                    Max_U = 0f;
+                }
                 this.MaxU.Text = "MaxU=" + Max_U.ToString();
                 // The largest amplitude of each kind reaches 90% of the shorter half-size: 0.9 *
                 // min(131, 127) = 114.3 px.
                 float rad = Math.Min(centr.X, centr.Y) * 0.9f;
-                float Coeff_I = rad / Max_I;
-                float Coeff_U = rad / Max_U;
+                // A zero maximum gives a zero coefficient: zero and tiny amplitudes draw no arrow.
+                float Coeff_I = (Max_I > 0f) ? (rad / Max_I) : 0f;
+                float Coeff_U = (Max_U > 0f) ? (rad / Max_U) : 0f;
                 try
                 {
                     List<PointF> UabUbcUca = new List<PointF>();
@@ -179,11 +180,15 @@ namespace VektorDiagramm
                     Font fnt = new Font("Times New Roman", 9f, FontStyle.Bold);
                     if (this.TypeOfDiagramm == "AB")
                     {
-                        e.Graphics.DrawPolygon(new Pen(Color.RoyalBlue, 1f), UabUbcUca.ToArray());
+                        using (Pen pen = new Pen(Color.RoyalBlue, 1f))
+                        {
+                            e.Graphics.DrawPolygon(pen, UabUbcUca.ToArray());
+                        }
+                        int no = -1;
                         foreach (PointF p in UabUbcUca)
                         {
                             string kind = "";
-                            int no = UabUbcUca.IndexOf(p);
+                            no++;
                             if (no == 0)
                             {
                                 kind = "Uab";
@@ -198,12 +203,16 @@ namespace VektorDiagramm
                             }
                             // Each vertex is joined to the next, wrapping round: 0->1 is Uab, 1->2
                             // Ubc, 2->0 Uca.
-                            PointF p2 = UabUbcUca[(UabUbcUca.IndexOf(p) + 1) % UabUbcUca.Count];
+                            PointF p2 = UabUbcUca[(no + 1) % UabUbcUca.Count];
                             creator.CreateComplexStrelka(p2, p, kind);
                             // The line-voltage name is written at the midpoint of its side.
-                            e.Graphics.DrawString(kind, fnt, new SolidBrush(Color.Black), new PointF((p2.X + p.X) / 2f, (p2.Y + p.Y) / 2f));
+                            using (SolidBrush brush = new SolidBrush(Color.Black))
+                            {
+                                e.Graphics.DrawString(kind, fnt, brush, new PointF((p2.X + p.X) / 2f, (p2.Y + p.Y) / 2f));
+                            }
                         }
                     }
+                    fnt.Dispose();
                 }
                 catch
                 {
@@ -310,7 +319,10 @@ namespace VektorDiagramm
 
         private void toolStripComboBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            new Tolshina(this).ShowDialog();
+            using (Tolshina tolshina = new Tolshina(this))
+            {
+                tolshina.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -384,7 +396,7 @@ namespace VektorDiagramm
 
         private void dbPanel1_MouseDown(object sender, MouseEventArgs e)
         {
-            if (this.DistLabels)
+            if (this.DistLabels && (this.LabelsRegions != null))
             {
                 this.Drag = true;
                 this.LastMP.X = e.X;
@@ -430,6 +442,10 @@ namespace VektorDiagramm
         {
             // When no name contains "ia", the phase of signal 0 is used; when several do, the last
             // one wins.
+            if ((this.GSignalsList == null) || (this.GSignalsList.Length == 0))
+            {
+                return;
+            }
             int nomIa = 0;
             for (int i = 0; i < this.GSignalsList.Length; i++)
             {
@@ -446,6 +462,10 @@ namespace VektorDiagramm
         {
             // When no name contains "ua", the phase of signal 0 is used; when several do, the last
             // one wins.
+            if ((this.GSignalsList == null) || (this.GSignalsList.Length == 0))
+            {
+                return;
+            }
             int nomUa = 0;
             for (int i = 0; i < this.GSignalsList.Length; i++)
             {

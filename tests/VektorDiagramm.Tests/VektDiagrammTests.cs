@@ -85,6 +85,18 @@ namespace VektorDiagramm.Tests
         }
 
         [Fact]
+        public void LoadSignals_TinyCurrents_CountAsZeroAndDrawNoArrow()
+        {
+            Shown(control =>
+            {
+                control.LoadSignals(new[] { S("Ia", 1, 0.00005f, 30, Color.Green), S("Ua", 0, 100, 90, Color.Red) });
+                Assert.Equal("MaxI=0", ((Label)Field(control, "MaxI")).Text);
+                Assert.True(Regions(control)[0].IsEmpty);
+                Assert.False(HasColor(control, Color.Green));
+            });
+        }
+
+        [Fact]
         public void WidthDialog_OkSetsWidthOfNamedSignalOnly_CancelChangesNothing()
         {
             Shown(control =>
