@@ -39,9 +39,8 @@ namespace WorkWithXRIO
         public string ReadEndWord(string s, string ops) //считывание последнего слова в строке, после встреченного символа из ops
         {
             if ((s == null) | (s == "")) return s;
-            // pos is taken from the untrimmed length, before Trim.
-            int pos = s.Length - 1;
             s = s.Trim();
+            int pos = s.Length - 1;
             if (s.Length > pos)
             {
                 while ((pos > 0) & !ops.Contains(s[pos].ToString()))
@@ -69,7 +68,7 @@ namespace WorkWithXRIO
             float add = 0;
             bool minus = false;
             string[] spl;
-            if (s.Contains("+"))
+            if (s.Contains("+") & !s.ToUpper().Contains("E+"))
             {
                 spl = s.Split('+');
                 s = Convert.ToDouble(spl[0]).ToString();
@@ -83,20 +82,20 @@ namespace WorkWithXRIO
                 if ((s[i] == 'E') | (s[i] == 'e'))
                 {
                     // EndPos counts the characters of the exponent part, the letter and sign
-                    // included, so the fraction loop stops before them.
-                    EndPos = 2;
+                    // included, so the digit loops stop before them.
+                    EndPos = 1;
                     string endstr = "";
                     if (((i + 1) != s.Length) && (s[i + 1] == '-'))
                     {
                         Sign = -1;
                     }
                     else Sign = 1;
-                    for (int j = (i + 2); j < s.Length; j++)
+                    for (int j = (i + 1); j < s.Length; j++)
                     {
                         endstr = endstr + s[j];
                         EndPos++;
                     }
-                    int.TryParse(endstr, out Deg);
+                    int.TryParse(endstr.TrimStart('-', '+'), out Deg);
                 }
             }
             // pos is always 0 here, so only a leading minus is recognised.
@@ -106,7 +105,7 @@ namespace WorkWithXRIO
                 minus = true;
             }
             // Integer digits are taken left to right: "12" gives 1, then 1*10+2 = 12.
-            while (s.Length > pos)
+            while ((s.Length - EndPos) > pos)
             {
                 if ((s[pos] == '.') | (s[pos] == ',')) break;
                 if (pos > 0) main *= 10;
@@ -114,11 +113,11 @@ namespace WorkWithXRIO
                 pos++;
             }
             pos++;
-            // Fraction digits are read from the right end backwards, dividing by 10 at each step.
+            // Fraction digits are read from their right end backwards, dividing by 10 at each step.
             // For "1.25" this gives 5/10 = 0.5, then (0.5+2)/10 = 0.25, so the result is 1.25.
             while (pos < (s.Length - EndPos))
             {
-                add = add + (s[s.Length - PosMult] - '0');
+                add = add + (s[s.Length - EndPos - PosMult] - '0');
                 add /= 10;
                 pos++;
                 PosMult++;
@@ -158,9 +157,9 @@ namespace WorkWithXRIO
                 if (N.Nodes[del] != null) N = N.Nodes[del];
             }
             // A parameter's value is the first child of its "Value" node, as built by ReadXRIOFile
-            // from element text. If there is no such node, "" is returned, because s has been
-            // consumed by the loop.
-            if ((N != null) && (N.Nodes != null) && (N.Nodes.Count > 0) && (N.Nodes["Value"]) != null)
+            // from element text. If there is no such node or it has no text, "" is returned,
+            // because s has been consumed by the loop.
+            if ((N != null) && (N.Nodes != null) && (N.Nodes.Count > 0) && (N.Nodes["Value"]) != null && (N.Nodes["Value"].Nodes.Count > 0))
                 s = N.Nodes["Value"].Nodes[0].Text;
             return s;
         }
@@ -178,7 +177,7 @@ namespace WorkWithXRIO
                 if (w != "")
                     frml = frml.Replace(w, ReadWord(var, " "));
                 if (var != "")
-                    var = var.Remove(0, ReadWord(var, " ").Length + 1);
+                    var = var.Remove(0, Math.Min(var.Length, ReadWord(var, " ").Length + 1));
             }
             return CalculateFormula(frml);
         }
@@ -198,6 +197,8 @@ namespace WorkWithXRIO
             string resultStr = "";
             while (formula.Length > i)
             {
+                // A function case restarts the scan only when it has replaced a call.
+                string oldFormula = formula;
                 switch (formula[i])
                 {
                     case '(':
@@ -296,9 +297,10 @@ namespace WorkWithXRIO
                                 }
                             }
                         }
-                        // After an a-function the scan ends and the rest of the formula goes
-                        // straight to InBrakets.
-                        i = formula.Length;
+                        // After a replaced a-function call the scan restarts so that later calls and
+                        // brackets are reduced too; a call without its bracket or any other word
+                        // starting with 'a' ends it.
+                        i = (formula != oldFormula) ? 0 : formula.Length;
                         break;
                     case 'c':
                         if (formula.Substring(i, 3) == "cos")////COSINUS
@@ -319,9 +321,10 @@ namespace WorkWithXRIO
                             }
                             else MessageBox.Show("Нет скобки!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
-                        // Unlike the a-functions, cos restarts the scan so that later calls in the
-                        // same formula are reduced too.
-                        i = 0;
+                        // Like the a-functions, cos restarts the scan so that later calls in the
+                        // same formula are reduced too, and a call without its bracket or any other
+                        // word starting with 'c' ends it.
+                        i = (formula != oldFormula) ? 0 : formula.Length;
                         break;
                     case 'i':
                         // Expected shape: iif(name="value",then,else). The result is returned as
@@ -396,10 +399,9 @@ namespace WorkWithXRIO
                             }
                         }
                         else i = formula.Length;
-                        // sin and sqrt restart the scan, and any other word starting with 's' ends
-                        // it.
-                        if (i == formula.Length) break;
-                        else i = 0;
+                        // sin and sqrt restart the scan, and a call without its bracket or any other
+                        // word starting with 's' ends it.
+                        i = (formula != oldFormula) ? 0 : formula.Length;
                         break;
 
                     case 't':
@@ -421,7 +423,7 @@ namespace WorkWithXRIO
                             }
                             else MessageBox.Show("Нет скобки!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
-                        i = formula.Length;
+                        i = (formula != oldFormula) ? 0 : formula.Length;
                         break;
                     default:
                         i++;
