@@ -43,7 +43,7 @@ namespace WorkWithXRIO
             int pos = s.Length - 1;
             if (s.Length > pos)
             {
-                while ((pos > 0) & !ops.Contains(s[pos].ToString()))
+                while ((pos >= 0) && !ops.Contains(s[pos].ToString()))
                 {
                     pos--;
                 }

@@ -32,6 +32,7 @@ namespace WorkWithXRIO.Tests
         public void WordAndNodeLookups()
         {
             Assert.Equal("z", sf.ReadEndWord(" x,y,z ", ","));
+            Assert.Equal("xyz", sf.ReadEndWord("xyz", ","));
             TreeNode top = new TreeNode("RIO");
             top.Nodes.Add("LINEANGLE", "LINEANGLE").Nodes.Add("Value", "Value");
             Assert.Equal("", sf.GoToNode("LINEANGLE", top));
