@@ -343,10 +343,9 @@ namespace WorkWithXRIO
                 else
                     SF.PaintCoordinateGrid(e.Graphics, dbPanel3, m3, VS3, HS3, Color.Wheat, Color.White, (GraphicsPath)mark.Clone());
 
-                // The band width is read from the zone grid's selected row, while mark and bInvert
-                // follow the combo box index. This needs at least one selected cell, and the paint
-                // has no try block.
-                e.Graphics.DrawPath(new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(dataZoneSettings.Rows[dataZoneSettings.SelectedCells[0].RowIndex].Cells[12].Value.ToString().Trim(), " ")) * m3) * 2f), (GraphicsPath)WholeDiagramm.Clone()); //сплошная линия
+                // The band width is read from the zone grid's row of the combo box index, the zone
+                // that mark and bInvert follow; the combo lists the grid rows in order.
+                e.Graphics.DrawPath(new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(dataZoneSettings.Rows[cmbbxdbPaint3Zones.SelectedIndex].Cells[12].Value.ToString().Trim(), " ")) * m3) * 2f), (GraphicsPath)WholeDiagramm.Clone()); //сплошная линия
                 WholeDiagramm.AddPath(SF.CreateNewGRPdopin(dbPanel3, ZoneData, m3, VS3, HS3), false);
                 WholeDiagramm.AddPath(SF.CreateNewGRPdopout(dbPanel3, ZoneData, m3, VS3, HS3), false);
                 e.Graphics.DrawPath(new Pen(Color.Blue, 1f), (GraphicsPath)WholeDiagramm.Clone());
@@ -381,7 +380,7 @@ namespace WorkWithXRIO
             // When Reset is disabled, only the grid is drawn straight onto the panel, and no zone
             // contours are drawn.
             if (Reset.Enabled) dbPanel1.Refresh();
-            else SF.PaintCoordinateGrid(dbPanel1.CreateGraphics(), dbPanel1, m1, VS1, HS1, Color.White, Color.Wheat, new GraphicsPath());
+            else using (Graphics g = dbPanel1.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel1, m1, VS1, HS1, Color.White, Color.Wheat, new GraphicsPath());
         }
 
         private void dbPanel2_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -392,7 +391,7 @@ namespace WorkWithXRIO
                 case System.Windows.Forms.MouseButtons.Right: if (m2 > 0.53) { m2 /= 1.5; } break;
             }
             if (Reset.Enabled) dbPanel2.Refresh();
-            else SF.PaintCoordinateGrid(dbPanel2.CreateGraphics(), dbPanel2, m2, VS2, HS2, Color.White, Color.Wheat, new GraphicsPath());
+            else using (Graphics g = dbPanel2.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel2, m2, VS2, HS2, Color.White, Color.Wheat, new GraphicsPath());
         }
 
         private void dbPanel3_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -403,7 +402,7 @@ namespace WorkWithXRIO
                 case System.Windows.Forms.MouseButtons.Right: if (m3 > 0.53) { m3 /= 1.5; } break;
             }
             if (Reset.Enabled) dbPanel3.Refresh();
-            else SF.PaintCoordinateGrid(dbPanel3.CreateGraphics(), dbPanel3, m3, VS3, HS3, Color.White, Color.Wheat, new GraphicsPath());
+            else using (Graphics g = dbPanel3.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel3, m3, VS3, HS3, Color.White, Color.Wheat, new GraphicsPath());
         }
 
         //движение мыши
@@ -453,7 +452,7 @@ namespace WorkWithXRIO
             HS1 = 0;
             HS1 = -((e.NewValue - 45) * 4);
             if (Reset.Enabled) dbPanel1.Refresh();
-            else SF.PaintCoordinateGrid(dbPanel1.CreateGraphics(), dbPanel1, m1, VS1, HS1, Color.White, Color.Wheat, new GraphicsPath());
+            else using (Graphics g = dbPanel1.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel1, m1, VS1, HS1, Color.White, Color.Wheat, new GraphicsPath());
         }
 
         private void vScrollBar1_Scroll(object sender, ScrollEventArgs e)
@@ -461,7 +460,7 @@ namespace WorkWithXRIO
             VS1 = 0;
             VS1 = -((e.NewValue - 45) * 4);
             if (Reset.Enabled) dbPanel1.Refresh();
-            else SF.PaintCoordinateGrid(dbPanel1.CreateGraphics(), dbPanel1, m1, VS1, HS1, Color.White, Color.Wheat, new GraphicsPath());
+            else using (Graphics g = dbPanel1.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel1, m1, VS1, HS1, Color.White, Color.Wheat, new GraphicsPath());
         }
 
         private void hScrollBar2_Scroll(object sender, ScrollEventArgs e)
@@ -469,7 +468,7 @@ namespace WorkWithXRIO
             HS2 = 0;
             HS2 = -((e.NewValue - 45) * 4);
             if (Reset.Enabled) dbPanel2.Refresh();
-            else SF.PaintCoordinateGrid(dbPanel2.CreateGraphics(), dbPanel2, m2, VS2, HS2, Color.White, Color.Wheat, new GraphicsPath());
+            else using (Graphics g = dbPanel2.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel2, m2, VS2, HS2, Color.White, Color.Wheat, new GraphicsPath());
         }
 
         private void vScrollBar2_Scroll(object sender, ScrollEventArgs e)
@@ -477,7 +476,7 @@ namespace WorkWithXRIO
             VS2 = 0;
             VS2 = -((e.NewValue - 45) * 4);
             if (Reset.Enabled) dbPanel2.Refresh();
-            else SF.PaintCoordinateGrid(dbPanel2.CreateGraphics(), dbPanel2, m2, VS2, HS2, Color.White, Color.Wheat, new GraphicsPath());
+            else using (Graphics g = dbPanel2.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel2, m2, VS2, HS2, Color.White, Color.Wheat, new GraphicsPath());
         }
 
         private void hScrollBar3_Scroll(object sender, ScrollEventArgs e)
@@ -487,7 +486,7 @@ namespace WorkWithXRIO
             // 0.
             HS3 -= (e.NewValue - 45) * 4;
             if (Reset.Enabled) dbPanel3.Refresh();
-            else SF.PaintCoordinateGrid(dbPanel3.CreateGraphics(), dbPanel3, m3, VS3, HS3, Color.White, Color.Wheat, new GraphicsPath());
+            else using (Graphics g = dbPanel3.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel3, m3, VS3, HS3, Color.White, Color.Wheat, new GraphicsPath());
         }
 
         private void vScrollBar3_Scroll(object sender, ScrollEventArgs e)
@@ -495,7 +494,7 @@ namespace WorkWithXRIO
             VS3 = 0;
             VS3 = -((e.NewValue - 45) * 4);
             if (Reset.Enabled) dbPanel3.Refresh();
-            else SF.PaintCoordinateGrid(dbPanel3.CreateGraphics(), dbPanel3, m3, VS3, HS3, Color.White, Color.Wheat, new GraphicsPath());
+            else using (Graphics g = dbPanel3.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel3, m3, VS3, HS3, Color.White, Color.Wheat, new GraphicsPath());
         }
 
         private void OpenNewXmlFile(string FileName) 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
@@ -28,7 +29,7 @@ namespace WorkWithXRIO
                 DataXml.Zone zone = new DataXml.Zone();
                 // Подсчет количества зон
                 int countZones = 0;
-                foreach (XmlNode child in xmlSettings.SelectNodes("//Zone"))
+                foreach (XmlNode child in xmlSettings.SelectNodes("//Zones/Zone[Decart/ZonePoints/Point]"))
                 {
                     countZones++;
                 }
@@ -38,28 +39,26 @@ namespace WorkWithXRIO
 
 
                 // Циклы забива точек и типа фигур зон
-                foreach (XmlNode child in xmlSettings.SelectNodes("//Zones/Zone/Decart"))
+                foreach (XmlNode child in xmlSettings.SelectNodes("//Zones/Zone[Decart/ZonePoints/Point]/Decart"))
                 {
                     int j = 0;
-                    // Each Decart zone gets as many segments as it has ZonePoints children;
-                    // ZoneData.FI was sized by counting every //Zone node, so a Zone without
-                    // Decart leaves its slot unfilled and shifts the index i against
-                    // itemReg.Zones.
+                    // Each Decart zone gets as many segments as it has ZonePoints children; a zone
+                    // without points is skipped here, in the count above and in the pairings below.
                     ZoneData.FI[i] = new FigureInfo(child["ZonePoints"].ChildNodes.Count);
                     foreach (XmlNode node in child["ZonePoints"].ChildNodes)
                     {
                         ZoneData.FI[i].Info[j].begX =
                             (float)Convert.ToDouble(
-                            node.ChildNodes[0].InnerText.Replace('.', ','));
+                            node.ChildNodes[0].InnerText.Replace('.', ','), CultureInfo.GetCultureInfo("ru-RU"));
                         ZoneData.FI[i].Info[j].begY =
                             (float)Convert.ToDouble(
-                            node.ChildNodes[1].InnerText.Replace('.', ','));
+                            node.ChildNodes[1].InnerText.Replace('.', ','), CultureInfo.GetCultureInfo("ru-RU"));
 
                         j++;
                     }
                     // Zones from the deserialized object are matched to the XML nodes by position
-                    // i, so both must list zones in the same order.
-                    zone = (DataXml.Zone)itemReg.Zones[i];
+                    // i among the zones that have points, so both must list zones in the same order.
+                    zone = itemReg.Zones.Cast<DataXml.Zone>().Where(z => z.Decart.ZonePoints.Count > 0).ElementAt(i);
                     ZoneData.FI[i].Nazvanie = zone.name;
                     ZoneData.FI[i].dtrue_xriofalse = false;
                     ZoneData.FI[i].NameOfFigure = zone.type;
@@ -86,7 +85,7 @@ namespace WorkWithXRIO
                     i++;
                 }
                 var documentLoad = XDocument.Load(FileName).Root;
-                var zones = documentLoad.XPathSelectElements("Zones/Zone").ToList();
+                var zones = documentLoad.XPathSelectElements("Zones/Zone[Decart/ZonePoints/Point]").ToList();
 
                 foreach (var zoneElement in zones)
                 {
@@ -220,7 +219,7 @@ namespace WorkWithXRIO
             // The file name is checked only by whether it contains ".xml"; any other file is read
             // as the relay test format.
             currentStupen = 0;
-            openFileRIO.ShowDialog();
+            if (openFileRIO.ShowDialog() != DialogResult.OK) return;
             openFile = true;
             ResetForm();
             if (openFileRIO.FileName.ToString().Length != 0)
@@ -340,8 +339,7 @@ namespace WorkWithXRIO
 
         private void сохранитьКакToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            saveFileDialog1.ShowDialog();
-            if (saveFileDialog1.FileName != "")
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 az = new AllZones(ZoneData.FI.Length);
                 for (int i = 0; i < ZoneData.FI.Length; i++) // i == индек зоны

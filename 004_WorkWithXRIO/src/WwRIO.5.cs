@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace WorkWithXRIO
@@ -174,9 +175,9 @@ namespace WorkWithXRIO
                     try
                     {
                         // Dots are replaced by commas before parsing, so a value typed as "0.5"
-                        // parses under a culture whose decimal separator is a comma. If parsing
+                        // parses with a culture whose decimal separator is a comma. If parsing
                         // fails, the previous TripTime is written.
-                        ZoneData.FI[Of].TripTime = (float)Convert.ToDouble(dataZoneSettings[7, Of].Value.ToString().Replace(".", ","));
+                        ZoneData.FI[Of].TripTime = (float)Convert.ToDouble(dataZoneSettings[7, Of].Value.ToString().Replace(".", ","), CultureInfo.GetCultureInfo("ru-RU"));
                     }
                     catch { }
                     param.value = ZoneData.FI[Of].TripTime.ToString();
@@ -351,17 +352,15 @@ namespace WorkWithXRIO
             }
             // Для сиарелаизации объекта нужно указать тип объекта и поток для записи.
             // Зона - это имя сериализуемого объекта.
-            try
-            {
-            // The whole write is in a try with an empty catch. If the file can't be created,
-            // nothing is written and the caller is not told.
+            // A file that can't be created or written throws to the caller, so it loads no stale file.
             XmlSerializer x = new XmlSerializer(typeof(DataXml));
             FileStream tw = new FileStream(FileName, FileMode.Create);
+            try
+            {
             TextWriter writer = new StreamWriter(tw, new System.Text.UTF8Encoding());
             x.Serialize(writer, Zona);
-            tw.Close();
             }
-            catch { }
+            finally { tw.Close(); }
         }
         #endregion
         private void button15_Click(object sender, EventArgs e)

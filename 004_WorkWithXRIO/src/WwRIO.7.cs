@@ -197,17 +197,16 @@ namespace WorkWithXRIO
                             drawElementPoints = WinGeometry.FiguresList[zone].KonturPoints;
                         }
 
-                        // With no points, MinP and MaxP keep their earlier values, so StartDelta
-                        // may come from a previous zone.
+                        // With no points, StartDelta stays 0.
                         if (drawElementPoints.Count > 0)
                         {
                             MinP.X = drawElementPoints.Min(a => a.X);
                             MinP.Y = drawElementPoints.Min(a => a.Y);
                             MaxP.X = drawElementPoints.Max(a => a.X);
                             MaxP.Y = drawElementPoints.Max(a => a.Y);
-                        }
 
-                        StartDelta = Math.Max(MaxP.X - MinP.X, MaxP.Y - MinP.Y);
+                            StartDelta = Math.Max(MaxP.X - MinP.X, MaxP.Y - MinP.Y);
+                        }
                     }
                 }
                 // The percentage is applied even when StartDelta stayed 0, which gives delta = 0.
@@ -288,13 +287,15 @@ namespace WorkWithXRIO
             XmlSerializer deserializer;
             deserializer = new XmlSerializer(typeof(DataXml));
             TextReader textReader = new StreamReader(put);
+            try
+            {
             // DTDs are ignored and no external resolver is used, so the reader never fetches
             // outside entities.
             XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };
             XmlReader xmlReader = XmlReader.Create(textReader, settings);
             content = (DataXml)deserializer.Deserialize(xmlReader);
-            // The readers are not closed if Deserialize throws.
-            textReader.Close();
+            }
+            finally { textReader.Close(); }
             return content;
         }
 

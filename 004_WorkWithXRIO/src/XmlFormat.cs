@@ -186,16 +186,15 @@ namespace WorkWithXRIO
         {
             List<PointF> result = new List<PointF>();
             int startpoint=-1;
-            // The scan stops one short of the end, so only pairs (i, i+1) inside the list are
-            // checked; the wrap from the last point to the first is never tested.
+            // The pairs (i, i+1) run round the closed contour, the last point with the first.
             if (InPoints.Count >1)
             { 
-                for (int i = 0;i<InPoints.Count-1;i++)
+                for (int i = 0;i<InPoints.Count;i++)
                 {
                     PointF pt = InPoints[i];
                     if (pt.Y > 0)//выше линии
                     {
-                        if (InPoints[i+1].Y <=0)//точка ниже линии
+                        if (InPoints[(i+1) % InPoints.Count].Y <=0)//точка ниже линии
                         {
                             // Keeps the last index where the contour passes from above the X axis
                             // (Y > 0) to on or below it (Y <= 0); an earlier crossing is
@@ -227,12 +226,11 @@ namespace WorkWithXRIO
         {
             XElement KonturPoints = new XElement("ZonePoints");
             List<PointF> list = Sortpoints(GeometryFigure.CutedKontur);
+            // Num is the point's own position, also for a repeated point.
+            int num = 0;
             foreach (PointF point in list)
             {
-                // IndexOf gives the first equal point, so a repeated point gets the Num of its
-                // first occurrence rather than its own position.
-                var num = list.IndexOf(point);
-                KonturPoints.Add(FillPoint(point, num, T_Decart_F_Polar));
+                KonturPoints.Add(FillPoint(point, num++, T_Decart_F_Polar));
             }
 
             return KonturPoints;
@@ -249,10 +247,10 @@ namespace WorkWithXRIO
 
                 List<PointF> list = Sortpoints(GeometryFigure.InKonturPoints.First());
 
+                int num = 0;
                 foreach (PointF point in list)
                 {
-                    var num = list.IndexOf(point);
-                    InSidePoints.Add(FillPoint(point, num, T_Decart_F_Polar));
+                    InSidePoints.Add(FillPoint(point, num++, T_Decart_F_Polar));
                 }
 
             }
@@ -270,10 +268,10 @@ namespace WorkWithXRIO
             {
                 List<PointF> list = Sortpoints(GeometryFigure.OutKonturPoints.First());
 
+                int num = 0;
                 foreach (PointF point in list)
                 {
-                    var num = list.IndexOf(point);
-                    OffSidePoints.Add(FillPoint(point, num, T_Decart_F_Polar));
+                    OffSidePoints.Add(FillPoint(point, num++, T_Decart_F_Polar));
                 }
             }
             return OffSidePoints;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -138,6 +139,15 @@ namespace WorkWithXRIO.Tests
             Near(6.1, Across(Turned(file, "A2", 80, "OffSidePoints")));
         }
 
+        // Runs a step as on a machine whose culture has '.' as its decimal mark.
+        static void InEnglish(Action step)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+            try { step(); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         static string[] Names(WwRIO w)
         {
             return w.ZoneData.FI.Select(f => f.Nazvanie).ToArray();
@@ -165,6 +175,17 @@ namespace WorkWithXRIO.Tests
                 Assert.Equal("ПС-2", Get<TextBox>(w, "txtbxSUBSTATION").Text);
                 Assert.All(WinGeometry.FiguresList, f => Assert.NotEmpty(f.OutKonturPoints));
                 Assert.Equal(2, WinGeometry.FiguresList.Count);
+
+                // A zone without points is left out and the others keep their own data; the
+                // points are read alike on a machine with '.' as its decimal mark.
+                XDocument file = XDocument.Load(ZonesXml);
+                file.Root.Element("Zones").AddFirst(new XElement("Zone", new XAttribute("ZoneName", "Z0"), new XElement("Decart", new XElement("ZonePoints"))));
+                string xml = Temp(".xml");
+                file.Save(xml);
+                InEnglish(() => ChooseFile(w, "openFileRIO", "открытьToolStripMenuItem_Click", xml));
+                Assert.Equal(new[] { "Z1", "Z2" }, Names(w));
+                Near(-0.5, w.ZoneData.FI[0].Info[1].begX);
+                Near(2.414, w.ZoneData.FI[1].Info[1].begX);
             }
         }
 
@@ -206,11 +227,41 @@ namespace WorkWithXRIO.Tests
         }
 
         [Fact]
+        public void CancelledFileDialogsLeaveFilesAndZones()
+        {
+            string xml = Temp(".xml"), saved = Temp("saved.xml");
+            File.Copy(ZonesXml, xml);
+            using (WwRIO w = Shown(() => new WwRIO()))
+            {
+                ChooseFile(w, "openFileRIO", "открытьToolStripMenuItem_Click", xml);
+                ChooseFile(w, "saveFileDialog1", "сохранитьToolStripMenuItem_Click", saved);
+                File.Delete(xml);
+                File.Delete(saved);
+                // A cancelled Open reads no file and a cancelled Save As writes none.
+                foreach (string handler in new[] { "открытьToolStripMenuItem_Click", "сохранитьКакToolStripMenuItem_Click" })
+                {
+                    Answer(f => f.DialogResult = DialogResult.Cancel);
+                    Menu(w, handler);
+                }
+                Assert.False(File.Exists(saved));
+                Assert.Equal(new[] { "Z1", "Z2" }, Names(w));
+            }
+        }
+
+        [Fact]
         public void AddToXrioWritesEachZoneUnderItsOwnZone()
         {
-            XDocument added;
+            XDocument added = null;
             using (WwRIO w = Shown(() => new WwRIO()))
-                added = AddToXrio(w, OpenCopy(w, South));
+            {
+                string xrio = OpenCopy(w, South);
+                // On a machine with '.' as its decimal mark the trip times are kept.
+                InEnglish(() => added = AddToXrio(w, xrio));
+                Assert.Equal(0.3f, w.ZoneData.FI[1].TripTime);
+                // A zones file that cannot be written stops the step instead of an older one being added.
+                using (File.OpenRead(xrio + "add"))
+                    Assert.Throws<IOException>(() => Get<Button>(w, "AddToXrio").PerformClick());
+            }
             var zones = added.Descendants("ZONE").Where(z => z.Element("Decart") != null).ToList();
             Assert.Equal(new[] { "A1", "A2", "A4" }, zones.Select(z => z.Element("Name").Value));
             Assert.All(zones, z => Assert.NotNull(z.Element("Polar")));
