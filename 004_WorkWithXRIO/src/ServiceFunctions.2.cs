@@ -26,12 +26,13 @@ namespace WorkWithXRIO
                 strValue = Invalue.ToString();
 
             // Tries the current culture first, then en-US, then the invariant culture, so both
-            // "1,5" and "1.5" can parse depending on the machine. With NumberStyles.Any a comma
-            // that is not the decimal separator is read as a group separator, so on an en-US
-            // machine "1,5" becomes 15, not 1.5. A null or unparsable input yields defaultValue.
-            if (!Double.TryParse(strValue,NumberStyles.Any,CultureInfo.CurrentCulture,out outValue))
-                if (!Double.TryParse(strValue,NumberStyles.Any,CultureInfo.GetCultureInfo("en-US"),out outValue))
-                    if (!Double.TryParse(strValue,NumberStyles.Any,CultureInfo.InvariantCulture,out outValue))
+            // "1,5" and "1.5" can parse depending on the machine. NumberStyles.Float takes no
+            // group separators, so a mark that is not the culture's decimal separator fails and
+            // falls through instead of being dropped ("1.5" is not read as 15 where '.' groups
+            // digits). A null or unparsable input yields defaultValue.
+            if (!Double.TryParse(strValue,NumberStyles.Float,CultureInfo.CurrentCulture,out outValue))
+                if (!Double.TryParse(strValue,NumberStyles.Float,CultureInfo.GetCultureInfo("en-US"),out outValue))
+                    if (!Double.TryParse(strValue,NumberStyles.Float,CultureInfo.InvariantCulture,out outValue))
                         outValue = defaultValue;
 
             return outValue;
@@ -121,9 +122,8 @@ namespace WorkWithXRIO
 
                     ZI.DEVICE = XD.XPathSelectElement("//RIO/DEVICE");
 
-                    // This array carries over from one zone to the next. A zone that has no
-                    // GENERICSHAPE, MHOSHAPE or LENSTOMATOSHAPE gets the same Info array as the
-                    // zone before it, or this single empty element if it is the first.
+                    // A zone that has no GENERICSHAPE, MHOSHAPE or LENSTOMATOSHAPE gets a single
+                    // empty element of its own.
                     Coordinats[] R = new Coordinats[1];
 
                     XElement xelLineAngle = XD.XPathSelectElement("//RIO/DISTANCE/PROTECTEDOBJECT/LINEANGLE");
@@ -140,6 +140,7 @@ namespace WorkWithXRIO
                     {
                         //Запись для одной зоны idx = 0...N, где N=Файл.Count - 1
                         int idx = AllEnabledZones.IndexOf(xelZone);
+                        R = new Coordinats[1];
                         
                         // Ищем можеть это GENERICSHAPE
                         XElement xel_ichem = xelZone.Element("GENERICSHAPE");

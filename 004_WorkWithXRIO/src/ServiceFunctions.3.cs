@@ -49,6 +49,7 @@ namespace WorkWithXRIO
                 // The parser consumes the "Settings" cell as it reads, so the original text is
                 // kept here and written back once the row is done.
                 strCounter = ZoneTable.Rows[iCounter].Cells["Settings"].Value.ToString();
+                mas = new Coordinats[1];
 
 
                 //Выделяетс первое слово в строке
@@ -306,7 +307,7 @@ namespace WorkWithXRIO
                                             // The next keyword is read again only for the loop
                                             // test. The cell keeps it until the switch removes it.
                                             strNowWord = ReadWord(ZoneTable.Rows[iCounter].Cells["Settings"].Value.ToString().Trim()
-                                                                                , " ");
+                                                                                , " ").ToUpper();
                                         }
 
                                         // Moves on to the next slot. Every LINE block uses exactly
@@ -320,7 +321,7 @@ namespace WorkWithXRIO
                                         mas[iCounterForFigure].bLineOrArc = true;
                                         ZoneTable.Rows[iCounter].Cells["Settings"].Value =
                                                 ZoneTable.Rows[iCounter].Cells["Settings"].Value.ToString().Remove(0,
-                                                "LINE".Length).Trim();
+                                                "ARC".Length).Trim();
                                         //Вычленяется второе слово
                                         strNowWord = ReadWord(ZoneTable.Rows[iCounter].Cells["Settings"].Value.ToString().Trim()
                                              , " ").ToUpper();
@@ -515,6 +516,14 @@ namespace WorkWithXRIO
                                         }
 
                                         iCounterForFigure++;
+                                        break;
+
+                                    // Any other word is dropped on its own, so the cell still
+                                    // gets shorter on every pass.
+                                    default:
+                                        ZoneTable.Rows[iCounter].Cells["Settings"].Value =
+                                            ZoneTable.Rows[iCounter].Cells["Settings"].Value.ToString().Remove(0,
+                                            BufStr.Length).Trim();
                                         break;
                                 }
                         }
@@ -717,9 +726,8 @@ namespace WorkWithXRIO
                 // would find no shapes.
                 ZoneTable.Rows[iCounter].Cells["Settings"].Value = strCounter;
 
-                // A row whose first word matches none of the shape cases adds nothing new here. It
-                // gets the same array as the previous row, or the initial one-element array if it
-                // is the first row.
+                // A row whose first word matches none of the shape cases gets a one-element array
+                // of its own.
                 ZoneInform.FI[iCounter].Info = mas;
 
                 iCounter++;
@@ -770,6 +778,11 @@ namespace WorkWithXRIO
             // With zero scroll the horizontal axis runs through the panel's vertical centre. For
             // example, a panel 300 high puts it at y = 150.
             GR.DrawLine(DrawAxis, 0, P.Height / 2 + VertScroll, P.Width, P.Height / 2 + VertScroll);
+
+            p1.Dispose();
+            horizontalBrush.Dispose();
+            pathBrush.Dispose();
+            DrawAxis.Dispose();
         }
 
         //Функция по изменению направления фигуры.

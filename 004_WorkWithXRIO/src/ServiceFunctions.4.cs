@@ -134,9 +134,15 @@ namespace WorkWithXRIO
                         Line.begY = (slope * Line.begX) + intercept;
                         return Line;
                     }
-                // Case 9 has no slope to work with, so only begY is pushed to +M or -M, on the
-                // side the line points toward (endY compared with begY). begX stays as it is.
+                // Case 9 has no slope to work with, so only begY (endY when Next is false) is
+                // pushed to +M or -M, on the side the line points toward (endY compared with
+                // begY). The x values stay as they are.
                 case 9:
+                    if (!Next)
+                    {
+                        Line.endY = (Line.endY > Line.begY) ? M : -M;
+                        return Line;
+                    }
                     if (Line.endY > Line.begY)
                     {
                         Line.begY = M;
@@ -253,7 +259,12 @@ namespace WorkWithXRIO
                                             // After the directions are normalised and sorted so
                                             // that naprav1 <= naprav2, the flags decide which of
                                             // the four spans between the directions and their
-                                            // opposites the sector covers.
+                                            // opposites the sector covers. first and second follow
+                                            // the sort, so each flag stays with its own line; when
+                                            // the lines are listed the other way round, the sector
+                                            // is walked back (Dir) so it still joins their ends.
+                                            int first = 0;
+                                            int second = 1;
                                             OptimizeUgols(ref naprav1);
                                             OptimizeUgols(ref naprav2);
                                             if (naprav2 < naprav1)
@@ -261,6 +272,9 @@ namespace WorkWithXRIO
                                                 double temp = naprav2;
                                                 naprav2 = naprav1;
                                                 naprav1 = temp;
+                                                first = 1;
+                                                second = 0;
+                                                sector[0].Dir = true;
                                             }
                                             if (naprav2 < 180.0)
                                             {
@@ -284,14 +298,14 @@ namespace WorkWithXRIO
                                             // the flip above, a line may end up flipped twice.
                                             if ((naprav2 % 360.0 > 180.0) && (naprav2 % 360.0 <= 360.0))
                                             {
-                                                Z.FI[i].Info[1].Incide = !Z.FI[i].Info[1].Incide;
+                                                Z.FI[i].Info[second].Incide = !Z.FI[i].Info[second].Incide;
                                             }
                                             if ((naprav1 % 360.0 > 180.0) && (naprav1 % 360.0 <= 360.0))
                                             {
-                                                Z.FI[i].Info[0].Incide = !Z.FI[i].Info[0].Incide;
+                                                Z.FI[i].Info[first].Incide = !Z.FI[i].Info[first].Incide;
                                             }
 
-                                            if ((Z.FI[i].Info[1].Incide) && (Z.FI[i].Info[0].Incide))
+                                            if ((Z.FI[i].Info[second].Incide) && (Z.FI[i].Info[first].Incide))
                                             {
                                                 sector[0].StartAngle = (float)naprav1;
                                                 sector[0].EndAngle = (float)oppositeUgol;
@@ -299,17 +313,17 @@ namespace WorkWithXRIO
                                                 // always inserted at index Info.Length.
                                                 shift = 0;
                                             }
-                                            if ((!Z.FI[i].Info[1].Incide) && (Z.FI[i].Info[0].Incide))
+                                            if ((!Z.FI[i].Info[second].Incide) && (Z.FI[i].Info[first].Incide))
                                             {
                                                 sector[0].StartAngle = (float)naprav2;
                                                 sector[0].EndAngle = (float)naprav1;
                                             }
-                                            if ((Z.FI[i].Info[1].Incide) && (!Z.FI[i].Info[0].Incide))
+                                            if ((Z.FI[i].Info[second].Incide) && (!Z.FI[i].Info[first].Incide))
                                             {
                                                 sector[0].StartAngle = (float)oppositeUgol;
                                                 sector[0].EndAngle = (float)defaultugol;
                                             }
-                                            if ((!Z.FI[i].Info[1].Incide) && (!Z.FI[i].Info[0].Incide))
+                                            if ((!Z.FI[i].Info[second].Incide) && (!Z.FI[i].Info[first].Incide))
                                             {
                                                 sector[0].StartAngle = (float)naprav2;
                                                 sector[0].EndAngle = (float)defaultugol;

@@ -818,8 +818,8 @@ namespace WorkWithXRIO
                                 GP.AddArc((Z.FI[RowClick].Info[SecondCounter].begX - Z.FI[RowClick].Info[SecondCounter].Radius) * (float)m + P.Width / 2 + HorizScroll,              //добавляем дугу
                                         P.Height / 2 - (Z.FI[RowClick].Info[SecondCounter].begY + Z.FI[RowClick].Info[SecondCounter].Radius) * (float)m + VertScroll,
                                         Z.FI[RowClick].Info[SecondCounter].Radius * (float)m * 2, Z.FI[RowClick].Info[SecondCounter].Radius * (float)m * 2,
-                                        Z.FI[RowClick].Info[SecondCounter].StartAngle,
-                                        Z.FI[RowClick].Info[SecondCounter].EndAngle);
+                                        -Z.FI[RowClick].Info[SecondCounter].StartAngle,
+                                        -Z.FI[RowClick].Info[SecondCounter].EndAngle);
 
                                                                                  
                             }

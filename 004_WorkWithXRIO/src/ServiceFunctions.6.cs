@@ -564,7 +564,7 @@ namespace WorkWithXRIO
             {
                 if ( duga_main.end > duga_main.start )
                 {
-                    if ((duga_dop.start >= duga_main.end) & (duga_dop.end >= duga_main.end) & (duga_dop.end <= duga_main.start))
+                    if ((duga_dop.start >= duga_main.end) & (duga_dop.end >= duga_main.start) & (duga_dop.end <= duga_main.end))
                     {
                         duga_dop.reslen = duga_dop.end - duga_main.start;
                     }
@@ -614,7 +614,7 @@ namespace WorkWithXRIO
                 }
                 if ((duga_dop.start <= duga_main.end) & (duga_dop.end >= duga_main.start))
                 {
-                    duga_dop.reslen = (duga_dop.start + 360) - duga_dop.end;
+                    duga_dop.reslen = (duga_main.end - duga_dop.start) + (duga_dop.end - duga_main.start);
                 }
 
             }
@@ -650,7 +650,7 @@ namespace WorkWithXRIO
 
         /// <summary>
         /// Intersects the lines through (begXout, begYout) of figures jb and jf at their Angle in
-        /// degrees. Equal slopes are nudged by 1e-9 to avoid division by zero, which gives a very
+        /// degrees. Equal slopes are nudged by 1e-4 to avoid division by zero, which gives a very
         /// distant point for parallel edges. The float arithmetic here limits precision for steep
         /// angles.
         /// </summary>
@@ -663,7 +663,7 @@ namespace WorkWithXRIO
             PointF res = new PointF();
             if ( kf == kb )
             {
-                kb = kb + 0.000000001f;
+                kb = kb + 0.0001f;
             }
 
             res.X = (bb - bf) / (kf - kb);
@@ -672,8 +672,7 @@ namespace WorkWithXRIO
         }
 
         /// <summary>
-        /// Same as LineLinePeresechenieIn but through the begXin/begYin points, with a larger 1e-4
-        /// nudge for parallel edges.
+        /// Same as LineLinePeresechenieIn but through the begXin/begYin points.
         /// </summary>
         public PointF LineLinePeresechenieOut( Coordinats[] zone, int jb, int jf )
         {

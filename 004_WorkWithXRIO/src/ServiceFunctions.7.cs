@@ -179,11 +179,16 @@ namespace WorkWithXRIO
                     for (int i = 0; i < Figure.Info.Length; i++)
                     {
                         // A zero-length segment is removed only when napravlen is false. Otherwise
-                        // it stays in the outline.
+                        // it stays in the outline. Only the outline is taken from Delete, so the
+                        // figure keeps its name, type and other fields, and the segment moved into
+                        // slot i is checked too.
                         if (Figure.Info[i].begX == Figure.Info[i].endX && Figure.Info[i].begY == Figure.Info[i].endY)
                         {
                             if (!Figure.napravlen)
-                                Figure = Figure.Delete(i);
+                            {
+                                Figure.Info = Figure.Delete(i).Info;
+                                i--;
+                            }
                         }
                     }
 
@@ -260,10 +265,8 @@ namespace WorkWithXRIO
                                 //Приращение ординаты точки 
                                 if ((Figure.Info[(i + 1) % Figure.Info.Length].Angle == 0) || (Figure.Info[(i + 1) % Figure.Info.Length].Angle == 180) || (Figure.Info[(i + 1) % Figure.Info.Length].Angle == -180))
                                 {
-                                    // In this branch the next line's intercept is shifted by
-                                    // ±delta without the znak sign.
-                                    ugol_end2 = n - (float)Figure.delta;
-                                    ugol_end1 = n + (float)Figure.delta;
+                                    ugol_end2 = n - znak * (float)Figure.delta;
+                                    ugol_end1 = n + znak * (float)Figure.delta;
                                 }
                                 else
                                 {
@@ -368,8 +371,10 @@ namespace WorkWithXRIO
                     // characteristic angle, so r = (reach + |offset|)/2. For reach 10 and offset
                     // 2, r = 6.
                     r1 = (x1 + Math.Abs(y1)) / 2;
+                    // The centre lies r − |offset| along the angle.
                     y1 = r1 - Math.Abs(y1);
-                    x1 = (float)(y1 / Math.Tan((ugol1) / (180 / Math.PI)));
+                    x1 = (float)(y1 * Math.Cos((ugol1) / (180 / Math.PI)));
+                    y1 = (float)(y1 * Math.Sin((ugol1) / (180 / Math.PI)));
                     x1 -= r1;
                     y1 += r1;
                     // 72 points at 5° steps cover the full 360°.
@@ -522,20 +527,20 @@ namespace WorkWithXRIO
                     Figure.Info[0].StartAngle_ = (float)ugol_begin;
                     Figure.Info[0].EndAngle_ = (float)ugol_end;
 
-                    // The clone replaces Figure immediately, so the fresh 72-element array
-                    // assigned in between is discarded.
+                    // Point 0 is taken from the clone, because Info is replaced by 72 fresh
+                    // points next, and point 0's computed arc data has to be kept.
                     FigureInfo button3_Click3_FigureClone = (FigureInfo)Figure.Clone();
 
                     Figure.Info = new WorkWithXRIO.Coordinats[72];
-                    Figure = button3_Click3_FigureClone;
+                    Figure.Info[0] = button3_Click3_FigureClone.Info[0];
 
 
                     float rW = 0, rH = 0;
 
                     // Ellipse contour: the semi-axis along the angle is (reach + offset)/2, and
-                    // the cross semi-axis is that value times ArchABkoef.
+                    // the cross semi-axis is half the width.
                     rW = (Figure.Info[0].ArchAvzone + Figure.Info[0].Archoffset) / 2;
-                    rH = rW * Figure.Info[0].ArchABkoef;
+                    rH = r1 / 2;
                     Figure.delta = x;
                     float ugol = 0;
                     ugol = Figure.Info[0].ArchAngle;

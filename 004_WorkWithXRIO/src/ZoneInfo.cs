@@ -44,7 +44,7 @@ namespace WorkWithXRIO
 
         public void FiRemove(int delindex)
         {
-            if (FI.Length>1 || FI!=null)
+            if (FI != null && FI.Length > 1)
             {
                 FigureInfo[] mass = new FigureInfo[FI.Length - 1];
                 int i = 0;

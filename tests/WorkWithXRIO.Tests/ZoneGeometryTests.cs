@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -152,6 +156,129 @@ namespace WorkWithXRIO.Tests
             Near(cy + 4.5, mho[18].begY);
             Near(cx + 4.8, mho[0].begXout);
             Near(cx + 4.2, mho[0].begXin);
+
+            // Where '.' groups digits, the '.'-decimal values still read as decimals.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Assert.Equal(0.4f, ReadAndCalculate().FI[0].TripTime);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        static ZoneInfo OneGeneric(string type, int count)
+        {
+            ZoneInfo zi = new ZoneInfo(1);
+            zi.FI[0].NameOfFigure = "GENERICSHAPE";
+            zi.FI[0].Type = type;
+            zi.FI[0].Info = new Coordinats[count];
+            return zi;
+        }
+
+        [Fact]
+        public void ArcBetweenTwoLinesTakesTheCrossingsItOverlapsMost()
+        {
+            // Lines through the origin around an arc of radius 5 about it; the arc as given only
+            // roughly spans the corner, and is moved to the line crossings that overlap it most.
+            float[,] cases = { { 150, 60, 10, 100, -30 }, { 100, 80, 200, 150, -80 } };
+            for (int c = 0; c < 2; c++)
+            {
+                ZoneInfo zi = OneGeneric("TRIPPING", 3);
+                zi.FI[0].Info[0].Angle = cases[c, 0];
+                zi.FI[0].Info[1].bLineOrArc = true;
+                zi.FI[0].Info[1].Radius = 5;
+                zi.FI[0].Info[1].StartAngle = cases[c, 2];
+                zi.FI[0].Info[1].EndAngle = cases[c, 3];
+                zi.FI[0].Info[2].Angle = cases[c, 1];
+                new ServiceFunctions().CalculateZoneCoordinats(zi);
+                Coordinats start = zi.FI[0].Info[1];
+                Near(cases[c, 4], Math.Atan2(start.begY, start.begX) * 180 / Math.PI);
+            }
+        }
+
+        [Fact]
+        public void TwoLineNontrippingShapeIsTheSameWhicheverLineComesFirst()
+        {
+            foreach (int first in new[] { 0, 1 })
+            {
+                ZoneInfo zi = OneGeneric("NONTRIPPING", 2);
+                zi.FI[0].Info[first].Angle = 30;
+                zi.FI[0].Info[first].Incide = true;
+                zi.FI[0].Info[1 - first].Angle = 120;
+                new ServiceFunctions().CalculateZoneCoordinats(zi);
+                GraphicsPath shape = new GraphicsPath();
+                shape.AddPolygon(zi.FI[0].Info.Select(c => new PointF(c.begX, c.begY)).ToArray());
+                // The closing sector runs from the 120° line round to the 30° one.
+                Assert.False(shape.IsVisible(2.6f, 9.7f));
+                Assert.True(shape.IsVisible(-3.4f, -9.4f));
+            }
+        }
+
+        [Fact]
+        public void SelectedGenericFigureOverlaysItsZoneDrawing()
+        {
+            ZoneInfo zi = OneGeneric("TRIPPING", 1);
+            zi.FI[0].Info[0].bLineOrArc = true;
+            zi.FI[0].Info[0].Radius = 5;
+            zi.FI[0].Info[0].EndAngle = 90;
+            ServiceFunctions sf = new ServiceFunctions();
+            Panel panel = new Panel { Width = 400, Height = 300 };
+            GraphicsPath mark = sf.CreateNewGRP(panel, zi, 0, 10, 0, 0);
+            GraphicsPath whole = sf.CreateNewGRP(panel, zi, 10, 0, 0);
+            Assert.Equal(whole.PathPoints.Skip(whole.PointCount - mark.PointCount), mark.PathPoints);
+        }
+
+        [Fact]
+        public void ParallelEdgesMeetAtAFinitePoint()
+        {
+            Coordinats[] edges = new Coordinats[2];
+            edges[0].Angle = edges[1].Angle = 45;
+            edges[1].begYout = 1;
+            PointF p = new ServiceFunctions().LineLinePeresechenieIn(edges, 0, 1);
+            Assert.False(float.IsInfinity(p.X) || float.IsNaN(p.X));
+        }
+
+        [Fact]
+        public void DopuskCalculateGivesLensEllipseOfItsWidth()
+        {
+            // A lens of width 3 (SHAPEMODE WIDTH) from -1 to 8 along 0°.
+            FigureInfo lens = new FigureInfo { NameOfFigure = "LENSTOMATOSHAPE" };
+            lens.Info[0].begX = lens.Info[0].ArchAvzone = 8;
+            lens.Info[0].begY = lens.Info[0].Archoffset = 1;
+            lens.Info[0].Radius = lens.Info[0].ArchABkoef = 3;
+            lens.Info[0].bPolar = true;
+            lens = new ServiceFunctions().DopuskCalculate(lens);
+            Assert.Equal(72, lens.Info.Length);
+            Near(8, lens.Info[0].begX);
+            Near(1.5, lens.Info[18].begY);
+        }
+
+        [Fact]
+        public void FiRemoveKeepsTheLastFigure()
+        {
+            ZoneInfo zi = new ZoneInfo();
+            zi.FiRemove(0);
+            zi.FiRemove(0);
+            Assert.Single(zi.FI);
+        }
+
+        [Fact]
+        public void ReadZonesDropsUnknownWordsOfAGenericShape()
+        {
+            const string settings = "GENERICSHAPE AUTOCLOSE true COLOR red LINE REFPOINT_R 4 ANGLE 90";
+            DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+            grid.Columns.Add("Settings", "Settings");
+            grid.Rows.Add(settings);
+            // Read aside, so that a read that never ends fails the test instead of hanging it.
+            Task<ZoneInfo> read = Task.Run(() => new ServiceFunctions().ReadZones(grid));
+            Assert.True(read.Wait(10000));
+            Assert.Equal(4, read.Result.FI[0].Info[0].begX);
+            Assert.Equal(90, read.Result.FI[0].Info[0].Angle);
+            Assert.Equal(settings, grid.Rows[0].Cells["Settings"].Value);
         }
 
         [Fact]
