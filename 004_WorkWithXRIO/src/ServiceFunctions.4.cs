@@ -460,8 +460,11 @@ namespace WorkWithXRIO
                                             // A vertical line has no finite slope. Its angle is
                                             // nudged by 0.0001 so that later tan calls stay finite;
                                             // the nudge ends the exact CmpLineUgols match, so the
-                                            // corner below asks the flag taken before it. slope and
-                                            // intercept are not updated in that case.
+                                            // corner below asks the flag taken before it, and the
+                                            // next line's angle is compared rounded, so the first
+                                            // line, already nudged, is still vertical for the last
+                                            // corner. slope and intercept are not updated in that
+                                            // case.
                                             bool vertical = CmpLineUgols(Z.FI[i].Info[part].Angle, 90.0);
                                             if (vertical)
                                             {
@@ -491,7 +494,7 @@ namespace WorkWithXRIO
                                             {
                                                 if (vertical)
                                                 {
-                                                    if (CmpLineUgols(Z.FI[i].Info[(part + 1) % Z.FI[i].Info.Length].Angle, 90.0))
+                                                    if (CmpLineUgols(Math.Round(Z.FI[i].Info[(part + 1) % Z.FI[i].Info.Length].Angle, 3), 90.0))
                                                     {
                                                         // Two vertical lines with different x can never
                                                         // meet, so the application is shut down. When their
@@ -517,7 +520,7 @@ namespace WorkWithXRIO
                                                         Z.FI[i].Info[part].endY = Z.FI[i].Info[(part + 1) % Z.FI[i].Info.Length].begY = (nextSlope * Z.FI[i].Info[part].begX) + nextIntercept;
                                                     }
                                                 }
-                                                else if (!CmpLineUgols(Z.FI[i].Info[(part + 1) % Z.FI[i].Info.Length].Angle, 90.0))
+                                                else if (!CmpLineUgols(Math.Round(Z.FI[i].Info[(part + 1) % Z.FI[i].Info.Length].Angle, 3), 90.0))
                                                 {
                                                     nextSlope = (float)Math.Tan(Z.FI[i].Info[(part + 1) % Z.FI[i].Info.Length].Angle * 0.017453292519943295);
                                                     if ((nextSlope < 0.001) & (nextSlope > -0.001))

@@ -98,13 +98,14 @@ namespace WorkWithXRIO
                             }
                         }
                         if (Figure.Info[i].bLineOrArc) continue;
-                        bool vertical = CmpLineUgols(Figure.Info[i].Angle, 90);
+                        bool vertical = CmpLineUgols(Math.Round(Figure.Info[i].Angle, 3), 90);
                         if (vertical)
                         {
-                            // Nudges an exact vertical off 90° so tan stays finite. After the
-                            // nudge, the exact CmpLineUgols test against 90 no longer matches this
-                            // segment, so the corner below asks the flag taken before it; the
-                            // tolerance pass further down treats it as a very steep sloped line.
+                            // Nudges a vertical off 90° so tan stays finite. The corner tests
+                            // here compare angles rounded to 0.001, so a line nudged before (as
+                            // CalculateZoneCoordinats leaves it) still counts as vertical; the
+                            // exact test of the tolerance pass further down no longer matches it
+                            // and treats it as a very steep sloped line.
                             Figure.Info[i].Angle += 0.0001f;
                         }
                         else
@@ -121,7 +122,7 @@ namespace WorkWithXRIO
                         if (Figure.Info[(i + 1) % Figure.Info.Length].bLineOrArc) continue;
                         if (vertical)
                         {
-                            if (CmpLineUgols(Figure.Info[(i + 1) % Figure.Info.Length].Angle, 90))
+                            if (CmpLineUgols(Math.Round(Figure.Info[(i + 1) % Figure.Info.Length].Angle, 3), 90))
                             {
                                 // Two vertical lines at different x never meet. The figure is
                                 // rejected with an error dialog, and the application exits once it
@@ -146,7 +147,7 @@ namespace WorkWithXRIO
                             }
                         }
                         else
-                            if (!CmpLineUgols(Figure.Info[(i + 1) % Figure.Info.Length].Angle, 90))
+                            if (!CmpLineUgols(Math.Round(Figure.Info[(i + 1) % Figure.Info.Length].Angle, 3), 90))
                             {
                                 m = (float)Math.Tan((Figure.Info[(i + 1) % Figure.Info.Length].Angle) * Math.PI / 180);
                                 if ((m < 0.001) & (m > -0.001)) m = 0;

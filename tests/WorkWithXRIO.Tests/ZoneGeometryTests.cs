@@ -157,6 +157,16 @@ namespace WorkWithXRIO.Tests
             Near(cx + 4.8, mho[0].begXout);
             Near(cx + 4.2, mho[0].begXin);
 
+            // With the vertical line first and the top line at X = 5.1, the last corner stays on
+            // both lines, also when the tolerance pass solves the corners again.
+            ServiceFunctions sf = new ServiceFunctions();
+            ZoneInfo turned = sf.ReadZonesXpath(Xrio);
+            turned.FI[0].Info[0].begY = 5.1f;
+            turned.FI[0].Info = turned.FI[0].Info.Skip(1).Concat(turned.FI[0].Info.Take(1)).ToArray();
+            sf.CalculateZoneCoordinats(turned);
+            Near(5.1, turned.FI[0].Info[0].begY);
+            Near(5.1, sf.DopuskCalculate(turned.FI[0]).Info[0].begY);
+
             // Where '.' groups digits, the '.'-decimal values still read as decimals.
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             try
