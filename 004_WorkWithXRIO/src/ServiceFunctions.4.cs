@@ -307,8 +307,8 @@ namespace WorkWithXRIO
 
                                             if ((Z.FI[i].Info[second].Incide) && (Z.FI[i].Info[first].Incide))
                                             {
-                                                sector[0].StartAngle = (float)naprav1;
-                                                sector[0].EndAngle = (float)oppositeUgol;
+                                                sector[0].StartAngle = (float)oppositeUgol;
+                                                sector[0].EndAngle = (float)naprav1;
                                                 // shift is 0 in every branch, so the sector is
                                                 // always inserted at index Info.Length.
                                                 shift = 0;

@@ -604,6 +604,10 @@ namespace WorkWithXRIO
                 {
                     duga_dop.reslen = duga_dop.end - duga_main.start;
                 }
+                if ((duga_dop.start <= duga_main.end) & (duga_dop.end >= duga_main.end) & (duga_dop.end <= duga_main.start))
+                {
+                    duga_dop.reslen = duga_main.end - duga_dop.start;
+                }
                 if ((duga_dop.end <= duga_main.end))
                 {
                     duga_dop.reslen = duga_dop.end - duga_dop.start;

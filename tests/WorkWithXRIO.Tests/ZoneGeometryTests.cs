@@ -194,8 +194,8 @@ namespace WorkWithXRIO.Tests
         {
             // Lines through the origin around an arc of radius 5 about it; the arc as given only
             // roughly spans the corner, and is moved to the line crossings that overlap it most.
-            float[,] cases = { { 150, 60, 10, 100, -30 }, { 100, 80, 200, 150, -80 } };
-            for (int c = 0; c < 2; c++)
+            float[,] cases = { { 150, 60, 10, 100, -30 }, { 100, 80, 200, 150, -80 }, { 20, 100, -10, 80, 20 } };
+            for (int c = 0; c < 3; c++)
             {
                 ZoneInfo zi = OneGeneric("TRIPPING", 3);
                 zi.FI[0].Info[0].Angle = cases[c, 0];
@@ -213,18 +213,22 @@ namespace WorkWithXRIO.Tests
         [Fact]
         public void TwoLineNontrippingShapeIsTheSameWhicheverLineComesFirst()
         {
+            foreach (bool right in new[] { false, true })
             foreach (int first in new[] { 0, 1 })
             {
                 ZoneInfo zi = OneGeneric("NONTRIPPING", 2);
                 zi.FI[0].Info[first].Angle = 30;
                 zi.FI[0].Info[first].Incide = true;
                 zi.FI[0].Info[1 - first].Angle = 120;
+                zi.FI[0].Info[1 - first].Incide = right;
                 new ServiceFunctions().CalculateZoneCoordinats(zi);
                 GraphicsPath shape = new GraphicsPath();
                 shape.AddPolygon(zi.FI[0].Info.Select(c => new PointF(c.begX, c.begY)).ToArray());
-                // The closing sector runs from the 120° line round to the 30° one.
+                // The closing sector runs from the 120° line (its 300° half when both are RIGHT)
+                // round to the 30° one.
                 Assert.False(shape.IsVisible(2.6f, 9.7f));
-                Assert.True(shape.IsVisible(-3.4f, -9.4f));
+                Assert.Equal(!right, shape.IsVisible(-3.4f, -9.4f));
+                Assert.True(shape.IsVisible(9.7f, -2.6f));
             }
         }
 
