@@ -36,6 +36,7 @@ namespace WorkWithXRIO
                 ZoneData = new ZoneInfo(countZones);
                 // Конец подсчета количества зон
                 int i = 0;
+                List<DataXml.Zone> zonesWithPoints = itemReg.Zones.Cast<DataXml.Zone>().Where(z => z.Decart.ZonePoints.Count > 0).ToList();
 
 
                 // Циклы забива точек и типа фигур зон
@@ -58,7 +59,7 @@ namespace WorkWithXRIO
                     }
                     // Zones from the deserialized object are matched to the XML nodes by position
                     // i among the zones that have points, so both must list zones in the same order.
-                    zone = itemReg.Zones.Cast<DataXml.Zone>().Where(z => z.Decart.ZonePoints.Count > 0).ElementAt(i);
+                    zone = zonesWithPoints[i];
                     ZoneData.FI[i].Nazvanie = zone.name;
                     ZoneData.FI[i].dtrue_xriofalse = false;
                     ZoneData.FI[i].NameOfFigure = zone.type;
