@@ -39,13 +39,15 @@ namespace VektorDiagramm
 			float radius= Math.Min(centr.X,centr.Y);
 			radius *= 0.97f;
 
+			gp.Dispose();
 			gp = new GraphicsPath();
 			gp =  CreateRound(centr.X,centr.Y,radius*1.0f,gp,0,360);
-			CurrentGraphics.FillPath(new SolidBrush(brf) ,gp); 
+			using (SolidBrush br = new SolidBrush(brf)) CurrentGraphics.FillPath(br ,gp); 
 
+			gp.Dispose();
 			gp = new GraphicsPath();
 			gp =  CreateRound(centr.X,centr.Y,radius*0.7f,gp,0,360);
-			CurrentGraphics.FillPath(new SolidBrush(srf) ,gp); 
+			using (SolidBrush br = new SolidBrush(srf)) CurrentGraphics.FillPath(br ,gp); 
 
 			
 			Pen pn = new Pen(setkaColor,1);
@@ -65,6 +67,7 @@ namespace VektorDiagramm
 			if (setkavisible) CurrentGraphics.DrawPath(pn,gp);
 			#endregion
 			#region Штриховые круги
+			gp.Dispose();
 			gp = new GraphicsPath();
 			gp =  CreateRound(centr.X,centr.Y,radius*0.5f,gp,0,360);
 
@@ -77,26 +80,34 @@ namespace VektorDiagramm
 
 			#endregion
 			#region Сетка
+			gp.Dispose();
 			gp = new GraphicsPath();
 			gp = CreateRound(centr.X,centr.Y,radius,gp,0,360);
 			
-			CurrentGraphics.DrawPath(new Pen(roundColor,1),gp);
+			using (Pen rpn = new Pen(roundColor,1)) CurrentGraphics.DrawPath(rpn,gp);
 			#endregion
 			#region осевые
+			gp.Dispose();
 			gp = new GraphicsPath();
 			gp.AddLine(centr.X-radius,centr.Y,centr.X+radius,centr.Y);
 			// Closing the figure starts a new one, so the vertical axis is not joined to the end
 			// of the horizontal one.
 			gp.CloseFigure();
 			gp.AddLine(centr.X,centr.Y-radius,centr.X,centr.Y+radius);
-			CurrentGraphics.DrawPath(new Pen(osColor,1),gp);
+			using (Pen opn = new Pen(osColor,1)) CurrentGraphics.DrawPath(opn,gp);
+			gp.Dispose();
+			pn.Dispose();
 			#endregion
 
 			#region Подписи
-			CurrentGraphics.DrawString("0°",drawFont,new SolidBrush(Angles),centr.X+radius-16,centr.Y-13);
-			CurrentGraphics.DrawString("180°",drawFont,new SolidBrush(Angles),centr.X-radius,centr.Y-13);
-			CurrentGraphics.DrawString("90°",drawFont,new SolidBrush(Angles),centr.X-22,centr.Y-radius);
-			CurrentGraphics.DrawString("270°",drawFont,new SolidBrush(Angles),centr.X-29,centr.Y+radius-16);
+			using (SolidBrush ab = new SolidBrush(Angles))
+			{
+				CurrentGraphics.DrawString("0°",drawFont,ab,centr.X+radius-16,centr.Y-13);
+				CurrentGraphics.DrawString("180°",drawFont,ab,centr.X-radius,centr.Y-13);
+				CurrentGraphics.DrawString("90°",drawFont,ab,centr.X-22,centr.Y-radius);
+				CurrentGraphics.DrawString("270°",drawFont,ab,centr.X-29,centr.Y+radius-16);
+			}
+			drawFont.Dispose();
 			#endregion
 			return CurrentGraphics;
 		}
