@@ -100,11 +100,17 @@ namespace WorkWithXRIO
             List<List<PointF>> solution = TestingClipper.CutOneZoneByOtherZone(FigureToCut.CutedKontur, CutAreaFigure.CutedKontur);
 
 
-            // All result polygons are joined into one flat point list, so a cut that splits a zone
-            // into several pieces loses the boundaries between them.
+            // All result polygons are joined into one point list. Each keeps its own closing edge,
+            // and a further piece or a hole is reached from the first point and left back to it
+            // along the same line, so the outline still encloses just the pieces.
             FigureToCut.CutedKontur.Clear();
             foreach (List<PointF> list in solution)
             {
+                if (FigureToCut.CutedKontur.Count > 0)
+                {
+                    FigureToCut.CutedKontur.Add(FigureToCut.CutedKontur[0]);
+                    list.Add(list[0]);
+                }
                 FigureToCut.CutedKontur.AddRange(list);
 
             }

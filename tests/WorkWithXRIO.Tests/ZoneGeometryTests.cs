@@ -98,6 +98,22 @@ namespace WorkWithXRIO.Tests
             Near(12, Area(WinGeometry.FiguresList[0].CutedKontur));
             Assert.Equal(Square(2, 6), WinGeometry.FiguresList[1].CutedKontur);
             Assert.Equal(Square(0, 4), WinGeometry.FiguresList[2].CutedKontur);
+
+            // A zone holed, or split in two, by the cut still encloses just what is left of it.
+            List<PointF> strip = new List<PointF> { new PointF(20, -10), new PointF(40, -10), new PointF(40, 70), new PointF(20, 70) };
+            foreach (List<PointF> cut in new[] { Square(20, 40), strip })
+            {
+                WinGeometry.FiguresList.Clear();
+                WinGeometry.FiguresList.Add(Figure("TRIPPING", "L-N", Square(0, 60)));
+                WinGeometry.FiguresList.Add(Figure("NONTRIPPING", "L-N", cut));
+                WinGeometry.CutFiguresByNontrippings();
+                GraphicsPath left = new GraphicsPath(), cutArea = new GraphicsPath();
+                left.AddPolygon(WinGeometry.FiguresList[0].CutedKontur.ToArray());
+                cutArea.AddPolygon(cut.ToArray());
+                for (float x = -5; x < 70; x += 10)
+                    for (float y = -5; y < 70; y += 10)
+                        Assert.Equal(x > 0 && x < 60 && y > 0 && y < 60 && !cutArea.IsVisible(x, y), left.IsVisible(x, y));
+            }
         }
 
         [Fact]
