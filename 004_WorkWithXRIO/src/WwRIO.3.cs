@@ -229,34 +229,35 @@ namespace WorkWithXRIO
                         // absolute tolerance on both sides of the contour, in pixels. ReadWord
                         // takes only the first space-separated word, so a unit after the number is
                         // ignored.
-                        e.Graphics.DrawPath(new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m1) * 2f), grpDraw);
+                        using (Pen band = new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m1) * 2f)) e.Graphics.DrawPath(band, grpDraw);
                         // The in and out tolerance outlines are added only after the grey band is
                         // drawn. Drawing the band first keeps it from being painted around those
                         // outlines too.
                         grpDraw.AddPath(SF.CreateNewGRPdopin(dbPanel1, ZoneData, m1, VS1, HS1), false);//картинки срабатывания
                         grpDraw.AddPath(SF.CreateNewGRPdopout(dbPanel1, ZoneData, m1, VS1, HS1), false);
-                        e.Graphics.DrawPath(new Pen(Color.Blue, 1f), grpDraw);
+                        e.Graphics.DrawPath(Pens.Blue, grpDraw);
 
                         // This is the forward half of the line-angle ray, from the origin up to
                         // the panel's top edge (y = 0). The horizontal run there is (Height/2 +
                         // VS1) / tan(angle). The constant 17.453292519943295E-3 is pi/180 and
                         // turns degrees into radians. An angle of 0 makes tan zero, so the end X
                         // becomes infinite.
-                        e.Graphics.DrawLine(new Pen(Color.Red), dbPanel1.Width / 2 + HS1, dbPanel1.Height / 2 + VS1,
+                        e.Graphics.DrawLine(Pens.Red, dbPanel1.Width / 2 + HS1, dbPanel1.Height / 2 + VS1,
                             dbPanel1.Width / 2 + (float)(dbPanel1.Height / 2 + VS1) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS1, (float)0.0f);
 
                         // This is the reverse half of the same ray, from the bottom edge (y =
                         // Height) back to the origin. Together with the previous line it draws the
                         // full line through the origin.
-                        e.Graphics.DrawLine(new Pen(Color.Red), dbPanel1.Width / 2 - (float)(dbPanel1.Height / 2 - VS1) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS1,
+                        e.Graphics.DrawLine(Pens.Red, dbPanel1.Width / 2 - (float)(dbPanel1.Height / 2 - VS1) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS1,
                             dbPanel1.Height, dbPanel1.Width / 2 + HS1, dbPanel1.Height / 2 + VS1);
 
                         // The dot marks the far end of the line: LINELENGTH at LINEANGLE,
                         // converted to Cartesian and scaled by m1. The -3 and +3 shift the 6 by 6
                         // px box so the dot is centred on that point. The Y term is subtracted
                         // because screen Y grows downward.
-                        e.Graphics.FillEllipse(new SolidBrush(Color.Purple), dbPanel1.Width / 2 + HS1 + (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Cos(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m1 - 3),
+                        e.Graphics.FillEllipse(Brushes.Purple, dbPanel1.Width / 2 + HS1 + (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Cos(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m1 - 3),
                             dbPanel1.Height / 2 - (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Sin(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m1 + 3) + VS1, 6f, 6f);
+                        grpDraw.Dispose();
                     }
                     else
                     {
@@ -274,7 +275,8 @@ namespace WorkWithXRIO
                                     az.OP[i].Points[(j + 1) % az.OP[i].Points.Length].X * (float)m1 + dbPanel1.Width / 2 + HS1,
                                     dbPanel1.Height / 2 - az.OP[i].Points[(j + 1) % az.OP[i].Points.Length].Y * (float)m1 + VS1);
                             }
-                            e.Graphics.DrawPath(new Pen(Color.Blue, 1), grpDraw);
+                            e.Graphics.DrawPath(Pens.Blue, grpDraw);
+                            grpDraw.Dispose();
 
                         }
                         // The az polygons are drawn only once. Clearing az makes the next repaint
@@ -305,24 +307,24 @@ namespace WorkWithXRIO
 
                     // Cells[12] of the selected row supplies this zone's tolerance width. It goes
                     // through the same first-word parse as ZTOLABS.
-                    e.Graphics.DrawPath(new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(dataZoneSettings.Rows[dataZoneSettings.SelectedCells[0].RowIndex].Cells[12].Value.ToString().Trim(), " ")) * m2) * 2f), (GraphicsPath)WholeDiagramm.Clone()); //сплошная линия
+                    using (Pen band = new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(dataZoneSettings.Rows[dataZoneSettings.SelectedCells[0].RowIndex].Cells[12].Value.ToString().Trim(), " ")) * m2) * 2f)) e.Graphics.DrawPath(band, (GraphicsPath)WholeDiagramm.Clone()); //сплошная линия
                     WholeDiagramm.AddPath(SF.CreateNewGRPdopin(dbPanel2, ZoneData, m2, VS2, HS2), false);
                     WholeDiagramm.AddPath(SF.CreateNewGRPdopout(dbPanel2, ZoneData, m2, VS2, HS2), false);
-                    e.Graphics.DrawPath(new Pen(Color.Blue, 1f), (GraphicsPath)WholeDiagramm.Clone());
+                    e.Graphics.DrawPath(Pens.Blue, (GraphicsPath)WholeDiagramm.Clone());
 
                     // The black pen is 2 px wider than the grey band drawn next over it. This
                     // leaves a 1 px black edge on each side of the selected zone's tolerance band.
-                    e.Graphics.DrawPath(new Pen(Color.Black, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m2 * 2 + 2)), mark);
-                    e.Graphics.DrawPath(new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m2 * 2)), mark);//обводка метки
-                    e.Graphics.DrawPath(new Pen(Color.Red, 1f), mark);
+                    using (Pen band = new Pen(Color.Black, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m2 * 2 + 2))) e.Graphics.DrawPath(band, mark);
+                    using (Pen band = new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m2 * 2))) e.Graphics.DrawPath(band, mark);//обводка метки
+                    e.Graphics.DrawPath(Pens.Red, mark);
 
-                    e.Graphics.DrawLine(new Pen(Color.Red), dbPanel2.Width / 2 + HS2, dbPanel2.Height / 2 + VS2,
+                    e.Graphics.DrawLine(Pens.Red, dbPanel2.Width / 2 + HS2, dbPanel2.Height / 2 + VS2,
                         dbPanel2.Width / 2 + (float)(dbPanel2.Height / 2 + VS2) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS2, (float)0.0f);
 
-                    e.Graphics.DrawLine(new Pen(Color.Red), dbPanel2.Width / 2 - (float)(dbPanel2.Height / 2 - VS2) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS2,
+                    e.Graphics.DrawLine(Pens.Red, dbPanel2.Width / 2 - (float)(dbPanel2.Height / 2 - VS2) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS2,
                         dbPanel2.Height, dbPanel2.Width / 2 + HS2, dbPanel2.Height / 2 + VS2);
 
-                    e.Graphics.FillEllipse(new SolidBrush(Color.Purple), dbPanel2.Width / 2 + HS2 + (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Cos(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m2 - 3),
+                    e.Graphics.FillEllipse(Brushes.Purple, dbPanel2.Width / 2 + HS2 + (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Cos(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m2 - 3),
                         dbPanel2.Height / 2 - (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Sin(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m2 + 3) + VS2, 6f, 6f);
                 }
                 catch { }
@@ -345,22 +347,22 @@ namespace WorkWithXRIO
 
                 // The band width is read from the zone grid's row of the combo box index, the zone
                 // that mark and bInvert follow; the combo lists the grid rows in order.
-                e.Graphics.DrawPath(new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(dataZoneSettings.Rows[cmbbxdbPaint3Zones.SelectedIndex].Cells[12].Value.ToString().Trim(), " ")) * m3) * 2f), (GraphicsPath)WholeDiagramm.Clone()); //сплошная линия
+                using (Pen band = new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(dataZoneSettings.Rows[cmbbxdbPaint3Zones.SelectedIndex].Cells[12].Value.ToString().Trim(), " ")) * m3) * 2f)) e.Graphics.DrawPath(band, (GraphicsPath)WholeDiagramm.Clone()); //сплошная линия
                 WholeDiagramm.AddPath(SF.CreateNewGRPdopin(dbPanel3, ZoneData, m3, VS3, HS3), false);
                 WholeDiagramm.AddPath(SF.CreateNewGRPdopout(dbPanel3, ZoneData, m3, VS3, HS3), false);
-                e.Graphics.DrawPath(new Pen(Color.Blue, 1f), (GraphicsPath)WholeDiagramm.Clone());
+                e.Graphics.DrawPath(Pens.Blue, (GraphicsPath)WholeDiagramm.Clone());
 
-                e.Graphics.DrawPath(new Pen(Color.Black, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m3 * 2 + 2)), mark);
-                e.Graphics.DrawPath(new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m3 * 2)), mark);//обводка метки
-                e.Graphics.DrawPath(new Pen(Color.Red, 1f), mark);
+                using (Pen band = new Pen(Color.Black, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m3 * 2 + 2))) e.Graphics.DrawPath(band, mark);
+                using (Pen band = new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m3 * 2))) e.Graphics.DrawPath(band, mark);//обводка метки
+                e.Graphics.DrawPath(Pens.Red, mark);
 
-                e.Graphics.DrawLine(new Pen(Color.Red), dbPanel3.Width / 2 + HS3, dbPanel3.Height / 2 + VS3,
+                e.Graphics.DrawLine(Pens.Red, dbPanel3.Width / 2 + HS3, dbPanel3.Height / 2 + VS3,
                     dbPanel3.Width / 2 + (float)(dbPanel3.Height / 2 + VS3) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS3, (float)0.0f);
 
-                e.Graphics.DrawLine(new Pen(Color.Red), dbPanel3.Width / 2 - (float)(dbPanel3.Height / 2 - VS3) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS3,
+                e.Graphics.DrawLine(Pens.Red, dbPanel3.Width / 2 - (float)(dbPanel3.Height / 2 - VS3) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS3,
                     dbPanel3.Height, dbPanel3.Width / 2 + HS3, dbPanel3.Height / 2 + VS3);
 
-                e.Graphics.FillEllipse(new SolidBrush(Color.Purple), dbPanel3.Width / 2 + HS3 + (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Cos(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m3 - 3),
+                e.Graphics.FillEllipse(Brushes.Purple, dbPanel3.Width / 2 + HS3 + (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Cos(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m3 - 3),
                     dbPanel3.Height / 2 - (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Sin(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m3 + 3) + VS3, 6f, 6f);
 
             }
