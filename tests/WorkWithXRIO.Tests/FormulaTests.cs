@@ -1,9 +1,12 @@
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
 namespace WorkWithXRIO.Tests
 {
+    // With the window tests, so that no dialog of theirs is open while a message box is answered here.
+    [Collection("WinGeometry")]
     public class FormulaTests
     {
         readonly ServiceFunctions sf = new ServiceFunctions();
@@ -26,6 +29,18 @@ namespace WorkWithXRIO.Tests
             // A word that is no function ends the scan.
             Task<string> t = Task.Run(() => sf.CalculateFormula("ctg(1)"));
             Assert.True(t.Wait(5000));
+            // A call without its bracket is told once, and the scan ends.
+            int told = 0;
+            t = Task.Run(() =>
+            {
+                using (Timer answer = new Timer { Interval = 100, Enabled = true })
+                {
+                    answer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { told++; box.Close(); } };
+                    return sf.CalculateFormula("sin1");
+                }
+            });
+            Assert.True(t.Wait(5000));
+            Assert.Equal(1, told);
         }
 
         [Fact]
