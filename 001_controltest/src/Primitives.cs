@@ -204,8 +204,8 @@ namespace controltest
             get { return _maxvalue; }
         }
 
-        public static readonly DependencyProperty _position = DependencyProperty.Register("Position", typeof(double), typeof(Unit), new PropertyMetadata((double)0.0));
-        public static readonly DependencyProperty _scale = DependencyProperty.Register("Scale", typeof(double), typeof(Unit), new PropertyMetadata((double)0.0));
+        public static readonly DependencyProperty _position = DependencyProperty.Register("Position", typeof(double), typeof(Unit), new PropertyMetadata(0.0));
+        public static readonly DependencyProperty _scale = DependencyProperty.Register("Scale", typeof(double), typeof(Unit), new PropertyMetadata(0.0));
 
         public double Fraction
         {
@@ -215,13 +215,13 @@ namespace controltest
         public double Position
         {
             get { return (double)GetValue(_position); }
-            set { SetValue(_position, (double)value); }
+            set { SetValue(_position, value); }
         }
 
         public double Scale
         {
             get { return (double)GetValue(_scale); }
-            set { SetValue(_scale, (double)value); }
+            set { SetValue(_scale, value); }
         }
 
         public static void ResetStatics()

@@ -117,7 +117,6 @@ namespace controltest
             // from 1000 up becomes 1000. For example, 40 becomes 44 and then 40, and 180 becomes
             // 198 and then 150.
             int newValue = (int)((int)value * 1.1);
-            var val = (TrickyChart)element;
             if (newValue < 10)
                 newValue = newValue / InitConst.Discretness * InitConst.Discretness;
             else if (newValue < 50)
@@ -638,7 +637,7 @@ namespace controltest
         {
             try
             {
-                    int i, n;
+                    int n;
                     List<float> list1 = MainWindow.glist;
                     if (list1 != null)
                         if (this.metka.IsChecked.Value)
@@ -654,7 +653,7 @@ namespace controltest
                             this.TimeBarItemsSource = _ctr;
                         }
             }
-            catch(Exception er)
+            catch(Exception)
             { }
         }
         /// <summary>
@@ -664,7 +663,7 @@ namespace controltest
         /// <param name="e"></param>
         private void rasschet_Checked(object sender, RoutedEventArgs e)
         {
-            int i, n;
+            int n;
             List<float> list1 = MainWindow.glist;
             if (list1 != null)
                 if (this.rasschet.IsChecked.Value)

@@ -155,7 +155,6 @@ namespace controltest
         {
             long cv = (long)value;
 
-            UserControl1 control = (UserControl1)element;
             if (cv < 0)
                 cv = 0;
 
@@ -331,7 +330,6 @@ namespace controltest
         {
             double nv = (double)value;
 
-            UserControl1 control = (UserControl1)element;
             // Keeps the percentage within 0..100 so the complement stays non-negative.
             nv = Math.Max(PercentMinValue, Math.Min(PercentMaxValue, nv));
             return nv;
