@@ -400,11 +400,11 @@ namespace controltest
             // Cursors are clamped to [0, AxisRange] and then rounded down to a multiple of
             // Interval. With no source the range is 0, so both cursors collapse to 0.
             int newValue = (int)value;
-            var val = (TrickyChart)element;
+            var chart = (TrickyChart)element;
             int range = 0;
-            if (val.TimeBarItemsSource != null)
-                range = val.TimeBarItemsSource.AxisRange;
-            int interv = val.Interval;
+            if (chart.TimeBarItemsSource != null)
+                range = chart.TimeBarItemsSource.AxisRange;
+            int interv = chart.Interval;
             if (newValue < 0)
                 newValue = 0;
             if (newValue > range)
@@ -638,19 +638,19 @@ namespace controltest
             try
             {
                     int n;
-                    List<float> list1 = MainWindow.glist;
-                    if (list1 != null)
+                    List<float> times = MainWindow.glist;
+                    if (times != null)
                         if (this.metka.IsChecked.Value)
                         {
-                            AccumUnits _ctr = new AccumUnits();
+                            AccumUnits units = new AccumUnits();
                             // Count-1 gaps come from Count samples, so an empty or single-sample
                             // list gives an empty source. Each gap is scaled by 1e6 and truncated
                             // to int.
-                            for (n = 0; n < list1.Count - 1; n++)
+                            for (n = 0; n < times.Count - 1; n++)
                             {
-                                _ctr.AddValue((int)((list1[n + 1] - list1[n]) * 1000000));
+                                units.AddValue((int)((times[n + 1] - times[n]) * 1000000));
                             }
-                            this.TimeBarItemsSource = _ctr;
+                            this.TimeBarItemsSource = units;
                         }
             }
             catch(Exception)
@@ -664,18 +664,18 @@ namespace controltest
         private void rasschet_Checked(object sender, RoutedEventArgs e)
         {
             int n;
-            List<float> list1 = MainWindow.glist;
-            if (list1 != null)
+            List<float> times = MainWindow.glist;
+            if (times != null)
                 if (this.rasschet.IsChecked.Value)
                 {
-                    AccumUnits _ctr = new AccumUnits();
-                    for (n = 0; n < list1.Count - 1; n++)
+                    AccumUnits units = new AccumUnits();
+                    for (n = 0; n < times.Count - 1; n++)
                     {
                         // Each value is the next sample scaled by 1e6, minus 250 per index, which
                         // measures drift from a fixed 250-unit step.
-                        _ctr.AddValue((int)(1000000*list1[n + 1] - 250 * n));
+                        units.AddValue((int)(1000000*times[n + 1] - 250 * n));
                     }
-                    this.TimeBarItemsSource = _ctr;
+                    this.TimeBarItemsSource = units;
                 }
         }
         #endregion

@@ -241,7 +241,7 @@ namespace controltest
                 Cursor2Moving = true;
         }
 
-        private void TriggerCursorMoving()
+        private void StopCursorMoving()
         {
             Cursor1Moving = false;
             Cursor2Moving = false;
@@ -254,7 +254,7 @@ namespace controltest
 
         private void Main_MouseUp(object sender, MouseButtonEventArgs e)
         {
-            TriggerCursorMoving();
+            StopCursorMoving();
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace controltest
         /// </summary>
         private void Main_MouseLeave(object sender, MouseEventArgs e)
         {
-            TriggerCursorMoving();
+            StopCursorMoving();
         }
 
 
