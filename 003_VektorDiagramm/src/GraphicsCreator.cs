@@ -10,9 +10,9 @@ namespace VektorDiagramm
 	{
 		public Graphics CurrentGraphics;
 
-		public GraphicsCreator(Graphics TransGraphics)
+		public GraphicsCreator(Graphics graphics)
 		{
-			CurrentGraphics = TransGraphics;
+			CurrentGraphics = graphics;
 		}
 
 		/// <summary>
@@ -20,15 +20,15 @@ namespace VektorDiagramm
 		/// </summary>
 		/// <param name="centr">Центр диаграммы</param>
 		/// <param name="roundColor">Цвет внешнего контура</param>
-		/// <param name="phoneColor">Цвет телефонного контура</param>
+		/// <param name="backColor">Цвет фона</param>
 		/// <param name="setkaColor">Цвет сетки</param>
 		/// <param name="osColor">Цвет осей</param>
 		/// <param name="setkavisible">Видна ли сетка</param>
-		/// <param name="srf">Цвет внутренней области</param>
-		/// <param name="brf">Цвет внешней области</param>
-		/// <param name="Angles">Цвет подписей углов</param>
+		/// <param name="smallRoundBackColor">Цвет внутренней области</param>
+		/// <param name="bigRoundBackColor">Цвет внешней области</param>
+		/// <param name="anglesColor">Цвет подписей углов</param>
 		/// <returns>Готовый Graphics</returns>
-		public Graphics VektorDiagramm(PointF centr, Color roundColor, Color phoneColor, Color setkaColor, Color osColor, bool setkavisible, Color srf, Color brf,Color Angles)
+		public Graphics VektorDiagramm(PointF centr, Color roundColor, Color backColor, Color setkaColor, Color osColor, bool setkavisible, Color smallRoundBackColor, Color bigRoundBackColor,Color anglesColor)
 		{
 			#region Подготовка ручек и кистей
 			Font drawFont = new Font("Times New Roman", 8, System.Drawing.FontStyle.Bold);
@@ -42,12 +42,12 @@ namespace VektorDiagramm
 			gp.Dispose();
 			gp = new GraphicsPath();
 			gp =  CreateRound(centr.X,centr.Y,radius*1.0f,gp,0,360);
-			using (SolidBrush br = new SolidBrush(brf)) CurrentGraphics.FillPath(br ,gp); 
+			using (SolidBrush br = new SolidBrush(bigRoundBackColor)) CurrentGraphics.FillPath(br ,gp); 
 
 			gp.Dispose();
 			gp = new GraphicsPath();
 			gp =  CreateRound(centr.X,centr.Y,radius*0.7f,gp,0,360);
-			using (SolidBrush br = new SolidBrush(srf)) CurrentGraphics.FillPath(br ,gp); 
+			using (SolidBrush br = new SolidBrush(smallRoundBackColor)) CurrentGraphics.FillPath(br ,gp); 
 
 			
 			Pen pn = new Pen(setkaColor,1);
@@ -100,7 +100,7 @@ namespace VektorDiagramm
 			#endregion
 
 			#region Подписи
-			using (SolidBrush ab = new SolidBrush(Angles))
+			using (SolidBrush ab = new SolidBrush(anglesColor))
 			{
 				CurrentGraphics.DrawString("0°",drawFont,ab,centr.X+radius-16,centr.Y-13);
 				CurrentGraphics.DrawString("180°",drawFont,ab,centr.X-radius,centr.Y-13);
@@ -119,11 +119,11 @@ namespace VektorDiagramm
 		/// <param name="r">Радиус</param>
 		/// <param name="gp">ПЕРЕДАТЬ СУЩЕСТВУЮЩИЙ!</param>
 		/// <param name="startangle">Угол начала</param>
-		/// <param name="endangle">Угол развертки</param>
+		/// <param name="sweepAngle">Угол развертки</param>
 		/// <returns>Контур с добавленным сектором</returns>
-		private GraphicsPath CreateRound(float cx,float cy,float r,GraphicsPath gp,float startangle,float endangle)
+		private GraphicsPath CreateRound(float cx,float cy,float r,GraphicsPath gp,float startangle,float sweepAngle)
 		{
-			gp.AddPie(cx-r, cy-r, 2*r, 2*r,startangle,endangle);
+			gp.AddPie(cx-r, cy-r, 2*r, 2*r,startangle,sweepAngle);
 			return gp;
 		}
 
@@ -143,8 +143,8 @@ namespace VektorDiagramm
 		{
 			Font drawFont = new Font(FontFamily.GenericSansSerif,9, System.Drawing.FontStyle.Bold);
 			GraphicsPath gp = new GraphicsPath();
-			bool TooCloseToZero=false;
-			if (dlina==0) TooCloseToZero=true;
+			bool zeroLength=false;
+			if (dlina==0) zeroLength=true;
 			// The arrow is pulled back 15 px and never goes below 13. For example, a length of 100
 			// puts the head tip at 85 and ends the shaft at 72. Any length up to 28 gives a shaft
 			// of zero.
@@ -157,21 +157,21 @@ namespace VektorDiagramm
 				using (Pen pn = new Pen(cvet,w)) CurrentGraphics.DrawPath(pn,gp);
 				// Lengths between 13 and 15 are raised to 15 so the head is still drawn. An input
 				// length of exactly zero stays at 13, so no head or label is drawn.
-				if (dlina<15&&dlina>0&&!TooCloseToZero) dlina=15;
+				if (dlina<15&&dlina>0&&!zeroLength) dlina=15;
 				// GDI+ pie angles run clockwise, hence -norm_angle. Adding 170 points the 20°
 				// wedge back toward the centre. The wedge widens with w, and w/2 uses integer
 				// division.
 				gp = CreateRound(centr.X+(float)(dlina*Math.Cos(norm_angle *0.017453292519943295)),centr.Y-(float)(dlina*Math.Sin(norm_angle *0.017453292519943295)),15,gp,-norm_angle+170-w/2,20+w);
 				if (dlina>=15) using (SolidBrush br = new SolidBrush(cvet)) CurrentGraphics.FillPath(br,gp);
-				float BufOY=0;
-				float BufOX=0;
+				float labelShiftY=0;
+				float labelShiftX=0;
 				// The loop always adds at least 360 and stops only at a non-negative angle. For
 				// example, -30 becomes 330, and sin and cos are unchanged.
 				do{ norm_angle+=360; }while (norm_angle<0);
 				// Labels in the upper half are shifted up by 12 px, and labels in the left half
 				// are shifted left by 20 px, so they sit outside the arrow head.
-				if (norm_angle%360<180 && norm_angle%360>0)BufOY=12;
-				if (norm_angle%360 <270 && norm_angle%360 >90)BufOX=10+10;
+				if (norm_angle%360<180 && norm_angle%360>0)labelShiftY=12;
+				if (norm_angle%360 <270 && norm_angle%360 >90)labelShiftX=10+10;
 				
 				if (dlina>=15)
 				{ 
@@ -179,7 +179,7 @@ namespace VektorDiagramm
 					// Otherwise the caller's region is kept and a leader line is drawn to it.
 					if ((!DistLabels || (LabelRegion.X==0 && LabelRegion.Y==0)))
 					{
-						LabelRegion = new RectangleF(centr.X+(float)(dlina*Math.Cos(norm_angle *0.017453292519943295))-BufOX,centr.Y-(float)(dlina*Math.Sin(norm_angle *0.017453292519943295))-BufOY,30,15);
+						LabelRegion = new RectangleF(centr.X+(float)(dlina*Math.Cos(norm_angle *0.017453292519943295))-labelShiftX,centr.Y-(float)(dlina*Math.Sin(norm_angle *0.017453292519943295))-labelShiftY,30,15);
 					}
 					else
 					{ 

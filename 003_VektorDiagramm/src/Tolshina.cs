@@ -6,7 +6,7 @@ namespace VektorDiagramm
 
     /// <summary>
     /// Dialog of the "толщина сигналов" menu: OK passes the chosen pen width to the owner's
-    /// Vtrans, which applies it to the signal named in the width picker; Cancel changes nothing.
+    /// SetSignalWidth, which applies it to the signal named in the width picker; Cancel changes nothing.
     /// </summary>
     internal class Tolshina : Form
     {
@@ -24,7 +24,7 @@ namespace VektorDiagramm
 
         private void button1_Click(object sender, EventArgs e)
         {
-            this.diagramm.Vtrans((int)this.numericUpDown1.Value);
+            this.diagramm.SetSignalWidth((int)this.numericUpDown1.Value);
         }
 
         private void InitializeComponent()

@@ -13,12 +13,12 @@ namespace VektorDiagramm
     public class VektDiagramm : UserControl
     {
         private Color roundColor = Color.Black;
-        private Color phoneColor = Color.Black;
+        private Color backColor = Color.Black;
         private Color setkaColor = Color.Black;
         private Color osColor = Color.Black;
-        private Color smallRoundPfone = Color.LightGray;
-        private Color bigROunfPhone = Color.WhiteSmoke;
-        private Color Angles = Color.Gray;
+        private Color smallRoundBackColor = Color.LightGray;
+        private Color bigRoundBackColor = Color.WhiteSmoke;
+        private Color anglesColor = Color.Gray;
         /// <summary>
         /// Index into LabelsRegions of the label being dragged; -1 means none is grabbed.
         /// </summary>
@@ -94,7 +94,7 @@ namespace VektorDiagramm
             GraphicsCreator creator = new GraphicsCreator(e.Graphics);
             // Integer division truncates, so a 263x255 panel gives a centre of (131, 127).
             PointF centr = new PointF((float)(this.dbPanel1.Width / 2), (float)(this.dbPanel1.Height / 2));
-            creator.VektorDiagramm(centr, this.roundColor, this.phoneColor, this.setkaColor, this.osColor, this.setkavisible, this.smallRoundPfone, this.bigROunfPhone, this.Angles);
+            creator.VektorDiagramm(centr, this.roundColor, this.backColor, this.setkaColor, this.osColor, this.setkavisible, this.smallRoundBackColor, this.bigRoundBackColor, this.anglesColor);
             float Max_I = 0f;
             float Max_U = 0f;
             if (this.GSignalsList != null)
@@ -148,16 +148,16 @@ namespace VektorDiagramm
                             }
                             // Angles run counterclockwise from the positive X axis; Y is
                             // subtracted below because screen Y grows downwards.
-                            float sfa = this.GSignalsList[i].Phase - ((float)this.AngleOffset);
+                            float angle = this.GSignalsList[i].Phase - ((float)this.AngleOffset);
                             if (this.TypeOfDiagramm == "A")
                             {
-                                creator.CreateStrelka(centr, this.GSignalsList[i].Ampld * Coeff_U, sfa, this.GSignalsList[i].name, this.GSignalsList[i].color, this.GSignalsList[i].strelka_width, this.DistLabels, ref this.LabelsRegions[i]);
+                                creator.CreateStrelka(centr, this.GSignalsList[i].Ampld * Coeff_U, angle, this.GSignalsList[i].name, this.GSignalsList[i].color, this.GSignalsList[i].strelka_width, this.DistLabels, ref this.LabelsRegions[i]);
                             }
                             // Only the first three voltage signals in array order become vertices
                             // Uab, Ubc, Uca.
                             if (UabUbcUca.Count < 3)
                             {
-                                UabUbcUca.Add(new PointF(centr.X + ((float)(len * Math.Cos((sfa * 3.1415926535897931) / 180.0))), centr.Y - ((float)(len * Math.Sin((sfa * 3.1415926535897931) / 180.0)))));
+                                UabUbcUca.Add(new PointF(centr.X + ((float)(len * Math.Cos((angle * 3.1415926535897931) / 180.0))), centr.Y - ((float)(len * Math.Sin((angle * 3.1415926535897931) / 180.0)))));
                             }
                             continue;
                         }
@@ -168,13 +168,13 @@ namespace VektorDiagramm
                         {
                             len2 = 13f;
                         }
-                        float sfa2 = this.GSignalsList[i].Phase - ((float)this.AngleOffset);
+                        float angle2 = this.GSignalsList[i].Phase - ((float)this.AngleOffset);
                         // Currents are drawn in both diagram types; only voltage arrows depend on
                         // TypeOfDiagramm.
-                        creator.CreateStrelka(centr, (this.GSignalsList[i].Ampld * Coeff_I) * 0.7f, sfa2, this.GSignalsList[i].name, this.GSignalsList[i].color, this.GSignalsList[i].strelka_width, this.DistLabels, ref this.LabelsRegions[i]);
+                        creator.CreateStrelka(centr, (this.GSignalsList[i].Ampld * Coeff_I) * 0.7f, angle2, this.GSignalsList[i].name, this.GSignalsList[i].color, this.GSignalsList[i].strelka_width, this.DistLabels, ref this.LabelsRegions[i]);
                         if (IaIbIc.Count < 3)
                         {
-                            IaIbIc.Add(new PointF(centr.X + ((float)(len2 * Math.Cos((sfa2 * 3.1415926535897931) / 180.0))), centr.Y - ((float)(len2 * Math.Sin((sfa2 * 3.1415926535897931) / 180.0)))));
+                            IaIbIc.Add(new PointF(centr.X + ((float)(len2 * Math.Cos((angle2 * 3.1415926535897931) / 180.0))), centr.Y - ((float)(len2 * Math.Sin((angle2 * 3.1415926535897931) / 180.0)))));
                         }
                     }
                     Font fnt = new Font("Times New Roman", 9f, FontStyle.Bold);
@@ -290,13 +290,13 @@ namespace VektorDiagramm
 
         private void цветФонаToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.colorDialog1.Color = this.phoneColor;
+            this.colorDialog1.Color = this.backColor;
             if (this.colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                this.phoneColor = this.colorDialog1.Color;
+                this.backColor = this.colorDialog1.Color;
                 // Unlike the other colours, the background is also applied to the panel itself,
                 // not only passed to the painter.
-                this.dbPanel1.BackColor = this.phoneColor;
+                this.dbPanel1.BackColor = this.backColor;
             }
             this.dbPanel1.Refresh();
         }
@@ -329,7 +329,7 @@ namespace VektorDiagramm
         /// Sets width w on every signal named like the current text of the width picker, then
         /// repaints.
         /// </summary>
-        internal void Vtrans(int w)
+        internal void SetSignalWidth(int w)
         {
             for (int i = 0; i < this.GSignalsList.Length; i++)
             {
@@ -488,30 +488,30 @@ namespace VektorDiagramm
 
         private void малогоКругаToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.colorDialog1.Color = this.smallRoundPfone;
+            this.colorDialog1.Color = this.smallRoundBackColor;
             if (this.colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                this.smallRoundPfone = this.colorDialog1.Color;
+                this.smallRoundBackColor = this.colorDialog1.Color;
             }
             this.dbPanel1.Refresh();
         }
 
         private void большогоКругаToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.colorDialog1.Color = this.bigROunfPhone;
+            this.colorDialog1.Color = this.bigRoundBackColor;
             if (this.colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                this.bigROunfPhone = this.colorDialog1.Color;
+                this.bigRoundBackColor = this.colorDialog1.Color;
             }
             this.dbPanel1.Refresh();
         }
 
         private void цветПодписейУгловToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.colorDialog1.Color = this.Angles;
+            this.colorDialog1.Color = this.anglesColor;
             if (this.colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                this.Angles = this.colorDialog1.Color;
+                this.anglesColor = this.colorDialog1.Color;
             }
             this.dbPanel1.Refresh();
         }
