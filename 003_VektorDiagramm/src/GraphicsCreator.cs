@@ -32,16 +32,14 @@ namespace VektorDiagramm
 		{
 			#region Подготовка ручек и кистей
 			Font drawFont = new Font("Times New Roman", 8, System.Drawing.FontStyle.Bold);
-			GraphicsPath gp = new GraphicsPath();
 			// The radius is taken from the centre coordinates, so the centre is expected to be the
 			// middle of the surface. The 0.97 factor keeps the outline just inside the smaller
 			// edge.
 			float radius= Math.Min(centr.X,centr.Y);
 			radius *= 0.97f;
 
-			gp.Dispose();
-			gp = new GraphicsPath();
-			gp =  CreateRound(centr.X,centr.Y,radius*1.0f,gp,0,360);
+			GraphicsPath gp = new GraphicsPath();
+			gp =  CreateRound(centr.X,centr.Y,radius,gp,0,360);
 			using (SolidBrush br = new SolidBrush(bigRoundBackColor)) CurrentGraphics.FillPath(br ,gp); 
 
 			gp.Dispose();
@@ -183,7 +181,7 @@ namespace VektorDiagramm
 					}
 					else
 					{ 
-						using (Pen pn = new Pen(cvet,1)) CurrentGraphics.DrawLine(pn,(float)centr.X+(float)((dlina-13)*Math.Cos(norm_angle *0.017453292519943295)),(float)centr.Y-(float)((dlina-13)*Math.Sin(norm_angle *0.017453292519943295)),LabelRegion.X+15,LabelRegion.Y+15);
+						using (Pen pn = new Pen(cvet,1)) CurrentGraphics.DrawLine(pn,centr.X+(float)((dlina-13)*Math.Cos(norm_angle *0.017453292519943295)),centr.Y-(float)((dlina-13)*Math.Sin(norm_angle *0.017453292519943295)),LabelRegion.X+15,LabelRegion.Y+15);
 					}
 					using (SolidBrush br = new SolidBrush(cvet)) CurrentGraphics.DrawString(podpis,drawFont,br,LabelRegion);
 					}
@@ -203,7 +201,6 @@ namespace VektorDiagramm
 		/// <returns></returns>
 		public Graphics CreateComplexStrelka(PointF StartPoint,PointF EndPoint,string Label)
 		{
-			Font drawFont = new Font(FontFamily.GenericSansSerif,9, System.Drawing.FontStyle.Bold);
 			GraphicsPath gp = new GraphicsPath();
 			gp.AddLine(StartPoint,EndPoint);
 			using (Pen pn = new Pen(Color.Blue,2)) CurrentGraphics.DrawPath(pn,gp);
@@ -213,7 +210,6 @@ namespace VektorDiagramm
 			// arrow head.
 			gp = CreateRound(EndPoint.X,EndPoint.Y,15,gp,Norm_angle-15,30);
 			using (SolidBrush br = new SolidBrush(Color.Blue)) CurrentGraphics.FillPath(br,gp);
-			drawFont.Dispose();
 			gp.Dispose();
 			return CurrentGraphics;
 		}

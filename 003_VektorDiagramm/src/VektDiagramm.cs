@@ -93,7 +93,7 @@ namespace VektorDiagramm
         {
             GraphicsCreator creator = new GraphicsCreator(e.Graphics);
             // Integer division truncates, so a 263x255 panel gives a centre of (131, 127).
-            PointF centr = new PointF((float)(this.dbPanel1.Width / 2), (float)(this.dbPanel1.Height / 2));
+            PointF centr = new PointF(this.dbPanel1.Width / 2, this.dbPanel1.Height / 2);
             creator.VektorDiagramm(centr, this.roundColor, this.backColor, this.setkaColor, this.osColor, this.setkavisible, this.smallRoundBackColor, this.bigRoundBackColor, this.anglesColor);
             float Max_I = 0f;
             float Max_U = 0f;
@@ -134,7 +134,6 @@ namespace VektorDiagramm
                 try
                 {
                     List<PointF> UabUbcUca = new List<PointF>();
-                    List<PointF> IaIbIc = new List<PointF>();
                     for (int i = 0; i < this.GSignalsList.Length; i++)
                     {
                         if (this.GSignalsList[i].type == 0)
@@ -157,25 +156,16 @@ namespace VektorDiagramm
                             // Uab, Ubc, Uca.
                             if (UabUbcUca.Count < 3)
                             {
-                                UabUbcUca.Add(new PointF(centr.X + ((float)(len * Math.Cos((angle * 3.1415926535897931) / 180.0))), centr.Y - ((float)(len * Math.Sin((angle * 3.1415926535897931) / 180.0)))));
+                                UabUbcUca.Add(new PointF(centr.X + ((float)(len * Math.Cos((angle * Math.PI) / 180.0))), centr.Y - ((float)(len * Math.Sin((angle * Math.PI) / 180.0)))));
                             }
                             continue;
                         }
                         // Currents use 70% of the radius (80 px at full scale) so they stay inside
                         // the voltage arrows.
-                        float len2 = ((this.GSignalsList[i].Ampld * Coeff_I) * 0.7f) - 13f;
-                        if (len2 < 13f)
-                        {
-                            len2 = 13f;
-                        }
                         float angle2 = this.GSignalsList[i].Phase - ((float)this.AngleOffset);
                         // Currents are drawn in both diagram types; only voltage arrows depend on
                         // TypeOfDiagramm.
                         creator.CreateStrelka(centr, (this.GSignalsList[i].Ampld * Coeff_I) * 0.7f, angle2, this.GSignalsList[i].name, this.GSignalsList[i].color, this.GSignalsList[i].strelka_width, this.DistLabels, ref this.LabelsRegions[i]);
-                        if (IaIbIc.Count < 3)
-                        {
-                            IaIbIc.Add(new PointF(centr.X + ((float)(len2 * Math.Cos((angle2 * 3.1415926535897931) / 180.0))), centr.Y - ((float)(len2 * Math.Sin((angle2 * 3.1415926535897931) / 180.0)))));
-                        }
                     }
                     Font fnt = new Font("Times New Roman", 9f, FontStyle.Bold);
                     if (this.TypeOfDiagramm == "AB")
@@ -380,7 +370,7 @@ namespace VektorDiagramm
         {
             // Nothing moves unless a drag began on a label box, because curDragRegion stays -1
             // otherwise.
-            if (((this.DistLabels && this.Drag) && (this.curDragRegion != -1)) && (this.curDragRegion != -1))
+            if ((this.DistLabels && this.Drag) && (this.curDragRegion != -1))
             {
                 // Moves the box by the mouse delta since the previous event, keeping the grab
                 // point fixed inside the label.
@@ -405,7 +395,7 @@ namespace VektorDiagramm
                 // overwrite.
                 for (int i = 0; i < this.LabelsRegions.Length; i++)
                 {
-                    if (this.LabelsRegions[i].Contains((float)e.X, (float)e.Y))
+                    if (this.LabelsRegions[i].Contains(e.X, e.Y))
                     {
                         this.curDragRegion = i;
                     }
