@@ -26,7 +26,7 @@ namespace VectorControl
         /// <param name="FillType">Список заполняемых типов данных</param>
         public static void FillTable(List<VektorsData.Vektor> VektList, DataGridView dgv, List<FillDataType> FillType, int RowsCount)
         {
-            VectorControl.DataGridControl.SetTheTable(dgv);
+            SetTheTable(dgv);
             if (dgv.RowCount != RowsCount)
             {
                 dgv.Rows.Clear();
@@ -136,10 +136,9 @@ namespace VectorControl
 
                     for (int i = 0; i < 3; i++)
                     {
-                        var t = i;
                         // Row i is named after vektI[i], so its SignalId decides the 1, 2 or 0
                         // suffix, while the value is IList[i].
-                        FillTableRow(vektI, i, IList[t], dgv);
+                        FillTableRow(vektI, i, IList[i], dgv);
                     }
 
                 }
@@ -152,8 +151,7 @@ namespace VectorControl
 
                     for (int i = 0; i < 3; i++)
                     {
-                        var t = i;
-                        FillTableRow(vektU, i, UList[t], dgv);
+                        FillTableRow(vektU, i, UList[i], dgv);
                     }
                 }
 
@@ -247,8 +245,7 @@ namespace VectorControl
             var VB = VL.Where(a => a.name.Contains("b")).ToList();
             var VC = VL.Where(a => a.name.Contains("c")).ToList();
 
-            var res = DataGridControl.Account.SymCompValues(new Complex[] { VA.First().NormComplex, VB.First().NormComplex, VC.First().NormComplex });
-            return res;
+            return Account.SymCompValues(new Complex[] { VA.First().NormComplex, VB.First().NormComplex, VC.First().NormComplex });
         }
 
 
@@ -343,10 +340,6 @@ namespace VectorControl
                 //Calc
                 if (vektU != null && vektI != null)
                 {
-                    int iCount = vektU.Count();
-                    int UCount = vektI.Count();
-                
-                    int lenght = Math.Min(iCount, UCount);
                     // The voltage list goes into the IList parameter, so the phase difference
                     // inside MakeToZeroIparaU is phi_U minus phi_I.
                     var pList = MakeToZeroIparaU(vektU, vektI);
@@ -382,10 +375,6 @@ namespace VectorControl
                 //Calc
                 if (vektI != null && vektU != null)
                 {
-                    int iCount = vektU.Count();
-                    int UCount = vektI.Count();
-
-                    int lenght = Math.Min(iCount, UCount);
                     var pList = MakeToZeroIparaU(vektU, vektI);
                     string potok = g.First().PotokId.ToString();
                     int index = 1;
@@ -455,7 +444,6 @@ namespace VectorControl
         private static List<VektorsData.Vektor> GetSameList(List<VektorsData.Vektor> ListElems)
         {
             List<VektorsData.Vektor> ListElemsID = new List<VektorsData.Vektor>();
-            List<int> a = new List<int>();
             for (int i = 0; i < ListElems.Count; i++)
             {
                 if (ListElems[i].VektorType == VektorsData.Vektor.type.I)
@@ -536,15 +524,11 @@ namespace VectorControl
             #region Доп. расчеты
             public static double GtoR(double angle)
             {
-                double ReturnValue = 0;
-                ReturnValue = angle * Math.PI / 180;
-                return ReturnValue;
+                return angle * Math.PI / 180;
             }
             public static double RtoG(double angle)
             {
-                double ReturnValue = 0;
-                ReturnValue = angle * 180 / Math.PI;
-                return ReturnValue;
+                return angle * 180 / Math.PI;
             }
             #endregion
 

@@ -45,7 +45,7 @@ namespace VectorControl
             }
             // The knob sits in slot CurrentValue - 1, inset by 2 pixels on each side and 1 on top,
             // so CurrentValue is expected to run from 1 to MaxValue.
-            RectangleF Polzunok = new RectangleF(new PointF(location.X + 2, (float)(location.Y + (CurrentValue-1)* BarSz + 1)), new SizeF(location.Width - 4, (float)(BarSz - 2)));
+            RectangleF Polzunok = new RectangleF(new PointF(location.X + 2, location.Y + (CurrentValue-1)* BarSz + 1), new SizeF(location.Width - 4, BarSz - 2));
             using (SolidBrush PolzunokBrush = new SolidBrush(PolzunokColor))
             {
                 CurrentGraphics.FillRectangle(PolzunokBrush, Polzunok);

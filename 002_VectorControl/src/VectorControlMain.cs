@@ -303,21 +303,12 @@ namespace VectorControl
                 RowsCount++;
             }
 
-            var coof = GlobalData.CountPhases;
-            if (LoadedVektorsList.Count == 0)
-            {
-                coof = -1;
-            }
             // This counts the distinct PotokId values. An empty list gives 0.
             GlobalData.CountPotoks = LoadedVektorsList.GroupBy(a => a.PotokId).Count();
 
             if (P_Item.Checked)
             {
                 RowsCount += 1;
-            }
-            if (coof == -1)
-            {
-                coof = 0;
             }
 
             if (Symmetric_Item.Checked)

@@ -49,7 +49,7 @@ namespace VectorControl
                         MFlabel.StyleOfPanel.FontNames,
                         Brushes.Black,
                         new PointF(
-                            MFlabel.StyleOfPanel.TextParamsLeft, (i + 1) * (float)MFlabel.StyleOfPanel.FontNames.Size * kostil
+                            MFlabel.StyleOfPanel.TextParamsLeft, (i + 1) * MFlabel.StyleOfPanel.FontNames.Size * kostil
                         )
                     );
 
@@ -106,9 +106,6 @@ namespace VectorControl
 
         void DrawLinesAndLabels(float R, float AngleShag)
         {
-            System.Drawing.Drawing2D.GraphicsPath Puthing = new System.Drawing.Drawing2D.GraphicsPath();
-
-
             for (float Angle = 0; Angle < 360; Angle += AngleShag)
             {
                 //рисуем линии
@@ -142,8 +139,7 @@ namespace VectorControl
 
         SizeF String2Pixels(string stroka, Font Shrift, Graphics g)
         {
-            SizeF Stroka = g.MeasureString(stroka, Shrift);
-            return Stroka;
+            return g.MeasureString(stroka, Shrift);
         }
 
         float FromGradusToRadian(float gradus)
@@ -153,7 +149,7 @@ namespace VectorControl
 
         float FromRadianToGradus(float radian)
         {
-            return (float)((float)radian / Math.PI * 180);
+            return (float)(radian / Math.PI * 180);
         }
 
         void DrawRounds(float R)
@@ -479,7 +475,7 @@ namespace VectorControl
                         MFlabel.StyleOfPanel.FontNames,
                         Brushes.Black,
                         new PointF(
-                            MFlabel.StyleOfPanel.TextParamsLeft, (i + 1) * (float)MFlabel.StyleOfPanel.FontNames.Size * kostil
+                            MFlabel.StyleOfPanel.TextParamsLeft, (i + 1) * MFlabel.StyleOfPanel.FontNames.Size * kostil
                         )
                     );
 
@@ -527,11 +523,8 @@ namespace VectorControl
             P1Graphics.Dispose();
             P1.Dispose();
 
-            Graphics graph = Graphics.FromImage(bitmap);
-
             // The panel renders itself into the bitmap, so what is saved is what was last painted.
             MFlabel.VektorDate.DrawingPanel.DrawToBitmap(bitmap, new Rectangle(Point.Empty, MFlabel.VektorDate.DrawingPanel.Size));
-            graph.Dispose();
 
             return bitmap;
         }
