@@ -39,9 +39,9 @@ namespace VectorControl
         /// Фунция заполняет таблицу указанной информацией
         /// </summary>
         /// <param name="VectorsList">Вектора для вывода</param>
-        /// <param name="DataTable">Куда выводим</param>
+        /// <param name="dgv">Куда выводим</param>
         /// <param name="FillType">Способ вывода <see cref="FillDataType"/></param>
-        public static void FillTheTable(List<VektorsData.Vektor> VectorsList, DataGridView DataTable, List<FillDataType> FillType)
+        public static void FillTheTable(List<VektorsData.Vektor> VectorsList, DataGridView dgv, List<FillDataType> FillType)
         {
             // Every call starts writing from row 0 and rebuilds CalcedVectList, so only the latest
             // fill is kept.
@@ -54,14 +54,14 @@ namespace VectorControl
                     //fill polar
                     if (FillDataType.phase == FillType[t])
                     {
-                        SetTheHeaders(DataTable, FillType[t]);
+                        SetTheHeaders(dgv, FillType[t]);
                         // The header occupies one row, so data rows start just below it.
                         RowToWriteIndex++;
                         for (int i = 0; i < VectorsList.Count; i++)
                         {
-                            DataTable[0, i + RowToWriteIndex].Value = VectorsList[i].name;
-                            DataTable[1, i + RowToWriteIndex].Value = VectorsList[i].NormComplex.Magnitude;
-                            DataTable[2, i + RowToWriteIndex].Value = FromRadianToGradus((float)VectorsList[i].NormComplex.Phase);
+                            dgv[0, i + RowToWriteIndex].Value = VectorsList[i].name;
+                            dgv[1, i + RowToWriteIndex].Value = VectorsList[i].NormComplex.Magnitude;
+                            dgv[2, i + RowToWriteIndex].Value = FromRadianToGradus((float)VectorsList[i].NormComplex.Phase);
                         }
                         RowToWriteIndex += VectorsList.Count;
                         // CalcedVectList follows ViewType, not FillType, so a block is kept only
@@ -72,14 +72,14 @@ namespace VectorControl
                     //fill Lineary
                     if (FillDataType.linear == FillType[t])
                     {
-                        SetTheHeaders(DataTable, FillType[t]);
+                        SetTheHeaders(dgv, FillType[t]);
                         RowToWriteIndex++;
                         for (int i = 0; i < VectorsList.Count; i++)
                         {
-                            DataTable[0, i + RowToWriteIndex].Value = VectorsList[i].name;
-                            DataTable[1, i + RowToWriteIndex].Value = VectorsList[i].NormComplex.Real;
+                            dgv[0, i + RowToWriteIndex].Value = VectorsList[i].name;
+                            dgv[1, i + RowToWriteIndex].Value = VectorsList[i].NormComplex.Real;
                             // Angles are stored clockwise, so Y is shown with its sign flipped like the phase.
-                            DataTable[2, i + RowToWriteIndex].Value = -VectorsList[i].NormComplex.Imaginary;
+                            dgv[2, i + RowToWriteIndex].Value = -VectorsList[i].NormComplex.Imaginary;
 
                         }
                         RowToWriteIndex += VectorsList.Count;
@@ -89,17 +89,17 @@ namespace VectorControl
                     //fill Mosh
                     if (FillDataType.moshnost == FillType[t])
                     {
-                        SetTheHeaders(DataTable, FillType[t]);
+                        SetTheHeaders(dgv, FillType[t]);
                         RowToWriteIndex++;
-                        CalcFillMosh(VectorsList, DataTable);
+                        CalcFillMosh(VectorsList, dgv);
                     }
 
-                    //fill Sum
+                    //fill Symmetrical
                     if ( FillDataType.symmetrical == FillType[t])
                     {
-                        SetTheHeaders(DataTable, FillType[t]);
+                        SetTheHeaders(dgv, FillType[t]);
                         RowToWriteIndex++;
-                        CalcSummtrical(VectorsList, DataTable);
+                        CalcSymmetrical(VectorsList, dgv);
                        
                     }
 
@@ -112,7 +112,7 @@ namespace VectorControl
         /// </summary>
         /// <param name="VektList"></param>
         /// <param name="dgv"></param>
-        private static void CalcSummtrical(List<VektorsData.Vektor> VektList, DataGridView dgv)
+        private static void CalcSymmetrical(List<VektorsData.Vektor> VektList, DataGridView dgv)
         {
             // Vectors are grouped by PotokId, and each group gives up to three rows for current
             // and three for voltage.
@@ -132,7 +132,7 @@ namespace VectorControl
                 if (vektI != null && vektI.Count > 2)
                 {
                     dgv.RowCount += 3;
-                    var IList = GetSumetrical(vektI);
+                    var IList = GetSymmetrical(vektI);
 
                     for (int i = 0; i < 3; i++)
                     {
@@ -147,7 +147,7 @@ namespace VectorControl
                 if (vektU != null && vektU.Count > 2)
                 {
                     dgv.RowCount += 3;
-                    var UList = GetSumetrical(vektU);
+                    var UList = GetSymmetrical(vektU);
 
                     for (int i = 0; i < 3; i++)
                     {
@@ -164,7 +164,7 @@ namespace VectorControl
             // grow RowCount before calling.
             var rtw = RowToWriteIndex;
             string TransName = GetConvertSignalName(VL[ind]);
-            AddToCalcedByS(res, TransName, VL[ind].VektorType);
+            AddToCalcedIfSymmetrical(res, TransName, VL[ind].VektorType);
            
             dgv[0, rtw].Value = TransName;
 
@@ -181,7 +181,7 @@ namespace VectorControl
             RowToWriteIndex++;
         }
 
-        private static void AddToCalcedByS(Complex c, string TransName, VektorsData.Vektor.type vt)
+        private static void AddToCalcedIfSymmetrical(Complex c, string TransName, VektorsData.Vektor.type vt)
         {
             if (ViewType == FillDataType.symmetrical)
             {
@@ -237,7 +237,7 @@ namespace VectorControl
             return TransName;
         }
 
-        private static Complex[] GetSumetrical(List<VektorsData.Vektor> VL)
+        private static Complex[] GetSymmetrical(List<VektorsData.Vektor> VL)
         {
             // Phases are picked by the letter a, b or c in the name. First() throws if no name
             // contains that letter.
@@ -266,7 +266,7 @@ namespace VectorControl
             }
         }
 
-        private static void AddToCalcedByP(Complex c, string TransName)
+        private static void AddToCalcedIfPower(Complex c, string TransName)
         {
             if (ViewType == FillDataType.moshnost)
             {
@@ -292,13 +292,12 @@ namespace VectorControl
                 //Calc
                 if ( vektI != null && vektU != null)
                 {
-                    // The names are swapped: iCount holds the voltage count and UCount holds the
-                    // current count. Only the smaller value is used.
-                    int iCount = vektU.Count();
-                    int UCount = vektI.Count();
-                    if (iCount > 0 && UCount > 0)
+                    // Only the smaller count is used.
+                    int uCount = vektU.Count();
+                    int iCount = vektI.Count();
+                    if (uCount > 0 && iCount > 0)
                     {
-                        int lenght = Math.Min(iCount, UCount);
+                        int lenght = Math.Min(uCount, iCount);
                         if (lenght > 0)
                         {
                             dgv.RowCount += lenght;
@@ -307,10 +306,10 @@ namespace VectorControl
                             {
                                 //*на сам расчет
                                 var S = vektU[i].NormComplex * Complex.Conjugate(vektI[i].NormComplex);
-                                // GetS takes SignalId + 1, so SignalId 0 becomes "a"; ids of 4 or
+                                // GetPhaseLetter takes SignalId + 1, so SignalId 0 becomes "a"; ids of 4 or
                                 // more become "n" or "x".
-                                string TransName = "S" + GetS(vektI[i].SignalId + 1) + "_" + vektI[i].PotokId.ToString();
-                                AddToCalcedByP(S, TransName);
+                                string TransName = "S" + GetPhaseLetter(vektI[i].SignalId + 1) + "_" + vektI[i].PotokId.ToString();
+                                AddToCalcedIfPower(S, TransName);
 
                                 dgv[0, RowToWriteIndex].Value = TransName;
                                 dgv[1, RowToWriteIndex].Value = S.Magnitude;
@@ -340,8 +339,7 @@ namespace VectorControl
                 //Calc
                 if (vektU != null && vektI != null)
                 {
-                    // The voltage list goes into the IList parameter, so the phase difference
-                    // inside MakeToZeroIparaU is phi_U minus phi_I.
+                    // The phase difference inside MakeToZeroIparaU is phi_U minus phi_I.
                     var pList = MakeToZeroIparaU(vektU, vektI);
                     string potok = g.First().PotokId.ToString();
                     int index = 1;
@@ -350,7 +348,7 @@ namespace VectorControl
                     
                     foreach (var p in pList)
                     {
-                        string TransName = "P" + GetS(index) + "_" + potok;
+                        string TransName = "P" + GetPhaseLetter(index) + "_" + potok;
                         dgv[0, RowToWriteIndex].Value = TransName;
                         dgv[1, RowToWriteIndex].Value = p.Real;
                        RowToWriteIndex++;
@@ -383,7 +381,7 @@ namespace VectorControl
 
                     foreach (var p in pList)
                     {
-                        string TransName = "Q" + GetS(index) + "_" + potok;
+                        string TransName = "Q" + GetPhaseLetter(index) + "_" + potok;
                         dgv[0, RowToWriteIndex].Value = TransName;
                         dgv[1, RowToWriteIndex].Value = -p.Imaginary;
                         RowToWriteIndex++;
@@ -398,22 +396,22 @@ namespace VectorControl
         /// P = UI·cos and Imaginary gives UI·sin, which is shown with its sign flipped as Q, like
         /// the angles. For example, U=100∠30° and I=2∠0° as stored give P≈173.2 and Q=-100.
         /// </summary>
-        private static List<Complex> MakeToZeroIparaU(List<VektorsData.Vektor> IList, List<VektorsData.Vektor> UList)
+        private static List<Complex> MakeToZeroIparaU(List<VektorsData.Vektor> vektU, List<VektorsData.Vektor> vektI)
         {
-            var a = Math.Min(IList.Count, UList.Count);
+            var count = Math.Min(vektU.Count, vektI.Count);
             List<Complex> PList = new List<Complex>();
 
-            for (int i = 0; i < a; i++)
+            for (int i = 0; i < count; i++)
             {
-                var E1S = Complex.FromPolarCoordinates(UList[i].NormComplex.Magnitude, IList[i].NormComplex.Phase - UList[i].NormComplex.Phase);
-                var ii = Complex.FromPolarCoordinates(IList[i].NormComplex.Magnitude, 0);
+                var E1S = Complex.FromPolarCoordinates(vektI[i].NormComplex.Magnitude, vektU[i].NormComplex.Phase - vektI[i].NormComplex.Phase);
+                var ii = Complex.FromPolarCoordinates(vektU[i].NormComplex.Magnitude, 0);
                 PList.Add(E1S * ii);
 
             }
             return PList;
         }
 
-        private static string GetS(int i)
+        private static string GetPhaseLetter(int i)
         {
             if (i == 1) return "a";
             if (i == 2) return "b";

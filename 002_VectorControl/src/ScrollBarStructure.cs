@@ -5,7 +5,7 @@ namespace VectorControl
 {
     class ScrollBarStructure
     {
-        public enum Type { vertikal, horizont }
+        public enum Orientation { vertikal, horizont }
 
 
 
@@ -15,19 +15,19 @@ namespace VectorControl
         public static int MaxValue = 10;
         public static int CurrentValue = 1;
         public static int MinValue = 1;
-        public static Color FirstColor = Color.LightBlue;
+        public static Color BackColor = Color.LightBlue;
         public static Color LinesColor = Color.Black;
         public static Color PolzunokColor = Color.CornflowerBlue;
         
 
         public static void DrawScrollBar()
         {
-            // The rectangle is rebuilt on every draw, and FindAddedIndex hit-tests against the
+            // The rectangle is rebuilt on every draw, and FindSlotIndex hit-tests against the
             // last drawn rectangle.
             ScrollRecalcLocation();
-            using (SolidBrush FirstBrush = new SolidBrush(FirstColor))
+            using (SolidBrush BackBrush = new SolidBrush(BackColor))
             {
-                CurrentGraphics.FillRectangle(FirstBrush, location);
+                CurrentGraphics.FillRectangle(BackBrush, location);
             }
             CurrentGraphics.DrawRectangle(Pens.Blue, location);
             float BarSz = (float)location.Height/ (float)MaxValue;
@@ -35,11 +35,11 @@ namespace VectorControl
             // BarSz high.
             for (int i = MinValue; i < MaxValue; i++)
             {
-                PointF PrevPoint = new PointF(location.X, location.Y + i * BarSz);
-                PointF NextPoint = new PointF(location.Right, location.Y + i * BarSz);
+                PointF LeftPoint = new PointF(location.X, location.Y + i * BarSz);
+                PointF RightPoint = new PointF(location.Right, location.Y + i * BarSz);
                 using (Pen LinesPen = new Pen(LinesColor, 1))
                 {
-                    CurrentGraphics.DrawLine(LinesPen, PrevPoint, NextPoint);
+                    CurrentGraphics.DrawLine(LinesPen, LeftPoint, RightPoint);
                 }
 
             }
@@ -61,7 +61,7 @@ namespace VectorControl
             location = new Rectangle(new Point(DrawPanel.Right - DrawPanel.Width / 15, DrawPanel.Bottom - DrawPanel.Height / 5), new Size(DrawPanel.Width / 21, DrawPanel.Height / 6));
         }
 
-        public static int FindAddedIndex(Point EnterPoint)
+        public static int FindSlotIndex(Point EnterPoint)
         {
             float BarSz = (float)location.Height / (float)MaxValue;
             if (location.IntersectsWith(new Rectangle(EnterPoint, new Size(1,1))))

@@ -12,10 +12,10 @@ namespace VectorControl
     public partial class VectorControlMain : UserControl,ExportMethodes
     {
         public PanelStyle.SetkaStyle StyleOfPanel = new PanelStyle.SetkaStyle();
-        public Data SomeDate;
+        public Data AddParameters;
         public VektorsGraphics VektorGraphicsOb;
        
-        public VektorsData VektorDate=new VektorsData();
+        public VektorsData VektorData=new VektorsData();
         // The vectors as the caller loaded them; the table is always filled from these.
         List<VektorsData.Vektor> LoadedVektorsList = new List<VektorsData.Vektor>();
 
@@ -25,13 +25,13 @@ namespace VectorControl
         /// <summary>
         /// Change Vectors Types in Table and Graphics
         /// </summary>
-        /// <param name="ViewType_trans"> Phase/Linear/Symmetrical/Power</param>
-        /// <param name="LoadedVectorList_trans">List of vectors</param>
-        public void ChangeViewType(DataGridControl.FillDataType ViewType_trans, List<VektorsData.Vektor> LoadedVectorList_trans)
+        /// <param name="viewType"> Phase/Linear/Symmetrical/Power</param>
+        /// <param name="loadedVectorList">List of vectors</param>
+        public void ChangeViewType(DataGridControl.FillDataType viewType, List<VektorsData.Vektor> loadedVectorList)
         {
-            ViewType = ViewType_trans;
+            ViewType = viewType;
             // The same view type is also written into DataGridControl so the table code sees it.
-            DataGridControl.ViewType = ViewType_trans;
+            DataGridControl.ViewType = viewType;
             switch (ViewType)
             {
                 case DataGridControl.FillDataType.moshnost:
@@ -59,7 +59,7 @@ namespace VectorControl
                     }
             }
             // The diagram draws the vectors of the new view, which the load computes.
-            LoadVektors(LoadedVectorList_trans);
+            LoadVektors(loadedVectorList);
         }
         /// <summary>
         /// (Re)Load Vectors in control
@@ -69,27 +69,27 @@ namespace VectorControl
         {
             // The maxima are reset so that values from an earlier load don't carry over.
             // Magnitudes are never negative, so 0 works as a starting floor.
-            VektorDate.MaxI = 0;
-            VektorDate.MaxU = 0;
-            // The new list has to be stored before SettingsDgv, because RowsCount is counted from
+            VektorData.MaxI = 0;
+            VektorData.MaxU = 0;
+            // The new list has to be stored before CountRows, because RowsCount is counted from
             // LoadedVektorsList.
             LoadedVektorsList = LoadedVectorList;
-            SettingsDgv();
+            CountRows();
 
             DataGridControl.FillTable(LoadedVectorList, VektorsAndCalcsFromVektorsTable, TypesList,RowsCount);
             // The diagram draws a copy of the list that FillTable computed for the current view; the
             // next fill clears CalcedVectList itself.
-            VektorDate.VektorsList = DataGridControl.CalcedVectList.ToList();
-            for (int i = 0; i < VektorDate.VektorsList.Count; i++)
+            VektorData.VektorsList = DataGridControl.CalcedVectList.ToList();
+            for (int i = 0; i < VektorData.VektorsList.Count; i++)
             {
-                VektorDate.VektorsList[i].NormComplex = Complex.FromPolarCoordinates(VektorDate.VektorsList[i].NormComplex.Magnitude, VektorDate.VektorsList[i].NormComplex.Phase);
-                if (VektorDate.VektorsList[i].VektorType == VektorsData.Vektor.type.I)
+                VektorData.VektorsList[i].NormComplex = Complex.FromPolarCoordinates(VektorData.VektorsList[i].NormComplex.Magnitude, VektorData.VektorsList[i].NormComplex.Phase);
+                if (VektorData.VektorsList[i].VektorType == VektorsData.Vektor.type.I)
                 {
-                    VektorDate.MaxI = Math.Max(VektorDate.MaxI, VektorDate.VektorsList[i].NormComplex.Magnitude);
+                    VektorData.MaxI = Math.Max(VektorData.MaxI, VektorData.VektorsList[i].NormComplex.Magnitude);
                 }
-                if (VektorDate.VektorsList[i].VektorType == VektorsData.Vektor.type.U)
+                if (VektorData.VektorsList[i].VektorType == VektorsData.Vektor.type.U)
                 {
-                    VektorDate.MaxU = Math.Max(VektorDate.MaxU, VektorDate.VektorsList[i].NormComplex.Magnitude);
+                    VektorData.MaxU = Math.Max(VektorData.MaxU, VektorData.VektorsList[i].NormComplex.Magnitude);
                 }
             }
             DrawPanel.Refresh();
@@ -112,7 +112,7 @@ namespace VectorControl
         /// <param name="ParsList">list of string</param>
         public void DrawAddParameters(List<string> ParsList)
         {
-            SomeDate.Parameters = ParsList;
+            AddParameters.Parameters = ParsList;
             DrawPanel.Refresh();
         }
         /// <summary>
@@ -126,9 +126,9 @@ namespace VectorControl
         public VectorControlMain()
         {
             InitializeComponent();
-            VektorDate.DrawingPanel = DrawPanel;
+            VektorData.DrawingPanel = DrawPanel;
             ScrollBarStructure.DrawPanel = DrawPanel;
-            SomeDate = new Data();
+            AddParameters = new Data();
             VektorGraphicsOb = new VektorsGraphics();
             
             // TypesList has to exist before Phase_Item is checked below, because that raises
@@ -260,7 +260,7 @@ namespace VectorControl
             // stays empty.
             TypesList.Clear();
             // RowsCount must be recalculated before FillTable uses it.
-            SettingsDgv();
+            CountRows();
             if (Phase_Item.Checked)
             {
                 TypesList.Add(DataGridControl.FillDataType.phase);
@@ -285,7 +285,7 @@ namespace VectorControl
             
             DataGridControl.FillTable(LoadedVektorsList, VektorsAndCalcsFromVektorsTable, TypesList,RowsCount);
         }
-        private void SettingsDgv()
+        private void CountRows()
         {
             RowsCount = 0;
             // Polar and Cartesian each take one row per vector plus one more row. Power and

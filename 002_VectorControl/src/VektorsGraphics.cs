@@ -7,7 +7,7 @@ namespace VectorControl
 {
     /// <summary>
     /// Draws the polar grid, the phasor arrows with their labels and the side parameter panel onto
-    /// CurrentGraphics; DrawSetka must run first because it sets MFlabel, RectangleCentr and
+    /// CurrentGraphics; DrawSetka must run first because it sets Owner, RectangleCentr and
     /// Radius, which the other drawing methods read.
     /// </summary>
     public class VektorsGraphics
@@ -20,11 +20,11 @@ namespace VectorControl
         PointF RectangleCentr;
         public float Radius;
 
-        public VectorControlMain MFlabel;
+        public VectorControlMain Owner;
 
-        public void DrawSetka(VectorControlMain label)
+        public void DrawSetka(VectorControlMain owner)
         {
-            MFlabel = label;
+            Owner = owner;
 
             RectangleF rect = FillRectangleBack();
 
@@ -37,19 +37,19 @@ namespace VectorControl
         {
             // Line pitch is 1.5 times the font size; line i is drawn at (i+1) pitches, so the
             // first line is not placed at the top edge.
-            float kostil = 1.5f;
-            if (MFlabel.SomeDate.Parameters != null)
+            float lineSpacing = 1.5f;
+            if (Owner.AddParameters.Parameters != null)
             {
 
-                for (int i = 0; i < MFlabel.SomeDate.Parameters.Count; i++)
+                for (int i = 0; i < Owner.AddParameters.Parameters.Count; i++)
                 {
 
                     CurrentGraphics.DrawString(
-                        MFlabel.SomeDate.Parameters[i],
-                        MFlabel.StyleOfPanel.FontNames,
+                        Owner.AddParameters.Parameters[i],
+                        Owner.StyleOfPanel.FontNames,
                         Brushes.Black,
                         new PointF(
-                            MFlabel.StyleOfPanel.TextParamsLeft, (i + 1) * MFlabel.StyleOfPanel.FontNames.Size * kostil
+                            Owner.StyleOfPanel.TextParamsLeft, (i + 1) * Owner.StyleOfPanel.FontNames.Size * lineSpacing
                         )
                     );
 
@@ -70,7 +70,7 @@ namespace VectorControl
             Radius = Math.Min(rect.Height, rect.Width) / 2;
 
             //with respecto shrift
-            float OtstupvProcentah = CalsOtstupInPercents();
+            float OtstupvProcentah = CalcOtstupInPercents();
 
             //calc radius
             Radius = Radius * (1 - OtstupvProcentah);
@@ -79,20 +79,20 @@ namespace VectorControl
             // scroll factor), so the labels grow and shrink with the grid.
             OptimizeShrift();
 
-            if (MFlabel.StyleOfPanel.MeridiansVisible) { DrawRounds(Radius); }
-            if (MFlabel.StyleOfPanel.LinesVisible) { DrawLinesAndLabels(Radius, 30); }
+            if (Owner.StyleOfPanel.MeridiansVisible) { DrawRounds(Radius); }
+            if (Owner.StyleOfPanel.LinesVisible) { DrawLinesAndLabels(Radius, 30); }
         }
 
         //возвращает отступ в процентах от радиуса
-        float CalsOtstupInPercents()
+        float CalcOtstupInPercents()
         {
-            Font Font = new Font(MFlabel.StyleOfPanel.FontNames.FontFamily, MFlabel.StyleOfPanel.FontNames.Size * MFlabel.StyleOfPanel.MkoefScroll, FontStyle.Regular);
+            Font scaledFont = new Font(Owner.StyleOfPanel.FontNames.FontFamily, Owner.StyleOfPanel.FontNames.Size * Owner.StyleOfPanel.MkoefScroll, FontStyle.Regular);
 
             // The margin is the width of "180", the widest angle label, as a fraction of Radius,
             // so the labels fit outside the rings. Radius must already hold the half-size of the
             // rectangle.
-            float OtstupvProcentah = String2Pixels("180", Font, CurrentGraphics).Width / Radius;
-            Font.Dispose();
+            float OtstupvProcentah = String2Pixels("180", scaledFont, CurrentGraphics).Width / Radius;
+            scaledFont.Dispose();
 
             // Limited to 30% so that a large font on a small panel still leaves at least 70% of
             // the radius for the grid.
@@ -111,26 +111,26 @@ namespace VectorControl
                 //рисуем линии
                 System.Numerics.Complex ComplexPoint = System.Numerics.Complex.FromPolarCoordinates(R, FromGradusToRadian(Angle));
                 PointF Point = new PointF((float)(RectangleCentr.X + ComplexPoint.Real), (float)(RectangleCentr.Y + ComplexPoint.Imaginary));
-                CurrentGraphics.DrawLine(MFlabel.StyleOfPanel.LinesPen, RectangleCentr, Point);
+                CurrentGraphics.DrawLine(Owner.StyleOfPanel.LinesPen, RectangleCentr, Point);
 
                 //рисуем значения угла на концах линий
-                if (MFlabel.StyleOfPanel.AnglesLabelsVisible)
+                if (Owner.StyleOfPanel.AnglesLabelsVisible)
                     if (Math.Abs(Angle % 90) == 0)
                     {
 
                         string Text = Angle.ToString();
-                        SizeF size = String2Pixels(Text, MFlabel.StyleOfPanel.FontNames, CurrentGraphics);
+                        SizeF size = String2Pixels(Text, Owner.StyleOfPanel.FontNames, CurrentGraphics);
                         float DopWidth = size.Width / 2;
                         float DopHeight = size.Height / 2;
                         // The angle is negated here, unlike the grid line above, because screen Y
                         // grows downward; 90 is drawn above the centre, while the 90° line points
                         // down. The label is pushed out by 1.3 font sizes beyond the ring.
-                        ComplexPoint = System.Numerics.Complex.FromPolarCoordinates(R + MFlabel.StyleOfPanel.FontNames.Size * 1.3F, -FromGradusToRadian(Angle));
+                        ComplexPoint = System.Numerics.Complex.FromPolarCoordinates(R + Owner.StyleOfPanel.FontNames.Size * 1.3F, -FromGradusToRadian(Angle));
 
                         CurrentGraphics.DrawString(
                             Text,
-                            MFlabel.StyleOfPanel.FontNames,
-                            MFlabel.StyleOfPanel.LinesPen.Brush,
+                            Owner.StyleOfPanel.FontNames,
+                            Owner.StyleOfPanel.LinesPen.Brush,
                             new PointF((float)(RectangleCentr.X + ComplexPoint.Real - DopWidth), (float)(RectangleCentr.Y + ComplexPoint.Imaginary) - DopHeight)
                             );
                     }
@@ -157,21 +157,21 @@ namespace VectorControl
             // Rings are evenly spaced; they are drawn from the largest to the smallest so that
             // each filled inner disc covers the centre of the ring before it, giving one colour
             // band per ring. BackMeridiansColor needs at least SetkaMeridiansCount entries.
-            float ShagRaduis = R / PanelStyle.SetkaStyle.SetkaMeridiansCount;
+            float ShagRadius = R / PanelStyle.SetkaStyle.SetkaMeridiansCount;
 
             for (int i = PanelStyle.SetkaStyle.SetkaMeridiansCount; i > 0; i--)
             {
-                R = i * ShagRaduis;
+                R = i * ShagRadius;
 
-                System.Drawing.Drawing2D.GraphicsPath Puthing = new System.Drawing.Drawing2D.GraphicsPath();
-                Puthing.AddEllipse(RectangleCentr.X - R, RectangleCentr.Y - R, 2 * R, 2 * R);
+                System.Drawing.Drawing2D.GraphicsPath ringPath = new System.Drawing.Drawing2D.GraphicsPath();
+                ringPath.AddEllipse(RectangleCentr.X - R, RectangleCentr.Y - R, 2 * R, 2 * R);
 
-                using (SolidBrush MeridianBrush = new SolidBrush(MFlabel.StyleOfPanel.BackMeridiansColor[i - 1]))
+                using (SolidBrush MeridianBrush = new SolidBrush(Owner.StyleOfPanel.BackMeridiansColor[i - 1]))
                 {
-                    CurrentGraphics.FillPath(MeridianBrush, Puthing);
+                    CurrentGraphics.FillPath(MeridianBrush, ringPath);
                 }
-                CurrentGraphics.DrawPath(Pens.Black, Puthing);
-                Puthing.Dispose();
+                CurrentGraphics.DrawPath(Pens.Black, ringPath);
+                ringPath.Dispose();
             }
         }
 
@@ -185,18 +185,18 @@ namespace VectorControl
 
             // The left panel width is the PanelSplitKoef fraction of the panel plus the text
             // indent; the grid fills the rest.
-            float LeftSide = MFlabel.VektorDate.DrawingPanel.Width * MFlabel.StyleOfPanel.PanelSplitKoef + MFlabel.StyleOfPanel.TextParamsLeft;
-            float RightSide = MFlabel.VektorDate.DrawingPanel.Width - LeftSide;
+            float LeftSide = Owner.VektorData.DrawingPanel.Width * Owner.StyleOfPanel.PanelSplitKoef + Owner.StyleOfPanel.TextParamsLeft;
+            float RightSide = Owner.VektorData.DrawingPanel.Width - LeftSide;
 
-            RectangleF PanelRect = new RectangleF(new PointF(LeftSide, 0), new SizeF(RightSide, MFlabel.VektorDate.DrawingPanel.Height));
-            RectangleF LeftPanelRect = new RectangleF(new PointF(0, 0), new SizeF(LeftSide, MFlabel.VektorDate.DrawingPanel.Height));
+            RectangleF PanelRect = new RectangleF(new PointF(LeftSide, 0), new SizeF(RightSide, Owner.VektorData.DrawingPanel.Height));
+            RectangleF LeftPanelRect = new RectangleF(new PointF(0, 0), new SizeF(LeftSide, Owner.VektorData.DrawingPanel.Height));
 
-            using (SolidBrush RightBrush = new SolidBrush(MFlabel.StyleOfPanel.RightPanelBackColor))
+            using (SolidBrush RightBrush = new SolidBrush(Owner.StyleOfPanel.RightPanelBackColor))
             {
                 CurrentGraphics.FillRectangle(RightBrush, PanelRect);
             }
 
-            using (SolidBrush LeftBrush = new SolidBrush(MFlabel.StyleOfPanel.LeftPanelBackColor))
+            using (SolidBrush LeftBrush = new SolidBrush(Owner.StyleOfPanel.LeftPanelBackColor))
             {
                 CurrentGraphics.FillRectangle(LeftBrush, LeftPanelRect);
             }
@@ -218,23 +218,23 @@ namespace VectorControl
             Rad = Rad * 0.85F;
 
 
-            for (int i = 0; i < MFlabel.VektorDate.VektorsList.Count; i++)
+            for (int i = 0; i < Owner.VektorData.VektorsList.Count; i++)
             {
                 // Near-zero vectors are skipped because they would yield no visible arrow and
                 // their angle is meaningless.
-                if (MFlabel.VektorDate.VektorsList[i].NormComplex.Magnitude > 0.000001)
+                if (Owner.VektorData.VektorsList[i].NormComplex.Magnitude > 0.000001)
                 {
-                    if (MFlabel.VektorDate.VektorsList[i].VektorType == VektorsData.Vektor.type.I)
+                    if (Owner.VektorData.VektorsList[i].VektorType == VektorsData.Vektor.type.I)
                     {
-                        MFlabel.VektorDate.VektorsList[i].Mkoef = MFlabel.VektorDate.VektorsList[i].NormComplex.Magnitude / MFlabel.VektorDate.MaxI;
+                        Owner.VektorData.VektorsList[i].Mkoef = Owner.VektorData.VektorsList[i].NormComplex.Magnitude / Owner.VektorData.MaxI;
                     }
                     
-                    if (MFlabel.VektorDate.VektorsList[i].VektorType == VektorsData.Vektor.type.U)
+                    if (Owner.VektorData.VektorsList[i].VektorType == VektorsData.Vektor.type.U)
                     {
-                        MFlabel.VektorDate.VektorsList[i].Mkoef = MFlabel.VektorDate.VektorsList[i].NormComplex.Magnitude / MFlabel.VektorDate.MaxU;
+                        Owner.VektorData.VektorsList[i].Mkoef = Owner.VektorData.VektorsList[i].NormComplex.Magnitude / Owner.VektorData.MaxU;
                     }
 
-                    DrawStrelka(MFlabel.VektorDate.VektorsList[i], Rad);
+                    DrawStrelka(Owner.VektorData.VektorsList[i], Rad);
                 }
             }
             
@@ -246,8 +246,8 @@ namespace VectorControl
         {
             PointF StartPoint = RectangleCentr;
             System.Numerics.Complex ComplexPoint = System.Numerics.Complex.FromPolarCoordinates(Rad * vektor.Mkoef, vektor.NormComplex.Phase);
-            PointF EndPooint = new PointF((float)(ComplexPoint.Real) + StartPoint.X, (float)(ComplexPoint.Imaginary) + StartPoint.Y);
-            float DistanceBetweenPoints = (float)Math.Sqrt((Math.Pow((StartPoint.X - EndPooint.X), 2) + Math.Pow((StartPoint.Y - EndPooint.Y), 2)));
+            PointF EndPoint = new PointF((float)(ComplexPoint.Real) + StartPoint.X, (float)(ComplexPoint.Imaginary) + StartPoint.Y);
+            float DistanceBetweenPoints = (float)Math.Sqrt((Math.Pow((StartPoint.X - EndPoint.X), 2) + Math.Pow((StartPoint.Y - EndPoint.Y), 2)));
 
             float prosent = 0.11F;
 
@@ -256,12 +256,12 @@ namespace VectorControl
                 // The shaft stops 11% short of the tip, and the arrowhead covers the remaining
                 // length.
                 ComplexPoint = System.Numerics.Complex.FromPolarCoordinates(Rad * vektor.Mkoef * (1 - prosent), vektor.NormComplex.Phase);
-                PointF EndLinePooint = new PointF((float)(ComplexPoint.Real) + StartPoint.X, (float)(ComplexPoint.Imaginary) + StartPoint.Y);
+                PointF EndLinePoint = new PointF((float)(ComplexPoint.Real) + StartPoint.X, (float)(ComplexPoint.Imaginary) + StartPoint.Y);
 
-                CurrentGraphics.DrawLine(vektor.pen, StartPoint, EndLinePooint);
-                DrawNakonechnik(vektor.pen, EndLinePooint, EndPooint);
+                CurrentGraphics.DrawLine(vektor.pen, StartPoint, EndLinePoint);
+                DrawNakonechnik(vektor.pen, EndLinePoint, EndPoint);
 
-                if (MFlabel.StyleOfPanel.VektorsLabelsVisible)
+                if (Owner.StyleOfPanel.VektorsLabelsVisible)
                     DrawPodpisStrelki(Radius, vektor);
             }
         }
@@ -270,12 +270,12 @@ namespace VectorControl
         {
             Rad = Rad * 0.92F;
 
-            System.Numerics.Complex Point = System.Numerics.Complex.FromPolarCoordinates(Rad * vektor.Mkoef, vektor.NormComplex.Phase);
+            System.Numerics.Complex labelPoint = System.Numerics.Complex.FromPolarCoordinates(Rad * vektor.Mkoef, vektor.NormComplex.Phase);
 
 
-            SizeF stroka = String2Pixels(" " + vektor.name, MFlabel.StyleOfPanel.FontNames, CurrentGraphics);
+            SizeF labelSize = String2Pixels(" " + vektor.name, Owner.StyleOfPanel.FontNames, CurrentGraphics);
 
-            RectangleF OurRect = GenerateSideRect(new PointF((float)Point.Real, (float)Point.Imaginary), stroka);
+            RectangleF OurRect = GenerateSideRect(new PointF((float)labelPoint.Real, (float)labelPoint.Imaginary), labelSize);
 
             //translate to center
             OurRect = new RectangleF(new PointF(OurRect.X + RectangleCentr.X, OurRect.Y + RectangleCentr.Y), OurRect.Size);
@@ -294,7 +294,7 @@ namespace VectorControl
             {
                 CurrentGraphics.FillRectangle(LabelBrush, rectangle);
             }
-            CurrentGraphics.DrawString(Text, MFlabel.StyleOfPanel.FontNames, Brushes.Green, OurRect);
+            CurrentGraphics.DrawString(Text, Owner.StyleOfPanel.FontNames, Brushes.Green, OurRect);
 
         }
 
@@ -326,7 +326,7 @@ namespace VectorControl
             {
                 RectangleF ResRect = new RectangleF(OurRect.Location, OurRect.Size);
 
-                MooveDirection MD = MooveDirection.right;
+                MoveDirection MD = MoveDirection.right;
 
                 // Walks an outward square spiral in label-sized steps: 1 right, 1 down, 2 left, 2
                 // up, 3 right and so on up to 4, so at most 20 positions are tried. If all of them
@@ -337,7 +337,7 @@ namespace VectorControl
                     {
                         for (int i = 0; i < j; i++)
                         {
-                            ResRect = Moove(MD, ResRect);
+                            ResRect = Move(MD, ResRect);
 
                             if (HaveAnyIntersection(ResRect, SavedRects) == -1) { return ResRect; }
                         }
@@ -353,35 +353,35 @@ namespace VectorControl
         }
 
         //меняет направление движения
-        void ChangeDirection(ref MooveDirection md)
+        void ChangeDirection(ref MoveDirection md)
         {
-            if (md == MooveDirection.right)
+            if (md == MoveDirection.right)
             {
-                md = MooveDirection.down;
+                md = MoveDirection.down;
                 return;
             }
 
-            if (md == MooveDirection.down)
+            if (md == MoveDirection.down)
             {
-                md = MooveDirection.left;
+                md = MoveDirection.left;
                 return;
             }
 
-            if (md == MooveDirection.left)
+            if (md == MoveDirection.left)
             {
-                md = MooveDirection.up;
+                md = MoveDirection.up;
                 return;
             }
 
-            if (md == MooveDirection.up)
+            if (md == MoveDirection.up)
             {
-                md = MooveDirection.right;
+                md = MoveDirection.right;
                 return;
             }
         }
 
 
-        enum MooveDirection
+        enum MoveDirection
         {
             up,
             right,
@@ -404,15 +404,15 @@ namespace VectorControl
         }
 
         //возвращает прямоугольник сдвинутый на один шаг
-        RectangleF Moove(MooveDirection moove_dir, RectangleF rect)
+        RectangleF Move(MoveDirection move_dir, RectangleF rect)
         {
             float XDop = 0;
             float YDop = 0;
-            if (moove_dir == MooveDirection.right) { XDop = rect.Width; }
-            if (moove_dir == MooveDirection.left) { XDop = -rect.Width; }
+            if (move_dir == MoveDirection.right) { XDop = rect.Width; }
+            if (move_dir == MoveDirection.left) { XDop = -rect.Width; }
 
-            if (moove_dir == MooveDirection.up) { YDop = -rect.Height; }
-            if (moove_dir == MooveDirection.down) { YDop = rect.Height; }
+            if (move_dir == MoveDirection.up) { YDop = -rect.Height; }
+            if (move_dir == MoveDirection.down) { YDop = rect.Height; }
 
             return new RectangleF(new PointF(rect.Location.X + XDop, rect.Location.Y + YDop), rect.Size);
         }
@@ -441,41 +441,41 @@ namespace VectorControl
             double StartAngle = -Razmah + FromRadianToGradus((float)ComplexChislo.Phase);
             double SweepAngle = 2 * Razmah;
 
-            System.Drawing.Drawing2D.GraphicsPath P1 = CreateRound(EndPoint, (float)ComplexChislo.Magnitude, (float)StartAngle, (float)SweepAngle);
-            CurrentGraphics.FillPath(pen.Brush, P1);
-            P1.Dispose();
+            System.Drawing.Drawing2D.GraphicsPath headPath = CreateRound(EndPoint, (float)ComplexChislo.Magnitude, (float)StartAngle, (float)SweepAngle);
+            CurrentGraphics.FillPath(pen.Brush, headPath);
+            headPath.Dispose();
 
         }
 
         //Создает круговой сектор с центром в заданной точке
-        System.Drawing.Drawing2D.GraphicsPath CreateRound(PointF c, float r, float startangle, float endangle)
+        System.Drawing.Drawing2D.GraphicsPath CreateRound(PointF c, float r, float startangle, float sweepAngle)
         {
-            System.Drawing.Drawing2D.GraphicsPath Puthing = new System.Drawing.Drawing2D.GraphicsPath();
-            Puthing.AddPie(c.X - r, c.Y - r, 2 * r, 2 * r, startangle, endangle);
-            return Puthing;
+            System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
+            path.AddPie(c.X - r, c.Y - r, 2 * r, 2 * r, startangle, sweepAngle);
+            return path;
         }
 
-        public void CalcAddValues(VectorControlMain label)
+        public void CalcAddValues(VectorControlMain owner)
         {
 
-            MFlabel = label;
+            Owner = owner;
 
-            float kostil = 1.5F;
+            float lineSpacing = 1.5F;
 
             float MaxWidth = 0;
 
-            if (MFlabel.SomeDate.Parameters != null)
+            if (Owner.AddParameters.Parameters != null)
             {
-                for (int i = 0; i < MFlabel.SomeDate.Parameters.Count; i++)
+                for (int i = 0; i < Owner.AddParameters.Parameters.Count; i++)
                 {
-                    MaxWidth = Math.Max(String2Pixels(MFlabel.SomeDate.Parameters[i], MFlabel.StyleOfPanel.FontNames, CurrentGraphics).Width, MaxWidth);
+                    MaxWidth = Math.Max(String2Pixels(Owner.AddParameters.Parameters[i], Owner.StyleOfPanel.FontNames, CurrentGraphics).Width, MaxWidth);
 
                     CurrentGraphics.DrawString(
-                        MFlabel.SomeDate.Parameters[i],
-                        MFlabel.StyleOfPanel.FontNames,
+                        Owner.AddParameters.Parameters[i],
+                        Owner.StyleOfPanel.FontNames,
                         Brushes.Black,
                         new PointF(
-                            MFlabel.StyleOfPanel.TextParamsLeft, (i + 1) * MFlabel.StyleOfPanel.FontNames.Size * kostil
+                            Owner.StyleOfPanel.TextParamsLeft, (i + 1) * Owner.StyleOfPanel.FontNames.Size * lineSpacing
                         )
                     );
 
@@ -485,21 +485,21 @@ namespace VectorControl
             // Sets the left panel to the widest parameter string, capped at half the panel width.
             // For example, 120 px of text on a 600 px panel gives 0.2. With no parameters the
             // value is 0.
-            MFlabel.StyleOfPanel.PanelSplitKoef = MaxWidth / MFlabel.VektorDate.DrawingPanel.Width;
+            Owner.StyleOfPanel.PanelSplitKoef = MaxWidth / Owner.VektorData.DrawingPanel.Width;
 
-            if (MFlabel.StyleOfPanel.PanelSplitKoef > 0.5)
+            if (Owner.StyleOfPanel.PanelSplitKoef > 0.5)
             {
-                MFlabel.StyleOfPanel.PanelSplitKoef = 0.5F;
+                Owner.StyleOfPanel.PanelSplitKoef = 0.5F;
             }
         }
 
                 void OptimizeShrift()
         {
-            float NewsSize = (float)(Radius * 0.07) * MFlabel.StyleOfPanel.MkoefScroll;
+            float NewSize = (float)(Radius * 0.07) * Owner.StyleOfPanel.MkoefScroll;
             // A panel with no room for the grid gives no font size; the last font is kept.
-            if (NewsSize <= 0) return;
-            Font OldFont = MFlabel.StyleOfPanel.FontNames;
-            MFlabel.StyleOfPanel.FontNames = new Font(OldFont.FontFamily, NewsSize, OldFont.Style);
+            if (NewSize <= 0) return;
+            Font OldFont = Owner.StyleOfPanel.FontNames;
+            Owner.StyleOfPanel.FontNames = new Font(OldFont.FontFamily, NewSize, OldFont.Style);
             OldFont.Dispose();
         }
 
@@ -515,16 +515,16 @@ namespace VectorControl
 
         Bitmap CreateImage()
         {
-            System.Windows.Forms.PictureBox P1 = new System.Windows.Forms.PictureBox();
-            P1.BackColor = MFlabel.VektorDate.DrawingPanel.BackColor;
+            System.Windows.Forms.PictureBox pictureBox = new System.Windows.Forms.PictureBox();
+            pictureBox.BackColor = Owner.VektorData.DrawingPanel.BackColor;
 
-            Graphics P1Graphics = P1.CreateGraphics();
-            Bitmap bitmap = new Bitmap(MFlabel.VektorDate.DrawingPanel.Width, MFlabel.VektorDate.DrawingPanel.Height, P1Graphics);
-            P1Graphics.Dispose();
-            P1.Dispose();
+            Graphics pictureGraphics = pictureBox.CreateGraphics();
+            Bitmap bitmap = new Bitmap(Owner.VektorData.DrawingPanel.Width, Owner.VektorData.DrawingPanel.Height, pictureGraphics);
+            pictureGraphics.Dispose();
+            pictureBox.Dispose();
 
             // The panel renders itself into the bitmap, so what is saved is what was last painted.
-            MFlabel.VektorDate.DrawingPanel.DrawToBitmap(bitmap, new Rectangle(Point.Empty, MFlabel.VektorDate.DrawingPanel.Size));
+            Owner.VektorData.DrawingPanel.DrawToBitmap(bitmap, new Rectangle(Point.Empty, Owner.VektorData.DrawingPanel.Size));
 
             return bitmap;
         }

@@ -79,7 +79,7 @@ namespace VectorControl.Tests
             using (var control = Loaded())
             {
                 control.ChangeViewType(DataGridControl.FillDataType.symmetrical, ThreePhases());
-                Assert.Equal("I1_0", control.VektorDate.VektorsList[0].name);
+                Assert.Equal("I1_0", control.VektorData.VektorsList[0].name);
                 Field<CheckBox>(control, "Symmetric_Item").Checked = false;
                 Assert.Equal("Ia", Table(control)[0, 1].Value);
             }
@@ -90,7 +90,7 @@ namespace VectorControl.Tests
         {
             using (var control = Loaded())
             {
-                control.ChangeViewType(DataGridControl.FillDataType.linear, control.VektorDate.VektorsList);
+                control.ChangeViewType(DataGridControl.FillDataType.linear, control.VektorData.VektorsList);
                 var table = Table(control);
                 int header = RowOf(table, "Декартовые");
                 Assert.True(header > 0);
