@@ -1,1035 +1,507 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Drawing2D;
+using System.Security.AccessControl;
+using System.Security.Principal;
+using System.Xml.Linq;
+using System.Xml.XPath;
+
 namespace WorkWithXRIO
 {
-    using System;
-    using System.CodeDom.Compiler;
-    using System.Collections.Generic;
-    using System.ComponentModel;
-    using System.Drawing;
-    using System.Runtime.InteropServices.ComTypes;
-    using System.Windows.Forms;
-    using System.Xml.Linq;
-
     public partial class WwRIO : Form
     {
+        public double Ktrans = 1;
+        float m = 1;
+        Font TimesNewRoman = new Font("Times New Roman", 10, FontStyle.Bold);
+        PointF startzoom = new PointF();
+        PointF endzoom = new PointF();
+        internal string FileName = "..\\..\\XRIO.xrio";
+        internal double m1 = 50;
+        internal double m2 = 20;
+        internal double m3 = 20;
+        internal bool openFile = true;
+
+        PointF MaxP = new PointF();
+        PointF MinP = new PointF();
+
+
+
+        //---------------------------------------------------------------------------------
         /// <summary>
-        /// Only sets properties and nests controls, so every control field must already be
-        /// constructed before this runs.
+        //конструктор для открытия как самостоятельное приложение
         /// </summary>
-        private void InitializeComponentPart3()
+        public WwRIO(IntPtr hWndParent, string FileName)
         {
-            this.label58.Name = "label58";
-            this.label58.Size = new Size(170, 13);
-            this.label58.TabIndex = 10;
-            this.label58.Text = "Напр. к I>> для однофазных КЗ:";
-            this.label47.AutoSize = true;
-            this.label47.Location = new Point(6, 15);
-            this.label47.Name = "label47";
-            this.label47.Size = new Size(0xa3, 13);
-            this.label47.TabIndex = 4;
-            this.label47.Text = "Начальный ток срабатывания:";
-            this.txtbxIGG.Location = new Point(0xaf, 0x27);
-            this.txtbxIGG.Name = "txtbxIGG";
-            this.txtbxIGG.Size = new Size(0x60, 20);
-            this.txtbxIGG.TabIndex = 7;
-            this.txtbxIG.Location = new Point(0xaf, 12);
-            this.txtbxIG.Name = "txtbxIG";
-            this.txtbxIG.Size = new Size(0x60, 20);
-            this.txtbxIG.TabIndex = 5;
-            this.label46.AutoSize = true;
-            this.label46.Location = new Point(6, 0x29);
-            this.label46.Name = "label46";
-            this.label46.Size = new Size(0x8e, 13);
-            this.label46.TabIndex = 6;
-            this.label46.Text = "Второй ток срабатывания:";
-            this.txtbxVTOL.Location = new Point(0xdd, 0x27);
-            this.txtbxVTOL.Name = "txtbxVTOL";
-            this.txtbxVTOL.Size = new Size(0x3b, 20);
-            this.txtbxVTOL.TabIndex = 3;
-            this.toolTipHelp.SetToolTip(this.txtbxVTOL, "Допуск на испытательное напряжение");
-            this.label48.AutoSize = true;
-            this.label48.Location = new Point(6, 0x2a);
-            this.label48.Name = "label48";
-            this.label48.Size = new Size(0xd1, 13);
-            this.label48.TabIndex = 2;
-            this.label48.Text = "Допуск на испытательное напряжение:";
-            this.toolTipHelp.SetToolTip(this.label48, "Допуск на испытательное напряжение");
-            this.txtbxITOL.Location = new Point(0xb8, 13);
-            this.txtbxITOL.Name = "txtbxITOL";
-            this.txtbxITOL.Size = new Size(0x60, 20);
-            this.txtbxITOL.TabIndex = 1;
-            this.toolTipHelp.SetToolTip(this.txtbxITOL, "Допуск на испытательный ток");
-            this.label49.AutoSize = true;
-            this.label49.Location = new Point(6, 0x10);
-            this.label49.Name = "label49";
-            this.label49.Size = new Size(0xa6, 13);
-            this.label49.TabIndex = 0;
-            this.label49.Text = "Допуск на испытательный ток:";
-            this.toolTipHelp.SetToolTip(this.label49, "Допуск на испытательный ток");
-            this.Synhro.Controls.Add(this.groupBox33);
-            this.Synhro.Controls.Add(this.groupBox17);
-            this.Synhro.Controls.Add(this.groupBox13);
-            this.Synhro.Location = new Point(4, 0x16);
-            this.Synhro.Name = "Synhro";
-            this.Synhro.Size = new Size(0x2d5, 0x232);
-            this.Synhro.TabIndex = 6;
-            this.Synhro.Text = "Синхронизатор";
-            this.Synhro.UseVisualStyleBackColor = true;
-            this.groupBox33.Location = new Point(0x14b, 6);
-            this.groupBox33.Name = "groupBox33";
-            this.groupBox33.Size = new Size(0x126, 0xf5);
-            this.groupBox33.TabIndex = 0x20;
-            this.groupBox33.TabStop = false;
+            // Both values are stored before InitializeComponent, so they are already set when the
+            // form's handlers run.
+            ExportFileName = FileName;
+            ParentHWnd = hWndParent;
 
-            this.groupBox17.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Top);
-            this.groupBox17.Controls.Add(this.label69);
-            this.groupBox17.Controls.Add(this.txtbxMIN_SYNC_TIME_TOL);
-            this.groupBox17.Controls.Add(this.txtbxD_VMIN);
-            this.groupBox17.Controls.Add(this.label79);
-            this.groupBox17.Controls.Add(this.txtbxVTOLABS);
-            this.groupBox17.Controls.Add(this.label67);
-            this.groupBox17.Controls.Add(this.txtbxPHASEANGLE_TOLABS);
-            this.groupBox17.Controls.Add(this.label68);
-            this.groupBox17.Controls.Add(this.txtbxPHASEANGLE_TOLREL);
-            this.groupBox17.Controls.Add(this.txtbxINNER_LIMIT);
-            this.groupBox17.Controls.Add(this.label72);
-            this.groupBox17.Controls.Add(this.label70);
-            this.groupBox17.Controls.Add(this.label74);
-            this.groupBox17.Controls.Add(this.label71);
-            this.groupBox17.Controls.Add(this.txtbxOUTER_LIMIT);
-            this.groupBox17.Controls.Add(this.label73);
-            this.groupBox17.Controls.Add(this.txtbxD_PHASEANGLE);
-            this.groupBox17.Controls.Add(this.label78);
-            this.groupBox17.Controls.Add(this.txtbxVTOLREL);
-            this.groupBox17.Controls.Add(this.txtbxMIN_SYNC_TIME);
-            this.groupBox17.Controls.Add(this.label77);
-            this.groupBox17.Controls.Add(this.txtbxD_FMAX);
-            this.groupBox17.Controls.Add(this.label76);
-            this.groupBox17.Controls.Add(this.txtbxD_FMIN);
-            this.groupBox17.Controls.Add(this.label75);
-            this.groupBox17.Controls.Add(this.txtbxFTOLABS);
-            this.groupBox17.Controls.Add(this.label65);
-            this.groupBox17.Controls.Add(this.txtbxD_VMAX);
-            this.groupBox17.Controls.Add(this.txtbxFTOLREL);
-            this.groupBox17.Controls.Add(this.label64);
-            this.groupBox17.Location = new Point(6, 0x102);
-            this.groupBox17.Name = "groupBox17";
-            this.groupBox17.Size = new Size(0x26b, 0x12d);
-            this.groupBox17.TabIndex = 0x1f;
-            this.groupBox17.TabStop = false;
-            this.groupBox17.Text = "Характеристики синхронизатора";
-            this.label69.AutoSize = true;
-            this.label69.Location = new Point(0x12d, 0xac);
-            this.label69.Name = "label69";
-            this.label69.Size = new Size(0x9f, 13);
-            this.label69.TabIndex = 0x35;
-            this.label69.Text = "Допуск на мин. время синхр.:";
-            this.txtbxMIN_SYNC_TIME_TOL.Location = new Point(0x1d5, 0xa9);
-            this.txtbxMIN_SYNC_TIME_TOL.Name = "txtbxMIN_SYNC_TIME_TOL";
-            this.txtbxMIN_SYNC_TIME_TOL.Size = new Size(0x8a, 20);
-            this.txtbxMIN_SYNC_TIME_TOL.TabIndex = 40;
-            this.txtbxD_VMIN.Location = new Point(0xb8, 0x2a);
-            this.txtbxD_VMIN.Name = "txtbxD_VMIN";
-            this.txtbxD_VMIN.Size = new Size(0x60, 20);
-            this.txtbxD_VMIN.TabIndex = 0x19;
-            this.label79.AutoSize = true;
-            this.label79.Location = new Point(6, 0x2a);
-            this.label79.Name = "label79";
-            this.label79.Size = new Size(0x95, 13);
-            this.label79.TabIndex = 0x33;
-            this.label79.Text = "Мин. разность напряжений:";
-            this.txtbxVTOLABS.Location = new Point(0xb8, 0x41);
-            this.txtbxVTOLABS.Name = "txtbxVTOLABS";
-            this.txtbxVTOLABS.Size = new Size(0x60, 20);
-            this.txtbxVTOLABS.TabIndex = 0x1a;
-            this.label67.AutoSize = true;
-            this.label67.Location = new Point(0x12d, 0x92);
-            this.label67.Name = "label67";
-            this.label67.Size = new Size(0x95, 13);
-            this.label67.TabIndex = 0x1b;
-            this.label67.Text = "Мин. время синхронизации:";
-            this.txtbxPHASEANGLE_TOLABS.Location = new Point(0x1d5, 0x27);
-            this.txtbxPHASEANGLE_TOLABS.Name = "txtbxPHASEANGLE_TOLABS";
-            this.txtbxPHASEANGLE_TOLABS.Size = new Size(0x8b, 20);
-            this.txtbxPHASEANGLE_TOLABS.TabIndex = 0x23;
-            this.label68.AutoSize = true;
-            this.label68.Location = new Point(0x12d, 120);
-            this.label68.Name = "label68";
-            this.label68.Size = new Size(0x99, 13);
-            this.label68.TabIndex = 0x1d;
-            this.label68.Text = "Вн. предел зоны нечувствит:";
-            this.txtbxPHASEANGLE_TOLREL.Location = new Point(0x1d5, 0x41);
-            this.txtbxPHASEANGLE_TOLREL.Name = "txtbxPHASEANGLE_TOLREL";
-            this.txtbxPHASEANGLE_TOLREL.Size = new Size(0x8b, 20);
-            this.txtbxPHASEANGLE_TOLREL.TabIndex = 0x24;
-            this.txtbxINNER_LIMIT.Location = new Point(0x1d5, 0x5b);
-            this.txtbxINNER_LIMIT.Name = "txtbxINNER_LIMIT";
-            this.txtbxINNER_LIMIT.Size = new Size(0x8b, 20);
-            this.txtbxINNER_LIMIT.TabIndex = 0x25;
-            this.label72.AutoSize = true;
-            this.label72.Location = new Point(0x12d, 0x5f);
-            this.label72.Name = "label72";
-            this.label72.Size = new Size(0xac, 13);
-            this.label72.TabIndex = 0x25;
-            this.label72.Text = "Внутр. предел зоны нечувствит.:";
-            this.label70.AutoSize = true;
-            this.label70.Location = new Point(0x12d, 0x44);
-            this.label70.Name = "label70";
-            this.label70.Size = new Size(0xa4, 13);
-            this.label70.TabIndex = 0x21;
-            this.label70.Text = "Отн. допуск для разности фаз:";
-            this.label74.AutoSize = true;
-            this.label74.Location = new Point(6, 0xc6);
-            this.label74.Name = "label74";
-            this.label74.Size = new Size(0xad, 13);
-            this.label74.TabIndex = 0x29;
-            this.label74.Text = "Отн. допуск для сдвига частоты:";
-            this.label71.AutoSize = true;
-            this.label71.Location = new Point(0x12d, 0x2a);
-            this.label71.Name = "label71";
-            this.label71.Size = new Size(0xa4, 13);
-            this.label71.TabIndex = 0x23;
-            this.label71.Text = "Абс. допуск для разности фаз:";
-            this.txtbxOUTER_LIMIT.Location = new Point(0x1d5, 0x75);
-            this.txtbxOUTER_LIMIT.Name = "txtbxOUTER_LIMIT";
-            this.txtbxOUTER_LIMIT.Size = new Size(0x8a, 20);
-            this.txtbxOUTER_LIMIT.TabIndex = 0x26;
-            this.label73.AutoSize = true;
-            this.label73.Location = new Point(0x12d, 0x10);
-            this.label73.Name = "label73";
-            this.label73.Size = new Size(160, 13);
-            this.label73.TabIndex = 0x27;
-            this.label73.Text = "Максимальная разность фаз:";
-            this.txtbxD_PHASEANGLE.Location = new Point(0x1d5, 13);
-            this.txtbxD_PHASEANGLE.Name = "txtbxD_PHASEANGLE";
-            this.txtbxD_PHASEANGLE.Size = new Size(0x8b, 20);
-            this.txtbxD_PHASEANGLE.TabIndex = 0x22;
-            this.label78.AutoSize = true;
-            this.label78.Location = new Point(4, 0x44);
-            this.label78.Name = "label78";
-            this.label78.Size = new Size(0xb1, 13);
-            this.label78.TabIndex = 0x31;
-            this.label78.Text = "Абс. допуск для D-Vmin и D-Vmax:";
-            this.txtbxVTOLREL.Location = new Point(0xb8, 0x5b);
-            this.txtbxVTOLREL.Name = "txtbxVTOLREL";
-            this.txtbxVTOLREL.Size = new Size(0x60, 20);
-            this.txtbxVTOLREL.TabIndex = 0x1b;
-            this.txtbxMIN_SYNC_TIME.Location = new Point(0x1d5, 0x8f);
-            this.txtbxMIN_SYNC_TIME.Name = "txtbxMIN_SYNC_TIME";
-            this.txtbxMIN_SYNC_TIME.Size = new Size(0x8a, 20);
-            this.txtbxMIN_SYNC_TIME.TabIndex = 0x27;
-            this.label77.AutoSize = true;
-            this.label77.Location = new Point(6, 120);
-            this.label77.Name = "label77";
-            this.label77.Size = new Size(0xa5, 13);
-            this.label77.TabIndex = 0x2f;
-            this.label77.Text = "Максимальный сдвиг частоты:";
-            this.txtbxD_FMAX.Location = new Point(0xb8, 0x75);
-            this.txtbxD_FMAX.Name = "txtbxD_FMAX";
-            this.txtbxD_FMAX.Size = new Size(0x60, 20);
-            this.txtbxD_FMAX.TabIndex = 0x1c;
-            this.label76.AutoSize = true;
-            this.label76.Location = new Point(6, 0x92);
-            this.label76.Name = "label76";
-            this.label76.Size = new Size(0x9f, 13);
-            this.label76.TabIndex = 0x2d;
-            this.label76.Text = "Минимальный сдвиг частоты:";
-            this.txtbxD_FMIN.Location = new Point(0xb8, 0x8f);
-            this.txtbxD_FMIN.Name = "txtbxD_FMIN";
-            this.txtbxD_FMIN.Size = new Size(0x60, 20);
-            this.txtbxD_FMIN.TabIndex = 0x1d;
-            this.label75.AutoSize = true;
-            this.label75.Location = new Point(6, 0xac);
-            this.label75.Name = "label75";
-            this.label75.Size = new Size(0xb1, 13);
-            this.label75.TabIndex = 0x2b;
-            this.label75.Text = "Абс. допуск для разности частот:";
-            this.txtbxFTOLABS.Location = new Point(0xb8, 0xa9);
-            this.txtbxFTOLABS.Name = "txtbxFTOLABS";
-            this.txtbxFTOLABS.Size = new Size(0x60, 20);
-            this.txtbxFTOLABS.TabIndex = 30;
-            this.label65.AutoSize = true;
-            this.label65.Location = new Point(6, 0x5f);
-            this.label65.Name = "label65";
-            this.label65.Size = new Size(170, 13);
-            this.label65.TabIndex = 0x19;
-            this.label65.Text = "Отн. допуск для D-Vmin и D-max:";
-            this.txtbxD_VMAX.Location = new Point(0xb8, 0x10);
-            this.txtbxD_VMAX.Name = "txtbxD_VMAX";
-            this.txtbxD_VMAX.Size = new Size(0x60, 20);
-            this.txtbxD_VMAX.TabIndex = 0x18;
-            this.txtbxFTOLREL.Location = new Point(0xb8, 0xc3);
-            this.txtbxFTOLREL.Name = "txtbxFTOLREL";
-            this.txtbxFTOLREL.Size = new Size(0x60, 20);
-            this.txtbxFTOLREL.TabIndex = 0x1f;
-            this.label64.AutoSize = true;
-            this.label64.Location = new Point(6, 0x10);
-            this.label64.Name = "label64";
-            this.label64.Size = new Size(0x9b, 13);
-            this.label64.TabIndex = 0x17;
-            this.label64.Text = "Макс. разность напряжений:";
-
-            this.groupBox13.Controls.Add(this.cmbbxPHASE_SEQUENCE1);
-            this.groupBox13.Controls.Add(this.cmbbxPHASE_SYSTEM1);
-            this.groupBox13.Controls.Add(this.cmbbxPHASE_SYSTEM2);
-            this.groupBox13.Controls.Add(this.cmbbxPHASE_SEQUENCE2);
-            this.groupBox13.Controls.Add(this.cmbbxSTARTING);
-            this.groupBox13.Controls.Add(this.chckbxUSE_RATIO_SYS1);
-            this.groupBox13.Controls.Add(this.txtbxVNOM_SEC_SYS2);
-            this.groupBox13.Controls.Add(this.label66);
-            this.groupBox13.Controls.Add(this.label61);
-            this.groupBox13.Controls.Add(this.label62);
-            this.groupBox13.Controls.Add(this.label63);
-            this.groupBox13.Controls.Add(this.label44);
-            this.groupBox13.Controls.Add(this.label20);
-            this.groupBox13.Controls.Add(this.txtbxTG_PHASE_SHIFT);
-            this.groupBox13.Controls.Add(this.label2);
-            this.groupBox13.Location = new Point(6, 6);
-            this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new Size(0x13f, 0xf6);
-            this.groupBox13.TabIndex = 30;
-            this.groupBox13.TabStop = false;
-            this.groupBox13.Text = "Параметры модуля синхронизатора";
-
-            this.cmbbxPHASE_SEQUENCE1.FormattingEnabled = true;
-            this.cmbbxPHASE_SEQUENCE1.Items.AddRange(new object[] { "L1L2L3", "L1L3L2" });
-            this.cmbbxPHASE_SEQUENCE1.Location = new Point(0xab, 0x42);
-            this.cmbbxPHASE_SEQUENCE1.Name = "cmbbxPHASE_SEQUENCE1";
-            this.cmbbxPHASE_SEQUENCE1.Size = new Size(0x8b, 0x15);
-            this.cmbbxPHASE_SEQUENCE1.TabIndex = 0x1d;
-            this.toolTipHelp.SetToolTip(this.cmbbxPHASE_SEQUENCE1, "Направление вращения в Системе 1");
-            this.cmbbxPHASE_SYSTEM1.FormattingEnabled = true;
-            this.cmbbxPHASE_SYSTEM1.Items.AddRange(new object[] { "L1N", "L2N", "L3N", "L1L2", "L2L3", "L3L1", "L1L3", "L3L2", "L2L1", "L1L2L3", "L1L3L2", "L12L23L31", "L13L32L21" });
-            this.cmbbxPHASE_SYSTEM1.Location = new Point(0xab, 0x5d);
-            this.cmbbxPHASE_SYSTEM1.Name = "cmbbxPHASE_SYSTEM1";
-            this.cmbbxPHASE_SYSTEM1.Size = new Size(0x8b, 0x15);
-            this.cmbbxPHASE_SYSTEM1.TabIndex = 30;
-            this.toolTipHelp.SetToolTip(this.cmbbxPHASE_SYSTEM1, "Напряжения в Системе 1, используемые для синхронизации");
-            this.cmbbxPHASE_SYSTEM2.FormattingEnabled = true;
-            this.cmbbxPHASE_SYSTEM2.Items.AddRange(new object[] { "L1N", "L2N", "L3N", "L1L2", "L2L3", "L3L1", "L1L3", "L3L2", "L2L1", "L1L2L3", "L1L3L2", "L12L23L31", "L13L32L21" });
-            this.cmbbxPHASE_SYSTEM2.Location = new Point(0xab, 0x93);
-            this.cmbbxPHASE_SYSTEM2.Name = "cmbbxPHASE_SYSTEM2";
-            this.cmbbxPHASE_SYSTEM2.Size = new Size(0x8b, 0x15);
-            this.cmbbxPHASE_SYSTEM2.TabIndex = 0x21;
-            this.toolTipHelp.SetToolTip(this.cmbbxPHASE_SYSTEM2, "Напряжения в Системе 2, используемые для синхронизации");
-            this.cmbbxPHASE_SEQUENCE2.FormattingEnabled = true;
-            this.cmbbxPHASE_SEQUENCE2.Items.AddRange(new object[] { "L1L2L3", "L1L3L2" });
-            this.cmbbxPHASE_SEQUENCE2.Location = new Point(0xab, 120);
-            this.cmbbxPHASE_SEQUENCE2.Name = "cmbbxPHASE_SEQUENCE2";
-            this.cmbbxPHASE_SEQUENCE2.Size = new Size(0x8b, 0x15);
-            this.cmbbxPHASE_SEQUENCE2.TabIndex = 0x20;
-            this.toolTipHelp.SetToolTip(this.cmbbxPHASE_SEQUENCE2, "Направление вращения в Системе 2");
-            this.cmbbxSTARTING.FormattingEnabled = true;
-            this.cmbbxSTARTING.Items.AddRange(new object[] { "PULSE", "CONTINUOUS", "NONE" });
-            this.cmbbxSTARTING.Location = new Point(0xab, 0x27);
-            this.cmbbxSTARTING.Name = "cmbbxSTARTING";
-            this.cmbbxSTARTING.Size = new Size(0x8b, 0x15);
-            this.cmbbxSTARTING.TabIndex = 0x1c;
-            this.toolTipHelp.SetToolTip(this.cmbbxSTARTING, "Тип стартового сигнала");
-            this.chckbxUSE_RATIO_SYS1.AutoSize = true;
-            this.chckbxUSE_RATIO_SYS1.Location = new Point(7, 0xad);
-            this.chckbxUSE_RATIO_SYS1.Name = "chckbxUSE_RATIO_SYS1";
-            this.chckbxUSE_RATIO_SYS1.Size = new Size(0xad, 0x11);
-            this.chckbxUSE_RATIO_SYS1.TabIndex = 0x22;
-            this.chckbxUSE_RATIO_SYS1.Text = "Использовать отношение S1";
-            this.toolTipHelp.SetToolTip(this.chckbxUSE_RATIO_SYS1, "Флаг для отдельного отношения номинального напряжения для системы 2");
-            this.chckbxUSE_RATIO_SYS1.UseVisualStyleBackColor = true;
-            this.txtbxVNOM_SEC_SYS2.Location = new Point(0xab, 200);
-            this.txtbxVNOM_SEC_SYS2.Name = "txtbxVNOM_SEC_SYS2";
-            this.txtbxVNOM_SEC_SYS2.Size = new Size(0x8b, 20);
-            this.txtbxVNOM_SEC_SYS2.TabIndex = 0x23;
-            this.toolTipHelp.SetToolTip(this.txtbxVNOM_SEC_SYS2, "Номинальное вторичное линейное напряжение, система 2");
-            this.label66.AutoSize = true;
-            this.label66.Location = new Point(4, 0xcb);
-            this.label66.Name = "label66";
-            this.label66.Size = new Size(0x72, 13);
-            this.label66.TabIndex = 0x15;
-            this.label66.Text = "UNom вторичное, S2:";
-            this.toolTipHelp.SetToolTip(this.label66, "Номинальное вторичное линейное напряжение, система 2");
-            this.label61.AutoSize = true;
-            this.label61.Location = new Point(4, 150);
-            this.label61.Name = "label61";
-            this.label61.Size = new Size(0xaa, 13);
-            this.label61.TabIndex = 0x13;
-            this.label61.Text = "Подключаемые напряжения S2:";
-            this.toolTipHelp.SetToolTip(this.label61, "Напряжения в Системе 2, используемые для синхронизации");
-            this.label62.AutoSize = true;
-            this.label62.Location = new Point(4, 0x7b);
-            this.label62.Name = "label62";
-            this.label62.Size = new Size(0x94, 13);
-            this.label62.TabIndex = 0x11;
-            this.label62.Text = "Направление вращения S2:";
-            this.toolTipHelp.SetToolTip(this.label62, "Направление вращения в Системе 2");
-            this.label63.AutoSize = true;
-            this.label63.Location = new Point(4, 0x60);
-            this.label63.Name = "label63";
-            this.label63.Size = new Size(0xaa, 13);
-            this.label63.TabIndex = 15;
-            this.label63.Text = "Подключаемые напряжения S1:";
-            this.toolTipHelp.SetToolTip(this.label63, "Напряжения в Системе 1, используемые для синхронизации");
-            this.label44.AutoSize = true;
-            this.label44.Location = new Point(4, 0x45);
-            this.label44.Name = "label44";
-            this.label44.Size = new Size(0x94, 13);
-            this.label44.TabIndex = 13;
-            this.label44.Text = "Направление вращения S1:";
-            this.toolTipHelp.SetToolTip(this.label44, "Направление вращения в Системе 1");
-            this.label20.AutoSize = true;
-            this.label20.Location = new Point(4, 0x2a);
-            this.label20.Name = "label20";
-            this.label20.Size = new Size(0x86, 13);
-            this.label20.TabIndex = 11;
-            this.label20.Text = "Тип начального сигнала:";
-            this.toolTipHelp.SetToolTip(this.label20, "Тип стартового сигнала");
-            this.txtbxTG_PHASE_SHIFT.Location = new Point(0xab, 13);
-            this.txtbxTG_PHASE_SHIFT.Name = "txtbxTG_PHASE_SHIFT";
-            this.txtbxTG_PHASE_SHIFT.Size = new Size(0x8b, 20);
-            this.txtbxTG_PHASE_SHIFT.TabIndex = 10;
-            this.toolTipHelp.SetToolTip(this.txtbxTG_PHASE_SHIFT, "Фазовый сдвиг на трансформаторе");
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(4, 0x10);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(0x5b, 13);
-            this.label2.TabIndex = 9;
-            this.label2.Text = "Фазовый сдвиг:";
-            this.toolTipHelp.SetToolTip(this.label2, "Фазовый сдвиг на трансформаторе");
-
-            this.Differential.Controls.Add(this.tbcntrlDIFFERENTALBLOCK);
-            this.Differential.Location = new Point(4, 0x16);
-            this.Differential.Name = "Differential";
-            this.Differential.Size = new Size(0x2d5, 0x232);
-            this.Differential.TabIndex = 2;
-            this.Differential.Text = "Дифференциальная защита";
-            this.Differential.UseVisualStyleBackColor = true;
-            this.tbcntrlDIFFERENTALBLOCK.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left | AnchorStyles.Right);
-            this.tbcntrlDIFFERENTALBLOCK.Controls.Add(this.General);
-            this.tbcntrlDIFFERENTALBLOCK.Controls.Add(this.Diffbias);
-            this.tbcntrlDIFFERENTALBLOCK.Location = new Point(3, 3);
-            this.tbcntrlDIFFERENTALBLOCK.Name = "tbcntrlDIFFERENTALBLOCK";
-            this.tbcntrlDIFFERENTALBLOCK.SelectedIndex = 0;
-            this.tbcntrlDIFFERENTALBLOCK.Size = new Size(0x2cf, 0x22c);
-            this.tbcntrlDIFFERENTALBLOCK.TabIndex = 0;
-            this.General.Controls.Add(this.groupBox19);
-            this.General.Controls.Add(this.groupBox10);
-            this.General.Location = new Point(4, 0x16);
-            this.General.Name = "General";
-            this.General.Padding = new Padding(3);
-            this.General.Size = new Size(0x2c7, 0x212);
-            this.General.TabIndex = 0;
-            this.General.Text = "Основные параметры";
-            this.General.UseVisualStyleBackColor = true;
-            this.groupBox19.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Top);
-            this.groupBox19.Controls.Add(this.dataGridWindigs);
-            this.groupBox19.Location = new Point(6, 0xdd);
-            this.groupBox19.Name = "groupBox19";
-            this.groupBox19.Size = new Size(0x257, 0x12f);
-            this.groupBox19.TabIndex = 0x1c;
-            this.groupBox19.TabStop = false;
-            this.groupBox19.Text = "Windings";
-            this.dataGridWindigs.AllowUserToAddRows = false;
-            this.dataGridWindigs.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-            this.dataGridWindigs.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridWindigs.Columns.AddRange(new DataGridViewColumn[] { this.NAME, this.INULL_ELIMINATION, this.CONNECTION, this.CONNECTIONNUMBER, this.NOM_PD_PH, this.NOM_CT_PH, this.GROUNDING_CT_PH, this.NOM_PD_N, this.NOM_CT_N, this.GROUNDING_CT_N, this.VN, this.SN, this.GROUNDING_TRF, this.TAP_SETTING, this.DELTA_CONN_CT });
-            this.dataGridWindigs.Dock = DockStyle.Fill;
-            this.dataGridWindigs.Location = new Point(3, 0x10);
-            this.dataGridWindigs.Name = "dataGridWindigs";
-            this.dataGridWindigs.ReadOnly = true;
-            this.dataGridWindigs.RowHeadersWidth = 15;
-            this.dataGridWindigs.Size = new Size(0x251, 0x11c);
-            this.dataGridWindigs.TabIndex = 14;
-            this.dataGridWindigs.DataError += new DataGridViewDataErrorEventHandler(this.dataGridWindigs_DataError);
-            this.NAME.HeaderText = "Название";
-            this.NAME.Name = "NAME";
-            this.NAME.ReadOnly = true;
-            this.NAME.Width = 0x52;
-            this.INULL_ELIMINATION.HeaderText = "Исключение нулевой последоват.";
-            this.INULL_ELIMINATION.Items.AddRange(new object[] { "NONE", "IL_I0", "YD", "YDY" });
-            this.INULL_ELIMINATION.Name = "INULL_ELIMINATION";
-            this.INULL_ELIMINATION.ReadOnly = true;
-            this.INULL_ELIMINATION.Resizable = DataGridViewTriState.True;
-            this.INULL_ELIMINATION.SortMode = DataGridViewColumnSortMode.Automatic;
-            this.INULL_ELIMINATION.Width = 0xba;
-            this.CONNECTION.HeaderText = "Векторная группа";
-            this.CONNECTION.Items.AddRange(new object[] { "Y", "D", "Z" });
-            this.CONNECTION.Name = "CONNECTION";
-            this.CONNECTION.ReadOnly = true;
-            this.CONNECTION.Width = 0x5e;
-            this.CONNECTIONNUMBER.HeaderText = "Число подсоединений";
-            this.CONNECTIONNUMBER.Name = "CONNECTIONNUMBER";
-            this.CONNECTIONNUMBER.ReadOnly = true;
-            this.CONNECTIONNUMBER.Width = 0x84;
-            this.NOM_PD_PH.HeaderText = "I втор. СТ";
-            this.NOM_PD_PH.Name = "NOM_PD_PH";
-            this.NOM_PD_PH.ReadOnly = true;
-            this.NOM_PD_PH.Width = 0x4b;
-            this.NOM_CT_PH.HeaderText = "I перв. СТ";
-            this.NOM_CT_PH.Name = "NOM_CT_PH";
-            this.NOM_CT_PH.ReadOnly = true;
-            this.NOM_CT_PH.Width = 0x4c;
-            this.GROUNDING_CT_PH.HeaderText = "Заземление нейтрали звезды";
-            this.GROUNDING_CT_PH.Items.AddRange(new object[] { "BUS", "TRANSFORMER" });
-            this.GROUNDING_CT_PH.Name = "GROUNDING_CT_PH";
-            this.GROUNDING_CT_PH.ReadOnly = true;
-            this.GROUNDING_CT_PH.Width = 0x74;
-            this.NOM_PD_N.HeaderText = "I втор. заземляющего ТТ";
-            this.NOM_PD_N.Name = "NOM_PD_N";
-            this.NOM_PD_N.ReadOnly = true;
-            this.NOM_PD_N.Width = 0x87;
-            this.NOM_CT_N.HeaderText = "I перв. заземляющего ТТ";
-            this.NOM_CT_N.Name = "NOM_CT_N";
-            this.NOM_CT_N.ReadOnly = true;
-            this.NOM_CT_N.Width = 0x88;
-            this.GROUNDING_CT_N.HeaderText = "Заземление нейтрали звезды";
-            this.GROUNDING_CT_N.Items.AddRange(new object[] { "BUS", "TRANSFORMER" });
-            this.GROUNDING_CT_N.Name = "GROUNDING_CT_N";
-            this.GROUNDING_CT_N.ReadOnly = true;
-            this.GROUNDING_CT_N.Width = 0x74;
-            this.VN.HeaderText = "Напряжение";
-            this.VN.Name = "VN";
-            this.VN.ReadOnly = true;
-            this.VN.Width = 0x60;
-            this.SN.HeaderText = "Мощность";
-            this.SN.Name = "SN";
-            this.SN.ReadOnly = true;
-            this.SN.Width = 0x55;
-            this.GROUNDING_TRF.HeaderText = "Мощность";
-            this.GROUNDING_TRF.Name = "GROUNDING_TRF";
-            this.GROUNDING_TRF.ReadOnly = true;
-            this.GROUNDING_TRF.Resizable = DataGridViewTriState.True;
-            this.GROUNDING_TRF.SortMode = DataGridViewColumnSortMode.Automatic;
-            this.GROUNDING_TRF.Width = 0x55;
-            this.TAP_SETTING.HeaderText = "Уставка ответвления";
-            this.TAP_SETTING.Name = "TAP_SETTING";
-            this.TAP_SETTING.ReadOnly = true;
-            this.TAP_SETTING.Width = 130;
-            this.DELTA_CONN_CT.HeaderText = "СТ, соед. по сх.'Звезда'";
-            this.DELTA_CONN_CT.Name = "DELTA_CONN_CT";
-            this.DELTA_CONN_CT.ReadOnly = true;
-            this.DELTA_CONN_CT.Width = 120;
-            this.groupBox10.Controls.Add(this.cmbbxIREF);
-            this.groupBox10.Controls.Add(this.cmbbxTREF);
-            this.groupBox10.Controls.Add(this.cmbbxOBJECT_TYPE);
-            this.groupBox10.Controls.Add(this.chckbxDELTACT);
-            this.groupBox10.Controls.Add(this.chckbxUSECT);
-            this.groupBox10.Controls.Add(this.label86);
-            this.groupBox10.Controls.Add(this.txtbxTMAX);
-            this.groupBox10.Controls.Add(this.label89);
-            this.groupBox10.Controls.Add(this.txtbxTRET);
-            this.groupBox10.Controls.Add(this.txtbxTTOL_REL);
-            this.groupBox10.Controls.Add(this.label80);
-            this.groupBox10.Controls.Add(this.label83);
-            this.groupBox10.Controls.Add(this.txtbxITOL_ABS);
-            this.groupBox10.Controls.Add(this.label85);
-            this.groupBox10.Controls.Add(this.label81);
-            this.groupBox10.Controls.Add(this.txtbxITOL_REL);
-            this.groupBox10.Controls.Add(this.txtbxTTOL_ABS);
-            this.groupBox10.Controls.Add(this.label84);
-            this.groupBox10.Controls.Add(this.label82);
-            this.groupBox10.Controls.Add(this.label43);
-            this.groupBox10.Controls.Add(this.txtbxREF_WINDING);
-            this.groupBox10.Controls.Add(this.label42);
-            this.groupBox10.Controls.Add(this.txtbxWINDING_COUNT);
-            this.groupBox10.Controls.Add(this.label21);
-            this.groupBox10.Location = new Point(6, 6);
-            this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new Size(0x257, 0xd1);
-            this.groupBox10.TabIndex = 0x1b;
-            this.groupBox10.TabStop = false;
-            this.groupBox10.Text = "Основные параметры";
-            this.cmbbxIREF.FormattingEnabled = true;
-            this.cmbbxIREF.Items.AddRange(new object[] { "INOM_PRO", "INOM_CT" });
-            this.cmbbxIREF.Location = new Point(160, 0x79);
-            this.cmbbxIREF.Name = "cmbbxIREF";
-            this.cmbbxIREF.Size = new Size(90, 0x15);
-            this.cmbbxIREF.TabIndex = 5;
-            this.toolTipHelp.SetToolTip(this.cmbbxIREF, "Нормирование токов к току защ. объекта или ТТ");
-            this.cmbbxTREF.Enabled = false;
-            this.cmbbxTREF.FormattingEnabled = true;
-            this.cmbbxTREF.Items.AddRange(new object[] { "FAULT", "START" });
-            this.cmbbxTREF.Location = new Point(160, 0x5e);
-            this.cmbbxTREF.Name = "cmbbxTREF";
-            this.cmbbxTREF.Size = new Size(90, 0x15);
-            this.cmbbxTREF.TabIndex = 4;
-            this.toolTipHelp.SetToolTip(this.cmbbxTREF, "Привязка по времени начала аварии");
-            this.cmbbxOBJECT_TYPE.FormattingEnabled = true;
-            this.cmbbxOBJECT_TYPE.Items.AddRange(new object[] { "TRANSFORMER", "GENERATOR", "BUSBAR", "MOTOR" });
-            this.cmbbxOBJECT_TYPE.Location = new Point(160, 0x41);
-            this.cmbbxOBJECT_TYPE.Name = "cmbbxOBJECT_TYPE";
-            this.cmbbxOBJECT_TYPE.Size = new Size(90, 0x15);
-            this.cmbbxOBJECT_TYPE.TabIndex = 3;
-            this.chckbxDELTACT.AutoSize = true;
-            this.chckbxDELTACT.Location = new Point(6, 0xab);
-            this.chckbxDELTACT.Name = "chckbxDELTACT";
-            this.chckbxDELTACT.Size = new Size(210, 0x11);
-            this.chckbxDELTACT.TabIndex = 7;
-            this.chckbxDELTACT.Text = "Компенсация в схеме треугольника";
-            this.toolTipHelp.SetToolTip(this.chckbxDELTACT, "Активировать компенсацию для ТТ, соединенных треугольником");
-            this.chckbxDELTACT.UseVisualStyleBackColor = true;
-            this.chckbxUSECT.AutoSize = true;
-            this.chckbxUSECT.Location = new Point(6, 0x94);
-            this.chckbxUSECT.Name = "chckbxUSECT";
-            this.chckbxUSECT.Size = new Size(0xc0, 0x11);
-            this.chckbxUSECT.TabIndex = 6;
-            this.chckbxUSECT.Text = "Использовать заземляющий TТ";
-            this.toolTipHelp.SetToolTip(this.chckbxUSECT, "Использовать входы ТТ для измерений токов замыкания на землю");
-            this.chckbxUSECT.UseVisualStyleBackColor = true;
-            this.label86.AutoSize = true;
-            this.label86.Location = new Point(6, 0x7c);
-            this.label86.Name = "label86";
-            this.label86.Size = new Size(0x56, 13);
-            this.label86.TabIndex = 20;
-            this.label86.Text = "Эталонный ток:";
-            this.toolTipHelp.SetToolTip(this.label86, "Нормирование токов к току защ. объекта или ТТ");
-            this.txtbxTMAX.Location = new Point(0x1d0, 0x95);
-            this.txtbxTMAX.Name = "txtbxTMAX";
-            this.txtbxTMAX.Size = new Size(90, 20);
-            this.txtbxTMAX.TabIndex = 13;
-            this.toolTipHelp.SetToolTip(this.txtbxTMAX, "Максимальное время испытаний");
-            this.label89.AutoSize = true;
-            this.label89.Location = new Point(0x133, 0x95);
-            this.label89.Name = "label89";
-            this.label89.Size = new Size(0x85, 13);
-            this.label89.TabIndex = 0x12;
-            this.label89.Text = "Макс. время испытания:";
-            this.txtbxTRET.Location = new Point(0x1d0, 0x79);
-            this.txtbxTRET.Name = "txtbxTRET";
-            this.txtbxTRET.Size = new Size(90, 20);
-            this.txtbxTRET.TabIndex = 12;
-            this.toolTipHelp.SetToolTip(this.txtbxTRET, "Сбросить время задержки устройства");
-            this.txtbxTTOL_REL.Location = new Point(0x1d0, 0x41);
-            this.txtbxTTOL_REL.Name = "txtbxTTOL_REL";
-            this.txtbxTTOL_REL.Size = new Size(90, 20);
-            this.txtbxTTOL_REL.TabIndex = 10;
-            this.toolTipHelp.SetToolTip(this.txtbxTTOL_REL, "Относительный допуск по времени");
-            this.label80.AutoSize = true;
-            this.label80.Location = new Point(0x133, 0x44);
-            this.label80.Name = "label80";
-            this.label80.Size = new Size(0x63, 13);
-            this.label80.TabIndex = 10;
-            this.label80.Text = "Доп. по t, отн. зн.:";
-            this.toolTipHelp.SetToolTip(this.label80, "Относительный допуск по времени");
-            this.label83.AutoSize = true;
-            this.label83.Location = new Point(0x133, 0x7c);
-            this.label83.Name = "label83";
-            this.label83.Size = new Size(0x52, 13);
-            this.label83.TabIndex = 0x10;
-            this.label83.Text = "Время сброса:";
-            this.toolTipHelp.SetToolTip(this.label83, "Сбросить время задержки устройства");
-            this.txtbxITOL_ABS.Location = new Point(0x1d0, 0x23);
-            this.txtbxITOL_ABS.Name = "txtbxITOL_ABS";
-            this.txtbxITOL_ABS.Size = new Size(90, 20);
-            this.txtbxITOL_ABS.TabIndex = 9;
-            this.toolTipHelp.SetToolTip(this.txtbxITOL_ABS, "Абсолютный допуск по току");
-            this.label85.AutoSize = true;
-            this.label85.Location = new Point(0x133, 0x61);
-            this.label85.Name = "label85";
-            this.label85.Size = new Size(0x61, 13);
-            this.label85.TabIndex = 12;
-            this.label85.Text = "Доп. по t, абс.зн.:";
-            this.toolTipHelp.SetToolTip(this.label85, "Абсолютный допуск по времени");
-            this.label81.AutoSize = true;
-            this.label81.Location = new Point(0x133, 0x26);
-            this.label81.Name = "label81";
-            this.label81.Size = new Size(100, 13);
-            this.label81.TabIndex = 8;
-            this.label81.Text = "Доп. по I, абс. зн.:";
-            this.toolTipHelp.SetToolTip(this.label81, "Абсолютный допуск по току");
-            this.txtbxITOL_REL.Location = new Point(0x1d0, 10);
-            this.txtbxITOL_REL.Name = "txtbxITOL_REL";
-            this.txtbxITOL_REL.Size = new Size(90, 20);
-            this.txtbxITOL_REL.TabIndex = 8;
-            this.toolTipHelp.SetToolTip(this.txtbxITOL_REL, "Относительный допуск по току");
-            this.txtbxTTOL_ABS.Location = new Point(0x1d0, 0x5e);
-            this.txtbxTTOL_ABS.Name = "txtbxTTOL_ABS";
-            this.txtbxTTOL_ABS.Size = new Size(90, 20);
-            this.txtbxTTOL_ABS.TabIndex = 11;
-            this.toolTipHelp.SetToolTip(this.txtbxTTOL_ABS, "Абсолютный допуск по времени");
-            this.label84.AutoSize = true;
-            this.label84.Enabled = false;
-            this.label84.Location = new Point(6, 0x61);
-            this.label84.Name = "label84";
-            this.label84.Size = new Size(0x7a, 13);
-            this.label84.TabIndex = 14;
-            this.label84.Text = "Привязка по времени:";
-            this.toolTipHelp.SetToolTip(this.label84, "Привязка по времени начала аварии");
-            this.label82.AutoSize = true;
-            this.label82.Location = new Point(0x133, 13);
-            this.label82.Name = "label82";
-            this.label82.Size = new Size(0x63, 13);
-            this.label82.TabIndex = 6;
-            this.label82.Text = "Доп. по I, отн. зн.:";
-            this.toolTipHelp.SetToolTip(this.label82, "Относительный допуск по току");
-            this.label43.AutoSize = true;
-            this.label43.Location = new Point(6, 0x44);
-            this.label43.Name = "label43";
-            this.label43.Size = new Size(0x76, 13);
-            this.label43.TabIndex = 4;
-            this.label43.Text = "Защищенный объект:";
-            this.txtbxREF_WINDING.Location = new Point(160, 0x27);
-            this.txtbxREF_WINDING.Name = "txtbxREF_WINDING";
-            this.txtbxREF_WINDING.Size = new Size(90, 20);
-            this.txtbxREF_WINDING.TabIndex = 2;
-            this.label42.AutoSize = true;
-            this.label42.Location = new Point(6, 0x2a);
-            this.label42.Name = "label42";
-            this.label42.Size = new Size(110, 13);
-            this.label42.TabIndex = 2;
-            this.label42.Text = "Задающая обмотка:";
-            this.txtbxWINDING_COUNT.Location = new Point(160, 13);
-            this.txtbxWINDING_COUNT.Name = "txtbxWINDING_COUNT";
-            this.txtbxWINDING_COUNT.Size = new Size(90, 20);
-            this.txtbxWINDING_COUNT.TabIndex = 1;
-            this.toolTipHelp.SetToolTip(this.txtbxWINDING_COUNT, "Число обмоток");
-            this.label21.AutoSize = true;
-            this.label21.Location = new Point(6, 0x10);
-            this.label21.Name = "label21";
-            this.label21.Size = new Size(0x58, 13);
-            this.label21.TabIndex = 0;
-            this.label21.Text = "Число обмоток:";
-
-            this.Diffbias.Controls.Add(this.groupBox31);
-            this.Diffbias.Controls.Add(this.groupBox22);
-            this.Diffbias.Controls.Add(this.TRIPCHAR);
-            this.Diffbias.Controls.Add(this.groupBox21);
-            this.Diffbias.Controls.Add(this.groupBox20);
-            this.Diffbias.Controls.Add(this.chckbxACTIVE);
-            this.Diffbias.Location = new Point(4, 0x16);
-            this.Diffbias.Name = "Diffbias";
-            this.Diffbias.Size = new Size(0x2c7, 0x212);
-            this.Diffbias.TabIndex = 2;
-            this.Diffbias.Text = "Блок дифф. смещ.";
-            this.Diffbias.UseVisualStyleBackColor = true;
-            this.groupBox31.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Top);
-            this.groupBox31.Location = new Point(6, 0x12d);
-            this.groupBox31.Name = "groupBox31";
-            this.groupBox31.Size = new Size(0x107, 0x98);
-            this.groupBox31.TabIndex = 6;
-            this.groupBox31.TabStop = false;
-            this.groupBox22.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Top);
-            this.groupBox22.Controls.Add(this.cmbbxDELAYHARM);
-            this.groupBox22.Controls.Add(this.cmbbxORDERHARM);
-            this.groupBox22.Controls.Add(this.cmbbxNumOfCharharmBlock);
-            this.groupBox22.Controls.Add(this.label99);
-            this.groupBox22.Controls.Add(this.dataGridCHARTABLE);
-            this.groupBox22.Controls.Add(this.label120);
-            this.groupBox22.Controls.Add(this.label124);
-            this.groupBox22.Location = new Point(0x114, 0xa8);
-            this.groupBox22.Name = "groupBox22";
-            this.groupBox22.Size = new Size(0x154, 0x11d);
-            this.groupBox22.TabIndex = 5;
-            this.groupBox22.TabStop = false;
-            this.groupBox22.Text = "Характеристка гармоник";
-            this.cmbbxDELAYHARM.FormattingEnabled = true;
-            this.cmbbxDELAYHARM.Location = new Point(0x97, 0x49);
-            this.cmbbxDELAYHARM.Name = "cmbbxDELAYHARM";
-            this.cmbbxDELAYHARM.Size = new Size(0xa9, 0x15);
-            this.cmbbxDELAYHARM.TabIndex = 7;
-            this.toolTipHelp.SetToolTip(this.cmbbxDELAYHARM, "Задержка");
-            this.cmbbxDELAYHARM.SelectedIndexChanged += new EventHandler(this.cmbbxDELAYHARM_SelectedIndexChanged);
-            this.cmbbxORDERHARM.FormattingEnabled = true;
-            this.cmbbxORDERHARM.Location = new Point(0x97, 0x2e);
-            this.cmbbxORDERHARM.Name = "cmbbxORDERHARM";
-            this.cmbbxORDERHARM.Size = new Size(0xa9, 0x15);
-            this.cmbbxORDERHARM.TabIndex = 6;
-            this.toolTipHelp.SetToolTip(this.cmbbxORDERHARM, "Порядок гармоники");
-            this.cmbbxORDERHARM.SelectedIndexChanged += new EventHandler(this.cmbbxORDERHARM_SelectedIndexChanged);
-            this.cmbbxNumOfCharharmBlock.FormattingEnabled = true;
-            this.cmbbxNumOfCharharmBlock.Location = new Point(0x97, 0x13);
-            this.cmbbxNumOfCharharmBlock.Name = "cmbbxNumOfCharharmBlock";
-            this.cmbbxNumOfCharharmBlock.Size = new Size(0xa9, 0x15);
-            this.cmbbxNumOfCharharmBlock.TabIndex = 5;
-            this.cmbbxNumOfCharharmBlock.SelectedIndexChanged += new EventHandler(this.cmbbxNumOfChararmBlock_SelectedIndexChanged);
-            this.label99.AutoSize = true;
-            this.label99.Location = new Point(7, 0x16);
-            this.label99.Name = "label99";
-            this.label99.Size = new Size(0x66, 13);
-            this.label99.TabIndex = 5;
-            this.label99.Text = "Номер гармоники:";
-            this.dataGridCHARTABLE.AllowUserToAddRows = false;
-            this.dataGridCHARTABLE.AllowUserToDeleteRows = false;
-            this.dataGridCHARTABLE.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dataGridCHARTABLE.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridCHARTABLE.Columns.AddRange(new DataGridViewColumn[] { this.X, this.Y });
-            this.dataGridCHARTABLE.Location = new Point(6, 100);
-            this.dataGridCHARTABLE.Name = "dataGridCHARTABLE";
-            this.dataGridCHARTABLE.ReadOnly = true;
-            this.dataGridCHARTABLE.RowHeadersWidth = 12;
-            this.dataGridCHARTABLE.Size = new Size(0x13a, 0xb3);
-            this.dataGridCHARTABLE.TabIndex = 8;
-            this.X.HeaderText = "Координата X";
-            this.X.Name = "X";
-            this.X.ReadOnly = true;
-            this.Y.HeaderText = "Координата Y";
-            this.Y.Name = "Y";
-            this.Y.ReadOnly = true;
-            this.label120.AutoSize = true;
-            this.label120.Location = new Point(7, 0x4c);
-            this.label120.Name = "label120";
-            this.label120.Size = new Size(0x3d, 13);
-            this.label120.TabIndex = 2;
-            this.label120.Text = "Задержка:";
-            this.label124.AutoSize = true;
-            this.label124.Location = new Point(7, 0x31);
-            this.label124.Name = "label124";
-            this.label124.Size = new Size(0x38, 13);
-            this.label124.TabIndex = 0;
-            this.label124.Text = "Абс. доп.:";
-            this.toolTipHelp.SetToolTip(this.label124, "Порядок гармоники");
-            this.TRIPCHAR.Controls.Add(this.dataGridTRIPCHAR);
-            this.TRIPCHAR.Location = new Point(0x114, 6);
-            this.TRIPCHAR.Name = "TRIPCHAR";
-            this.TRIPCHAR.Size = new Size(0x154, 0x9c);
-            this.TRIPCHAR.TabIndex = 4;
-            this.TRIPCHAR.TabStop = false;
-            this.TRIPCHAR.Text = "Таблица с характеристическими точками";
-            this.dataGridTRIPCHAR.AllowUserToAddRows = false;
-            this.dataGridTRIPCHAR.AllowUserToDeleteRows = false;
-            this.dataGridTRIPCHAR.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dataGridTRIPCHAR.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridTRIPCHAR.Columns.AddRange(new DataGridViewColumn[] { this.NameOfPoint, this.dataGridViewTextBoxColumn1, this.dataGridViewTextBoxColumn2 });
-            this.dataGridTRIPCHAR.Dock = DockStyle.Fill;
-            this.dataGridTRIPCHAR.Location = new Point(3, 0x10);
-            this.dataGridTRIPCHAR.Name = "dataGridTRIPCHAR";
-            this.dataGridTRIPCHAR.ReadOnly = true;
-            this.dataGridTRIPCHAR.RowHeadersWidth = 12;
-            this.dataGridTRIPCHAR.Size = new Size(0x14e, 0x89);
-            this.dataGridTRIPCHAR.TabIndex = 4;
-            this.NameOfPoint.HeaderText = "Название";
-            this.NameOfPoint.Name = "NameOfPoint";
-            this.NameOfPoint.ReadOnly = true;
-            this.dataGridViewTextBoxColumn1.HeaderText = "X";
-            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn1.ReadOnly = true;
-            this.dataGridViewTextBoxColumn2.HeaderText = "Y";
-            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
-            this.dataGridViewTextBoxColumn2.ReadOnly = true;
-            this.groupBox21.Controls.Add(this.txtbxTOLHARM_REL);
-            this.groupBox21.Controls.Add(this.label115);
-            this.groupBox21.Controls.Add(this.txtbxTOLHARM_ABS);
-            this.groupBox21.Controls.Add(this.cmbbxDEFBIAS);
-            this.groupBox21.Controls.Add(this.label116);
-            this.groupBox21.Controls.Add(this.label123);
-            this.groupBox21.Controls.Add(this.txtbxBIASDIVISOR);
-            this.groupBox21.Controls.Add(this.label119);
-            this.groupBox21.Location = new Point(6, 0xa8);
-            this.groupBox21.Name = "groupBox21";
-            this.groupBox21.Size = new Size(0x108, 0x7f);
-            this.groupBox21.TabIndex = 3;
-            this.groupBox21.TabStop = false;
-            this.groupBox21.Text = "Смещение:";
-            this.txtbxTOLHARM_REL.Location = new Point(0x5e, 0x5f);
-            this.txtbxTOLHARM_REL.Name = "txtbxTOLHARM_REL";
-            this.txtbxTOLHARM_REL.Size = new Size(0xa3, 20);
-            this.txtbxTOLHARM_REL.TabIndex = 9;
-            this.toolTipHelp.SetToolTip(this.txtbxTOLHARM_REL, "Характеристика гармоник, относительный допуск");
-            this.label115.AutoSize = true;
-            this.label115.Location = new Point(6, 0x62);
-            this.label115.Name = "label115";
-            this.label115.Size = new Size(0x38, 13);
-            this.label115.TabIndex = 8;
-            this.label115.Text = "Абс. доп.:";
-            this.toolTipHelp.SetToolTip(this.label115, "Характеристика гармоник, относительный допуск");
-            this.txtbxTOLHARM_ABS.Location = new Point(0x5e, 0x45);
-            this.txtbxTOLHARM_ABS.Name = "txtbxTOLHARM_ABS";
-            this.txtbxTOLHARM_ABS.Size = new Size(0xa3, 20);
-            this.txtbxTOLHARM_ABS.TabIndex = 7;
-            this.toolTipHelp.SetToolTip(this.txtbxTOLHARM_ABS, "Характеристика гармоник, абс. допуск");
-            this.cmbbxDEFBIAS.FormattingEnabled = true;
-            this.cmbbxDEFBIAS.Items.AddRange(new object[] { "IPIS_SUM_ABS", "IPIS_SUM", "IPIS_SUM_ABS_K2", "IPIS_MAX", "IPIS_MIN", "IPIS_SQRT" });
-            this.cmbbxDEFBIAS.Location = new Point(0x5e, 0x13);
-            this.cmbbxDEFBIAS.Name = "cmbbxDEFBIAS";
-            this.cmbbxDEFBIAS.Size = new Size(0xa3, 0x15);
-            this.cmbbxDEFBIAS.TabIndex = 1;
-            this.toolTipHelp.SetToolTip(this.cmbbxDEFBIAS, "Формула для расчета I смещ.");
-            this.label116.AutoSize = true;
-            this.label116.Location = new Point(6, 0x48);
-            this.label116.Name = "label116";
-            this.label116.Size = new Size(0x38, 13);
-            this.label116.TabIndex = 6;
-            this.label116.Text = "Абс. доп.:";
-            this.toolTipHelp.SetToolTip(this.label116, "Характеристика гармоник, абс. допуск");
-            this.label123.AutoSize = true;
-            this.label123.Location = new Point(6, 0x16);
-            this.label123.Name = "label123";
-            this.label123.Size = new Size(0x56, 13);
-            this.label123.TabIndex = 4;
-            this.label123.Text = "Расчет I смещ.:";
-            this.toolTipHelp.SetToolTip(this.label123, "Формула для расчета I смещ.");
-            this.txtbxBIASDIVISOR.Location = new Point(0x5e, 0x2b);
-            this.txtbxBIASDIVISOR.Name = "txtbxBIASDIVISOR";
-            this.txtbxBIASDIVISOR.Size = new Size(0xa3, 20);
-            this.txtbxBIASDIVISOR.TabIndex = 5;
-            this.toolTipHelp.SetToolTip(this.txtbxBIASDIVISOR, "Делитель d для расчета Ibias по формуле (Ip+Is)/d");
-            this.label119.AutoSize = true;
-            this.label119.Location = new Point(6, 0x2e);
-            this.label119.Name = "label119";
-            this.label119.Size = new Size(0x45, 13);
-            this.label119.TabIndex = 4;
-            this.label119.Text = "Делитель d:";
-            this.toolTipHelp.SetToolTip(this.label119, "Делитель d для расчета Ibias по формуле (Ip+Is)/d");
-            this.groupBox20.Controls.Add(this.txtbxTDIFFG);
-            this.groupBox20.Controls.Add(this.label117);
-            this.groupBox20.Controls.Add(this.txtbxIDIFFG);
-            this.groupBox20.Controls.Add(this.label118);
-            this.groupBox20.Controls.Add(this.txtbxTDIFFGG);
-            this.groupBox20.Controls.Add(this.label114);
-            this.groupBox20.Controls.Add(this.txtbxIDIFFGG);
-            this.groupBox20.Controls.Add(this.label112);
-            this.groupBox20.Location = new Point(6, 0x1d);
-            this.groupBox20.Name = "groupBox20";
-            this.groupBox20.Size = new Size(0x108, 0x85);
-            this.groupBox20.TabIndex = 2;
-            this.groupBox20.TabStop = false;
-            this.groupBox20.Text = "Пределы:";
-            this.txtbxTDIFFG.Location = new Point(0x3e, 0x5f);
-            this.txtbxTDIFFG.Name = "txtbxTDIFFG";
-            this.txtbxTDIFFG.Size = new Size(0xc3, 20);
-            this.txtbxTDIFFG.TabIndex = 9;
-            this.toolTipHelp.SetToolTip(this.txtbxTDIFFG, "Дифф. время срабатывания");
-            this.label117.AutoSize = true;
-            this.label117.Location = new Point(6, 0x62);
-            this.label117.Name = "label117";
-            this.label117.Size = new Size(50, 13);
-            this.label117.TabIndex = 8;
-            this.label117.Text = "t дифф.>";
-            this.toolTipHelp.SetToolTip(this.label117, "Дифф. время срабатывания");
-            this.txtbxIDIFFG.Location = new Point(0x3e, 0x45);
-            this.txtbxIDIFFG.Name = "txtbxIDIFFG";
-            this.txtbxIDIFFG.Size = new Size(0xc3, 20);
-            this.txtbxIDIFFG.TabIndex = 7;
-            this.toolTipHelp.SetToolTip(this.txtbxIDIFFG, "Дифференциальный ток");
-            this.label118.AutoSize = true;
-            this.label118.Location = new Point(6, 0x48);
-            this.label118.Name = "label118";
-            this.label118.Size = new Size(0x35, 13);
-            this.label118.TabIndex = 6;
-            this.label118.Text = "I дифф.>:";
-            this.toolTipHelp.SetToolTip(this.label118, "Дифференциальный ток");
-            this.txtbxTDIFFGG.Location = new Point(0x3e, 0x2b);
-            this.txtbxTDIFFGG.Name = "txtbxTDIFFGG";
-            this.txtbxTDIFFGG.Size = new Size(0xc3, 20);
-            this.txtbxTDIFFGG.TabIndex = 5;
-            this.toolTipHelp.SetToolTip(this.txtbxTDIFFGG, "Наивысш. знач. времени срабатывания диф. защ.");
-            this.label114.AutoSize = true;
-            this.label114.Location = new Point(6, 0x2e);
-            this.label114.Name = "label114";
-            this.label114.Size = new Size(0x3b, 13);
-            this.label114.TabIndex = 4;
-            this.label114.Text = "t дифф.>>:";
-            this.toolTipHelp.SetToolTip(this.label114, "Наивысш. знач. времени срабатывания диф. защ.");
-            this.txtbxIDIFFGG.Location = new Point(0x3e, 0x11);
-            this.txtbxIDIFFGG.Name = "txtbxIDIFFGG";
-            this.txtbxIDIFFGG.Size = new Size(0xc3, 20);
-            this.txtbxIDIFFGG.TabIndex = 2;
-            this.toolTipHelp.SetToolTip(this.txtbxIDIFFGG, "Наивысш. знач. дифференциального тока");
-            this.label112.AutoSize = true;
-            this.label112.Location = new Point(6, 20);
-            this.label112.Name = "label112";
-            this.label112.Size = new Size(0x3b, 13);
-            this.label112.TabIndex = 2;
-            this.label112.Text = "I дифф.>>:";
-            this.toolTipHelp.SetToolTip(this.label112, "Наивысш. знач. дифференциального тока");
-            this.chckbxACTIVE.AutoSize = true;
-            this.chckbxACTIVE.Enabled = false;
-            this.chckbxACTIVE.Location = new Point(15, 6);
-            this.chckbxACTIVE.Name = "chckbxACTIVE";
-            this.chckbxACTIVE.Size = new Size(0x9b, 0x11);
-            this.chckbxACTIVE.TabIndex = 1;
-            this.chckbxACTIVE.Text = "Активировать (Устарело)";
-            this.toolTipHelp.SetToolTip(this.chckbxACTIVE, "Активировать флаг");
-            this.chckbxACTIVE.UseVisualStyleBackColor = true;
-
-            this.Overcurrent.Controls.Add(this.groupBox24);
-            this.Overcurrent.Controls.Add(this.groupBox29);
-            this.Overcurrent.Controls.Add(this.groupBox18);
-            this.Overcurrent.Location = new Point(4, 0x16);
-            this.Overcurrent.Name = "Overcurrent";
-            this.Overcurrent.Size = new Size(0x2d5, 0x232);
-            this.Overcurrent.TabIndex = 4;
-            this.Overcurrent.Text = "Макс. токовая защита";
-            this.Overcurrent.UseVisualStyleBackColor = true;
-            this.groupBox24.Location = new Point(0x137, 6);
-            this.groupBox24.Name = "groupBox24";
-            this.groupBox24.Size = new Size(0x13a, 0xf5);
-            this.groupBox24.TabIndex = 2;
-            this.groupBox24.TabStop = false;
-            this.groupBox29.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Top);
-            this.groupBox29.Controls.Add(this.dataGridUnits);
-            this.groupBox29.Controls.Add(this.cmbbxRESET_RATIO);
-            this.groupBox29.Controls.Add(this.cmbbxNAMEGROUPS);
-            this.groupBox29.Controls.Add(this.label145);
-            this.groupBox29.Controls.Add(this.label144);
-            this.groupBox29.Controls.Add(this.cmbbxName);
-            this.groupBox29.Controls.Add(this.label143);
-            this.groupBox29.Location = new Point(6, 0x101);
-            this.groupBox29.Name = "groupBox29";
-            this.groupBox29.Size = new Size(0x26b, 0x12e);
-            this.groupBox29.TabIndex = 1;
-            this.groupBox29.TabStop = false;
-            this.groupBox29.Text = "Группы";
-            this.dataGridUnits.AllowUserToAddRows = false;
-            this.dataGridUnits.AllowUserToDeleteRows = false;
-            this.dataGridUnits.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dataGridUnits.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridUnits.Columns.AddRange(new DataGridViewColumn[] { this.Column1, this.Column2, this.Column3, this.Column5, this.Column6, this.Column4 });
-            this.dataGridUnits.Location = new Point(9, 0x43);
-            this.dataGridUnits.Name = "dataGridUnits";
-            this.dataGridUnits.ReadOnly = true;
-            this.dataGridUnits.RowHeadersWidth = 0x13;
-            this.dataGridUnits.Size = new Size(0x254, 0x9b);
-            this.dataGridUnits.TabIndex = 0x36;
-            this.Column1.HeaderText = "Название";
-            this.Column1.Name = "Column1";
-            this.Column1.ReadOnly = true;
-            this.Column2.HeaderText = "Активировать";
-            this.Column2.Name = "Column2";
-            this.Column2.ReadOnly = true;
-            this.Column3.HeaderText = "Ток срабатывания";
-            this.Column3.Name = "Column3";
-            this.Column3.ReadOnly = true;
-            this.Column5.HeaderText = "Время отключения";
-            this.Column5.Name = "Column5";
-            this.Column5.ReadOnly = true;
-            this.Column6.HeaderText = "Тип характеристики";
-            this.Column6.Items.AddRange(new object[] { "PREDEFINED", "I2T", "IAC", "INVERSE", "USERDEFINED" });
-            this.Column6.Name = "Column6";
-            this.Column6.ReadOnly = true;
-            this.Column4.HeaderText = "t(I) - характеристика";
-            this.Column4.Items.AddRange(new object[] { "DEFTIME", "INVERSE", "VERY_INVERSE", "EXTR_INVERSE" });
-            this.Column4.Name = "Column4";
-            this.Column4.ReadOnly = true;
-            this.cmbbxRESET_RATIO.FormattingEnabled = true;
-            this.cmbbxRESET_RATIO.Location = new Point(0x1cf, 40);
-            this.cmbbxRESET_RATIO.Name = "cmbbxRESET_RATIO";
-            this.cmbbxRESET_RATIO.Size = new Size(0x8e, 0x15);
-            this.cmbbxRESET_RATIO.TabIndex = 0x35;
-            this.cmbbxRESET_RATIO.SelectedIndexChanged += new EventHandler(this.cmbbxRESET_RATIO_SelectedIndexChanged);
-            this.cmbbxNAMEGROUPS.FormattingEnabled = true;
-            this.cmbbxNAMEGROUPS.Location = new Point(0x1cf, 13);
-            this.cmbbxNAMEGROUPS.Name = "cmbbxNAMEGROUPS";
-            this.cmbbxNAMEGROUPS.Size = new Size(0x8e, 0x15);
-            this.cmbbxNAMEGROUPS.TabIndex = 0x34;
-            this.cmbbxNAMEGROUPS.SelectedIndexChanged += new EventHandler(this.cmbbxNAMEGROUPS_SelectedIndexChanged);
-            this.label145.AutoSize = true;
-            this.label145.Location = new Point(0x12d, 0x2b);
-            this.label145.Name = "label145";
-            this.label145.Size = new Size(0x63, 13);
-            this.label145.TabIndex = 0x33;
-            this.label145.Text = "Сброс отношения:";
-            this.label144.AutoSize = true;
-            this.label144.Location = new Point(0x12d, 0x10);
-            this.label144.Name = "label144";
-            this.label144.Size = new Size(0x63, 13);
-            this.label144.TabIndex = 0x31;
-            this.label144.Text = "Название группы:";
-            this.cmbbxName.FormattingEnabled = true;
-            this.cmbbxName.Items.AddRange(new object[] { "Линия-Линия", "Линия-Нейтраль", "Отриц. последовательность", "Нулевая последовательность" });
-            this.cmbbxName.Location = new Point(0x90, 13);
-            this.cmbbxName.Name = "cmbbxName";
-            this.cmbbxName.Size = new Size(0x97, 0x15);
-            this.cmbbxName.TabIndex = 0x30;
-            this.cmbbxName.SelectedIndexChanged += new EventHandler(this.cmbbxName_SelectedIndexChanged);
-            this.label143.AutoSize = true;
-            this.label143.Location = new Point(0x60, 0x10);
+            InitializeComponent();
         }
+
+        public WwRIO() // конструктор по умолчанию
+        {
+            InitializeComponent();
+        }
+        //--------------------------------------------------------------------------------
+
+        private void WwRIO_Load(object sender, EventArgs e)
+        {
+            //изначальное отображение без ступеней KZ
+            DopuskCalculate.CalcDopuscKontur(new List<PointF>());
+            VIstarting.Dispose();
+            Synhro.Dispose();
+            Differential.Dispose();
+            Overcurrent.Dispose();
+            Meter.Dispose();
+            Transducer.Dispose();
+            ZoneSettings.Dispose();
+            SystemSettings.Dispose();
+
+            // SF has to exist before ResetForm and OpenXMl_file run.
+            SF = new ServiceFunctions();
+
+            ResetForm();
+
+            //open xrio
+            OpenXMl_file(ExportFileName);
+
+
+        }
+
+        public void ReadingXRIO() //чтение загруженного файла
+        {
+            //очистка древовидной структуры
+            if (RIODataTree.TopNode != null)
+                RIODataTree.Nodes.Clear();
+
+            //очистка таблицы с параметрами
+            dataGridViewZoneParameters.Rows.Clear();
+            dataGridViewZoneParameters.Refresh();
+
+            // The tree is filled by SF, so SF must already exist. WwRIO_Load creates it before a
+            // file is opened.
+            RIODataTree = SF.ReadXRIOFile(FileName, RIODataTree); //чтение из загруженного файла xml в древовидную структуру
+            ZoneData = SF.ReadZonesXpath(FileName);     //чтение из загруженного файла xml в поле класса ZoneData
+
+            if (ZoneData != null)
+            {
+                // The device fields are shown from the XML as read, before the zone corner
+                // coordinates are added to ZoneData.
+                ShowDeviceDataToForm(ZoneData.DEVICE);
+
+                // ZoneData is replaced by the result that carries the computed zone corners.
+                ZoneData = SF.CalculateZoneCoordinats(ZoneData); //добавление коориднат углов zones
+            }
+        }
+
+        private void SaveDeviceToXml(string FileName) //запись на диск файла из заполненной структуры
+        {
+            // A new DEVICE element replaces the one in ZoneData. It is built entirely from the
+            // text boxes, not from the previous XML.
+            ZoneData.DEVICE = new XElement("DEVICE");               //корневой
+            //секция NAMEPLATE
+            ZoneData.DEVICE.Add(new XElement("NAMEPLATE",
+                                    new XElement("DEVICE_MODEL", txtbxDEVICE_MODEL.Text),
+                                    new XElement("MANUFACTURER", txtbxMANUFACTURER.Text),
+                                    new XElement("DEVICE_TYPE", txtbxDEVICE_TYPE.Text),
+                                    new XElement("SERIALNR", txtbxSERIALNR.Text),
+                                    new XElement("ADDITIONAL_INFO2", txtbxADDITIONALINFO2.Text)));
+            //секция LOCATION
+            ZoneData.DEVICE.Add(new XElement("LOCATION",
+                                    new XElement("DEVICE_ADDRESS", txtbxDEVICEADDRESS.Text),
+                                    new XElement("SUBSTATION", txtbxSUBSTATION.Text),
+                                    new XElement("SUBSTATION_ADDRESS", txtbxSUBSTATIONADDRESS.Text),
+                                    new XElement("PROTECTED_OBJECT_NAME", txtbxPROTECTED_OBJECT_NAME.Text),
+                                    new XElement("BAY", txtbxBAY.Text),
+                                    new XElement("BAY_ADDRESS", txtbxBAYADDRESS.Text)));
+            //секция NOMINALVALUES
+            string phase = "2";
+            // Any state other than rbtn3 being checked is written as 2 phases.
+            if (rbtn3.Checked)
+                phase = "3";
+            ZoneData.DEVICE.Add(new XElement("NOMINALVALUES",
+                                    new XElement("PHASES", phase),
+                                    new XElement("FNOM", txtbxFNOM.Text),
+                                    new XElement("VNOM", txtbxVNOM.Text),
+                                    new XElement("VPRIM_LL", txtbxVPRIM_LL.Text),
+                                    new XElement("INOM", txtbxINOM.Text),
+                                    new XElement("IPRIM", txtbxIPRIM.Text)));
+            //секция RESIDUALFACTORS
+            ZoneData.DEVICE.Add(new XElement("RESIDUALFACTORS",
+                                    new XElement("VLNVN", txtbxVLNVN.Text),
+                                    new XElement("ININOM", txtbxININOM.Text)));
+            //секция LIMITS
+            ZoneData.DEVICE.Add(new XElement("LIMITS",
+                                    new XElement("VMAX_LL", txtbxVMAX_LL.Text),
+                                    new XElement("IMAX", txtbxIMAX.Text)));
+            //секция MISC
+            ZoneData.DEVICE.Add(new XElement("MISC",
+                                    new XElement("DEBOUNCETIME", txtbxDEBOUNCETIME.Text),
+                                    new XElement("DEGLITCHTIME", txtbxDEGLITCHTIME.Text),
+                                    new XElement("OVERLOADSUPTIME", txtbxOVERLOADSUPTIME.Text)));
+
+            // The file on disk is reloaded and the new DEVICE is appended as the last child of the
+            // root. The file is then saved over the same path.
+            XDocument docResult = XDocument.Load(FileName);  //загрузка с диска только что созданного файла xml
+            docResult.Root.Add(ZoneData.DEVICE);                            //добавление сформированной структуры DEVICE
+            docResult.Save(FileName);                        //запись нового файла на диск
+        }
+
+        public double GetKtrans()
+        {
+            // An empty or unparsable field counts as 0 through the default argument.
+            double Vdev = ServiceFunctions.GetDouble(txtbxVLNVN.Text, 0);
+            double Idev = ServiceFunctions.GetDouble(txtbxININOM.Text, 0);
+            // This returns ININOM / VLNVN, for example ININOM 1 and VLNVN 2 give 0.5. A zero VLNVN
+            // returns 1.0 instead of dividing by zero.
+            if (Vdev != 0)
+                return Idev / Vdev;
+            else
+                return 1.0;
+        }
+        //---------------------------------------------------------------------
+        private void ShowDeviceDataToForm(XElement DEVICE)
+        {            //отображение в форме элементов из структуры XRIO.DEVICE
+            //секция NAMEPLATE
+            XElement NAMEPLATE = DEVICE.Element("NAMEPLATE");
+            txtbxDEVICE_MODEL.Text = ServiceFunctions.GetX_ElementValue(NAMEPLATE.Element("DEVICE_MODEL"));
+            txtbxMANUFACTURER.Text = ServiceFunctions.GetX_ElementValue(NAMEPLATE.Element("MANUFACTURER"));
+            txtbxDEVICE_TYPE.Text = ServiceFunctions.GetX_ElementValue(NAMEPLATE.Element("DEVICE_TYPE"));
+            txtbxSERIALNR.Text = ServiceFunctions.GetX_ElementValue(NAMEPLATE.Element("SERIALNR"));
+            txtbxADDITIONALINFO2.Text = ServiceFunctions.GetX_ElementValue(NAMEPLATE.Element("ADDITIONAL_INFO2"));
+            //секция LOCATION
+            XElement LOCATION = DEVICE.Element("LOCATION");
+            txtbxDEVICEADDRESS.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("DEVICE_ADDRESS"));
+            txtbxSUBSTATION.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("SUBSTATION"));
+            txtbxSUBSTATIONADDRESS.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("SUBSTATION_ADDRESS"));
+            txtbxPROTECTED_OBJECT_NAME.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("PROTECTED_OBJECT_NAME"));
+            txtbxBAY.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("BAY"));
+            txtbxBAYADDRESS.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("BAY_ADDRESS"));
+            //секция NOMINALVALUES
+            XElement NOMINALVALUES = DEVICE.Element("NOMINALVALUES");
+            string phase = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("PHASES"));
+            // Only the exact text "2" selects two phases. Any other value, including a missing
+            // one, selects three.
+            if (phase == "2")
+                rbtn2.Checked = true;
+            else
+                rbtn3.Checked = true;
+            txtbxFNOM.Text = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("FNOM"));
+            txtbxVNOM.Text = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("VNOM"));
+            txtbxVPRIM_LL.Text = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("VPRIM_LL"));
+            txtbxINOM.Text = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("INOM"));
+            txtbxIPRIM.Text = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("IPRIM"));
+            //секция RESIDUALFACTORS
+            XElement RESIDUALFACTORS = DEVICE.Element("RESIDUALFACTORS");
+            txtbxVLNVN.Text = ServiceFunctions.GetX_ElementValue(RESIDUALFACTORS.Element("VLNVN"));
+            txtbxININOM.Text = ServiceFunctions.GetX_ElementValue(RESIDUALFACTORS.Element("ININOM"));
+            //секция LIMITS
+            XElement LIMITS = DEVICE.Element("LIMITS");
+            txtbxVMAX_LL.Text = ServiceFunctions.GetX_ElementValue(LIMITS.Element("VMAX_LL"));
+            txtbxIMAX.Text = ServiceFunctions.GetX_ElementValue(LIMITS.Element("IMAX"));
+            //секция MISC
+            XElement MISC = DEVICE.Element("MISC");
+            txtbxDEBOUNCETIME.Text = ServiceFunctions.GetX_ElementValue(MISC.Element("DEBOUNCETIME"));
+            txtbxDEGLITCHTIME.Text = ServiceFunctions.GetX_ElementValue(MISC.Element("DEGLITCHTIME"));
+            txtbxOVERLOADSUPTIME.Text = ServiceFunctions.GetX_ElementValue(MISC.Element("OVERLOADSUPTIME"));
+        }
+
+        //перерисовка
+        private void dbPanel1_Paint(object sender, PaintEventArgs e)
+        {
+            try
+            {
+                // Nothing is drawn while openFile is true.
+                if (!openFile)
+                {
+                    if (az == null)
+                    {
+                        // Without an az override, the contour of every zone comes from ZoneData at
+                        // the current scale and offsets.
+                        GraphicsPath grpDraw = SF.CreateNewGRP(dbPanel1, ZoneData, m1, VS1, HS1);//контур
+                        SF.PaintCoordinateGrid(e.Graphics, dbPanel1, m1, VS1, HS1, Color.White, Color.Transparent, (GraphicsPath)grpDraw.Clone());
+                        // A pen is centred on the path, so a width of ZTOLABS * m1 * 2 paints the
+                        // absolute tolerance on both sides of the contour, in pixels. ReadWord
+                        // takes only the first space-separated word, so a unit after the number is
+                        // ignored.
+                        using (Pen band = new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m1) * 2f)) e.Graphics.DrawPath(band, grpDraw);
+                        // The in and out tolerance outlines are added only after the grey band is
+                        // drawn. Drawing the band first keeps it from being painted around those
+                        // outlines too.
+                        grpDraw.AddPath(SF.CreateNewGRPdopin(dbPanel1, ZoneData, m1, VS1, HS1), false);//картинки срабатывания
+                        grpDraw.AddPath(SF.CreateNewGRPdopout(dbPanel1, ZoneData, m1, VS1, HS1), false);
+                        e.Graphics.DrawPath(Pens.Blue, grpDraw);
+
+                        // This is the forward half of the line-angle ray, from the origin up to
+                        // the panel's top edge (y = 0). The horizontal run there is (Height/2 +
+                        // VS1) / tan(angle). The constant 17.453292519943295E-3 is pi/180 and
+                        // turns degrees into radians. An angle of 0 makes tan zero, so the end X
+                        // becomes infinite.
+                        e.Graphics.DrawLine(Pens.Red, dbPanel1.Width / 2 + HS1, dbPanel1.Height / 2 + VS1,
+                            dbPanel1.Width / 2 + (float)(dbPanel1.Height / 2 + VS1) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS1, (float)0.0f);
+
+                        // This is the reverse half of the same ray, from the bottom edge (y =
+                        // Height) back to the origin. Together with the previous line it draws the
+                        // full line through the origin.
+                        e.Graphics.DrawLine(Pens.Red, dbPanel1.Width / 2 - (float)(dbPanel1.Height / 2 - VS1) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS1,
+                            dbPanel1.Height, dbPanel1.Width / 2 + HS1, dbPanel1.Height / 2 + VS1);
+
+                        // The dot marks the far end of the line: LINELENGTH at LINEANGLE,
+                        // converted to Cartesian and scaled by m1. The -3 and +3 shift the 6 by 6
+                        // px box so the dot is centred on that point. The Y term is subtracted
+                        // because screen Y grows downward.
+                        e.Graphics.FillEllipse(Brushes.Purple, dbPanel1.Width / 2 + HS1 + (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Cos(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m1 - 3),
+                            dbPanel1.Height / 2 - (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Sin(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m1 + 3) + VS1, 6f, 6f);
+                        grpDraw.Dispose();
+                    }
+                    else
+                    {
+                        SF.PaintCoordinateGrid(e.Graphics, dbPanel1, m1, VS1, HS1, Color.White, Color.Transparent, new GraphicsPath());
+                        for (int i = 0; i < az.OP.Length; i++)
+                        {
+                            // Each polygon in az gets its own path and is stroked separately.
+                            GraphicsPath grpDraw = new GraphicsPath();
+                            for (int j = 0; j < az.OP[i].Points.Length; j++)
+                            {
+                                // Each segment runs from point j to point (j + 1) % Length, so the
+                                // last point joins back to the first and every polygon is closed.
+                                grpDraw.AddLine(az.OP[i].Points[j].X * (float)m1 + dbPanel1.Width / 2 + HS1,
+                                    dbPanel1.Height / 2 - az.OP[i].Points[j].Y * (float)m1 + VS1,
+                                    az.OP[i].Points[(j + 1) % az.OP[i].Points.Length].X * (float)m1 + dbPanel1.Width / 2 + HS1,
+                                    dbPanel1.Height / 2 - az.OP[i].Points[(j + 1) % az.OP[i].Points.Length].Y * (float)m1 + VS1);
+                            }
+                            e.Graphics.DrawPath(Pens.Blue, grpDraw);
+                            grpDraw.Dispose();
+
+                        }
+                        // The az polygons are drawn only once. Clearing az makes the next repaint
+                        // return to the regular zone drawing.
+                        az = null;
+                    }
+                }
+            }
+            catch { MessageBox.Show("Невозможно отрисовать ступени.", "Ошибка"); }
+        }
+
+        private void dbPanel2_Paint(object sender, PaintEventArgs e)
+        {
+            //перерисовка
+            if (!openFile && dataZoneSettings.SelectedCells.Count > 0)
+            {
+                try
+                {
+                    // The selected grid row picks which zone is drawn as the highlighted mark.
+                    GraphicsPath mark = SF.CreateNewGRP(dbPanel2, ZoneData, dataZoneSettings.SelectedCells[0].RowIndex, m2, VS2, HS2);
+                    GraphicsPath WholeDiagramm = SF.CreateNewGRP(dbPanel2, ZoneData, m2, VS2, HS2);
+                    // bInvert swaps the two fill colours passed to the grid painter, so an
+                    // inverted zone is shaded the other way round.
+                    if (!ZoneData.FI[dataZoneSettings.SelectedCells[0].RowIndex].bInvert)
+                        SF.PaintCoordinateGrid(e.Graphics, dbPanel2, m2, VS2, HS2, Color.White, Color.Wheat, (GraphicsPath)mark.Clone());
+                    else
+                        SF.PaintCoordinateGrid(e.Graphics, dbPanel2, m2, VS2, HS2, Color.Wheat, Color.White, (GraphicsPath)mark.Clone());
+
+                    // Cells[12] of the selected row supplies this zone's tolerance width. It goes
+                    // through the same first-word parse as ZTOLABS.
+                    using (Pen band = new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(dataZoneSettings.Rows[dataZoneSettings.SelectedCells[0].RowIndex].Cells[12].Value.ToString().Trim(), " ")) * m2) * 2f)) e.Graphics.DrawPath(band, (GraphicsPath)WholeDiagramm.Clone()); //сплошная линия
+                    WholeDiagramm.AddPath(SF.CreateNewGRPdopin(dbPanel2, ZoneData, m2, VS2, HS2), false);
+                    WholeDiagramm.AddPath(SF.CreateNewGRPdopout(dbPanel2, ZoneData, m2, VS2, HS2), false);
+                    e.Graphics.DrawPath(Pens.Blue, (GraphicsPath)WholeDiagramm.Clone());
+
+                    // The black pen is 2 px wider than the grey band drawn next over it. This
+                    // leaves a 1 px black edge on each side of the selected zone's tolerance band.
+                    using (Pen band = new Pen(Color.Black, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m2 * 2 + 2))) e.Graphics.DrawPath(band, mark);
+                    using (Pen band = new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m2 * 2))) e.Graphics.DrawPath(band, mark);//обводка метки
+                    e.Graphics.DrawPath(Pens.Red, mark);
+
+                    e.Graphics.DrawLine(Pens.Red, dbPanel2.Width / 2 + HS2, dbPanel2.Height / 2 + VS2,
+                        dbPanel2.Width / 2 + (float)(dbPanel2.Height / 2 + VS2) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS2, (float)0.0f);
+
+                    e.Graphics.DrawLine(Pens.Red, dbPanel2.Width / 2 - (float)(dbPanel2.Height / 2 - VS2) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS2,
+                        dbPanel2.Height, dbPanel2.Width / 2 + HS2, dbPanel2.Height / 2 + VS2);
+
+                    e.Graphics.FillEllipse(Brushes.Purple, dbPanel2.Width / 2 + HS2 + (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Cos(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m2 - 3),
+                        dbPanel2.Height / 2 - (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Sin(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m2 + 3) + VS2, 6f, 6f);
+                }
+                catch { }
+            }
+        }
+
+        private void dbPanel3_Paint(object sender, PaintEventArgs e)
+        {
+            //перерисовка
+            if (Unlock)
+            {
+                // This drawing depends on ZoneData already being loaded and on SelectedIndex being
+                // a valid zone index.
+                GraphicsPath mark = SF.CreateNewGRP(dbPanel3, ZoneData, cmbbxdbPaint3Zones.SelectedIndex, m3, VS3, HS3);
+                GraphicsPath WholeDiagramm = SF.CreateNewGRP(dbPanel3, ZoneData, m3, VS3, HS3);
+                if (!ZoneData.FI[cmbbxdbPaint3Zones.SelectedIndex].bInvert)
+                    SF.PaintCoordinateGrid(e.Graphics, dbPanel3, m3, VS3, HS3, Color.White, Color.Wheat, (GraphicsPath)mark.Clone());
+                else
+                    SF.PaintCoordinateGrid(e.Graphics, dbPanel3, m3, VS3, HS3, Color.Wheat, Color.White, (GraphicsPath)mark.Clone());
+
+                // The band width is read from the zone grid's row of the combo box index, the zone
+                // that mark and bInvert follow; the combo lists the grid rows in order.
+                using (Pen band = new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(dataZoneSettings.Rows[cmbbxdbPaint3Zones.SelectedIndex].Cells[12].Value.ToString().Trim(), " ")) * m3) * 2f)) e.Graphics.DrawPath(band, (GraphicsPath)WholeDiagramm.Clone()); //сплошная линия
+                WholeDiagramm.AddPath(SF.CreateNewGRPdopin(dbPanel3, ZoneData, m3, VS3, HS3), false);
+                WholeDiagramm.AddPath(SF.CreateNewGRPdopout(dbPanel3, ZoneData, m3, VS3, HS3), false);
+                e.Graphics.DrawPath(Pens.Blue, (GraphicsPath)WholeDiagramm.Clone());
+
+                using (Pen band = new Pen(Color.Black, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m3 * 2 + 2))) e.Graphics.DrawPath(band, mark);
+                using (Pen band = new Pen(Color.LightGray, (float)(SF.ConvertStrToDouble(SF.ReadWord(txtbxZTOLABS.Text.Trim(), " ")) * m3 * 2))) e.Graphics.DrawPath(band, mark);//обводка метки
+                e.Graphics.DrawPath(Pens.Red, mark);
+
+                e.Graphics.DrawLine(Pens.Red, dbPanel3.Width / 2 + HS3, dbPanel3.Height / 2 + VS3,
+                    dbPanel3.Width / 2 + (float)(dbPanel3.Height / 2 + VS3) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS3, (float)0.0f);
+
+                e.Graphics.DrawLine(Pens.Red, dbPanel3.Width / 2 - (float)(dbPanel3.Height / 2 - VS3) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS3,
+                    dbPanel3.Height, dbPanel3.Width / 2 + HS3, dbPanel3.Height / 2 + VS3);
+
+                e.Graphics.FillEllipse(Brushes.Purple, dbPanel3.Width / 2 + HS3 + (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Cos(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m3 - 3),
+                    dbPanel3.Height / 2 - (float)(SF.ConvertStrToDouble(txtbxLINELENGTH.Text) * Math.Sin(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) * m3 + 3) + VS3, 6f, 6f);
+
+            }
+        }
+
+        //двойной клик
+        private void dbPanel1_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            switch (e.Button)
+            {
+                // Each left double-click zooms in by 1.5 and each right double-click zooms out by
+                // 1.5. The limit is tested before the step, so the scale can end just past it.
+                // From 50 the scale goes 75, 112.5, 168.75 and then stops.
+                case System.Windows.Forms.MouseButtons.Left: if (m1 < 150) { m1 *= 1.5; } break;
+                case System.Windows.Forms.MouseButtons.Right: if (m1 > 0.53) { m1 /= 1.5; } break;
+            }
+            // When Reset is disabled, only the grid is drawn straight onto the panel, and no zone
+            // contours are drawn.
+            if (Reset.Enabled) dbPanel1.Refresh();
+            else using (Graphics g = dbPanel1.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel1, m1, VS1, HS1, Color.White, Color.Wheat, new GraphicsPath());
+        }
+
+        private void dbPanel2_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            switch (e.Button)
+            {
+                case System.Windows.Forms.MouseButtons.Left: if (m2 < 150) { m2 *= 1.5; } break;
+                case System.Windows.Forms.MouseButtons.Right: if (m2 > 0.53) { m2 /= 1.5; } break;
+            }
+            if (Reset.Enabled) dbPanel2.Refresh();
+            else using (Graphics g = dbPanel2.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel2, m2, VS2, HS2, Color.White, Color.Wheat, new GraphicsPath());
+        }
+
+        private void dbPanel3_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            switch (e.Button)
+            {
+                case System.Windows.Forms.MouseButtons.Left: if (m3 < 150) { m3 *= 1.5; } break;
+                case System.Windows.Forms.MouseButtons.Right: if (m3 > 0.53) { m3 /= 1.5; } break;
+            }
+            if (Reset.Enabled) dbPanel3.Refresh();
+            else using (Graphics g = dbPanel3.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel3, m3, VS3, HS3, Color.White, Color.Wheat, new GraphicsPath());
+        }
+
+        //движение мыши
+        private void dbPanel1_MouseMove(object sender, MouseEventArgs e)
+        {
+            // This is the inverse of the drawing transform, turning pixels into plane units. For
+            // example, Width 600, HS1 0, m1 50 and e.X 400 give (400 - 300) / 50 = 2.
+            MouseLocX1.Text = Math.Round((Convert.ToDouble(e.X) - dbPanel1.Width / 2 - HS1) / (double)m1, 2).ToString();
+            // Y is flipped because screen Y grows downward. Height 400, VS1 0, m1 50 and e.Y 100
+            // give (200 - 100) / 50 = 2.
+            MouseLocY1.Text = Math.Round((dbPanel1.Height / 2 + VS1 - Convert.ToDouble(e.Y)) / (double)m1, 2).ToString();
+        }
+
+        private void dbPanel1_MouseLeave(object sender, EventArgs e)
+        {
+            MouseLocX1.Text = "0";
+            MouseLocY1.Text = "0";
+        }
+
+        private void dbPanel2_MouseMove(object sender, MouseEventArgs e)
+        {
+            MouseLocX2.Text = Math.Round((Convert.ToDouble(e.X) - dbPanel2.Width / 2 - HS2) / (double)m2, 2).ToString();
+            MouseLocY2.Text = Math.Round((dbPanel2.Height / 2 + VS2 - Convert.ToDouble(e.Y)) / (double)m2, 2).ToString();
+        }
+
+        private void dbPanel2_MouseLeave(object sender, EventArgs e)
+        {
+            MouseLocX2.Text = "0";
+            MouseLocY2.Text = "0";
+        }
+
+        private void dbPanel3_MouseMove(object sender, MouseEventArgs e)
+        {
+            MouseLocX3.Text = Math.Round((Convert.ToDouble(e.X) - dbPanel3.Width / 2 - HS3) / (double)m3, 2).ToString();
+            MouseLocY3.Text = Math.Round((dbPanel3.Height / 2 + VS3 - Convert.ToDouble(e.Y)) / (double)m3, 2).ToString();
+        }
+
+        private void dbPanel3_MouseLeave(object sender, EventArgs e)
+        {
+            MouseLocX3.Text = "0";
+            MouseLocY3.Text = "0";
+        }
+
+        //скроллы
+        private void hScrollBar1_Scroll(object sender, ScrollEventArgs e)
+        {
+            HS1 = 0;
+            HS1 = -((e.NewValue - 45) * 4);
+            if (Reset.Enabled) dbPanel1.Refresh();
+            else using (Graphics g = dbPanel1.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel1, m1, VS1, HS1, Color.White, Color.Wheat, new GraphicsPath());
+        }
+
+        private void vScrollBar1_Scroll(object sender, ScrollEventArgs e)
+        {
+            VS1 = 0;
+            VS1 = -((e.NewValue - 45) * 4);
+            if (Reset.Enabled) dbPanel1.Refresh();
+            else using (Graphics g = dbPanel1.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel1, m1, VS1, HS1, Color.White, Color.Wheat, new GraphicsPath());
+        }
+
+        private void hScrollBar2_Scroll(object sender, ScrollEventArgs e)
+        {
+            HS2 = 0;
+            HS2 = -((e.NewValue - 45) * 4);
+            if (Reset.Enabled) dbPanel2.Refresh();
+            else using (Graphics g = dbPanel2.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel2, m2, VS2, HS2, Color.White, Color.Wheat, new GraphicsPath());
+        }
+
+        private void vScrollBar2_Scroll(object sender, ScrollEventArgs e)
+        {
+            VS2 = 0;
+            VS2 = -((e.NewValue - 45) * 4);
+            if (Reset.Enabled) dbPanel2.Refresh();
+            else using (Graphics g = dbPanel2.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel2, m2, VS2, HS2, Color.White, Color.Wheat, new GraphicsPath());
+        }
+
+        private void hScrollBar3_Scroll(object sender, ScrollEventArgs e)
+        {
+            HS3 = 0;
+            // The result is the same as in the other scroll handlers, because HS3 was just set to
+            // 0.
+            HS3 -= (e.NewValue - 45) * 4;
+            if (Reset.Enabled) dbPanel3.Refresh();
+            else using (Graphics g = dbPanel3.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel3, m3, VS3, HS3, Color.White, Color.Wheat, new GraphicsPath());
+        }
+
+        private void vScrollBar3_Scroll(object sender, ScrollEventArgs e)
+        {
+            VS3 = 0;
+            VS3 = -((e.NewValue - 45) * 4);
+            if (Reset.Enabled) dbPanel3.Refresh();
+            else using (Graphics g = dbPanel3.CreateGraphics()) SF.PaintCoordinateGrid(g, dbPanel3, m3, VS3, HS3, Color.White, Color.Wheat, new GraphicsPath());
+        }
+
+        private void OpenNewXmlFile(string FileName) 
+        {
+        }
+
     }
 }
