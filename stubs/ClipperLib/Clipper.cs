@@ -1,6 +1,6 @@
 // Stand-in for the Clipper 6 library (ClipperLib), which is not available here: only the members
 // that 004's TestingClipper calls, handing the work on to Clipper2 (Clipper2Lib). The enums
-// (JoinType, EndType, PolyType, ClipType) come from 004_WorkWithXRIO/src/ClipperLib.
+// (JoinType, EndType, PolyType, ClipType) come from 004_WorkWithXRIO/src/ClipperLib/ClipperEnums.cs.
 using System.Collections.Generic;
 using C2 = Clipper2Lib;
 
