@@ -43,11 +43,11 @@ namespace WorkWithXRIO
         /// </summary>
         /// <param name="xel">Входной X-елемент с записью</param>
         /// <returns></returns>
-        public static double GetDoubleFromX_Element(XElement xel)
+        public static double GetDoubleFromXElement(XElement xel)
         {
             // Any missing element or text that does not parse gives 0, so a zero here cannot be
             // told apart from an absent value.
-            return GetDouble(GetX_ElementValue(xel), 0);
+            return GetDouble(GetXElementValue(xel), 0);
         }
 
 
@@ -56,7 +56,7 @@ namespace WorkWithXRIO
         /// </summary>
         /// <param name="xel">Входная X-запись</param>
         /// <returns>Значение которое вернёт. А сама запись имеет вида:  "<QWERTY><Value>5</Value></QWERTY>" в которой вернёт 5  </returns>
-        public static String GetX_ElementValue(XElement xel)
+        public static String GetXElementValue(XElement xel)
         {
             if (xel == null)
                 return "";
@@ -146,18 +146,18 @@ namespace WorkWithXRIO
                         XElement xel_ichem = xelZone.Element("GENERICSHAPE");
 
                         //Заполняем информацию о зоне общую
-                        ZI.FI[idx].delta = GetDouble(GetX_ElementValue(xelZone.Element("TOLERANCES").Element("ZTOLABS")),0);
+                        ZI.FI[idx].delta = GetDouble(GetXElementValue(xelZone.Element("TOLERANCES").Element("ZTOLABS")),0);
                         // TOLERANCES, TRIPTIME and TRIPTIME/Value are dereferenced directly, so a
                         // zone missing any of them throws NullReferenceException and aborts the
                         // whole read.
-                        ZI.FI[idx].Type = GetX_ElementValue(xelZone.Element("TYPE"));
+                        ZI.FI[idx].Type = GetXElementValue(xelZone.Element("TYPE"));
                         ZI.FI[idx].TripTime = (float)GetDouble(xelZone.Element("TRIPTIME").Element("Value").Value,0);
-                        ZI.FI[idx].Label = GetX_ElementValue(xelZone.Element("LABEL"));
-                        ZI.FI[idx].Nazvanie = GetX_ElementValue(xelZone.Element("Name"));
-                        ZI.FI[idx].FaultLoop = GetX_ElementValue(xelZone.Element("FAULTLOOP"));
+                        ZI.FI[idx].Label = GetXElementValue(xelZone.Element("LABEL"));
+                        ZI.FI[idx].Nazvanie = GetXElementValue(xelZone.Element("Name"));
+                        ZI.FI[idx].FaultLoop = GetXElementValue(xelZone.Element("FAULTLOOP"));
                         // If ACTIVE is missing or not "true"/"false", TryParse writes false into
                         // active.
-                        bool.TryParse(GetX_ElementValue(xelZone.Element("ACTIVE")), out ZI.FI[idx].active);
+                        bool.TryParse(GetXElementValue(xelZone.Element("ACTIVE")), out ZI.FI[idx].active);
 
                         if (xel_ichem != null)
                         {
@@ -168,9 +168,9 @@ namespace WorkWithXRIO
 
                             // When AUTOCLOSE or INVERT cannot be parsed, the field is set to false
                             // rather than left unchanged.
-                            bool.TryParse(GetX_ElementValue(xel_ichem.Element("AUTOCLOSE")), out ZI.FI[idx].AutoClose);
-                            bool.TryParse(GetX_ElementValue(xel_ichem.Element("INVERT")), out ZI.FI[idx].bInvert);
-                            bool.TryParse(GetX_ElementValue(xel_ichem.Element("AUTOCLOSE")), out ZI.FI[idx].AutoClose);
+                            bool.TryParse(GetXElementValue(xel_ichem.Element("AUTOCLOSE")), out ZI.FI[idx].AutoClose);
+                            bool.TryParse(GetXElementValue(xel_ichem.Element("INVERT")), out ZI.FI[idx].bInvert);
+                            bool.TryParse(GetXElementValue(xel_ichem.Element("AUTOCLOSE")), out ZI.FI[idx].AutoClose);
 
                             //Собираем всё  разрешённое или линию или дугу
                             
@@ -249,7 +249,7 @@ namespace WorkWithXRIO
                                 // this flag, so REFPOINT_TYPE must be read before them.
                                 if (xelREFPOINT_TYPE != null)
                                 {
-                                    if (GetX_ElementValue(xelREFPOINT_TYPE).ToUpper() == "POLAR")
+                                    if (GetXElementValue(xelREFPOINT_TYPE).ToUpper() == "POLAR")
                                     {
                                         R[idxofelement].bPolar = true;
                                     }
@@ -264,14 +264,14 @@ namespace WorkWithXRIO
 
                                 if ((xelREFPOINT_R != null) && (!R[idxofelement].bPolar))
                                 {
-                                    R[idxofelement].begX = (float)GetDouble(GetX_ElementValue(xelREFPOINT_R), 0);
+                                    R[idxofelement].begX = (float)GetDouble(GetXElementValue(xelREFPOINT_R), 0);
                                 }
 
                                 XElement xelREFPOINT_X = Elm.Element("REFPOINT_X");
 
                                 if ((xelREFPOINT_X != null) && (!R[idxofelement].bPolar))
                                 {
-                                    R[idxofelement].begY = (float)GetDouble(GetX_ElementValue(xelREFPOINT_X), 0);
+                                    R[idxofelement].begY = (float)GetDouble(GetXElementValue(xelREFPOINT_X), 0);
                                 }
 
                                 XElement xelREFPOINT_MAG = Elm.Element("REFPOINT_MAG");
@@ -283,10 +283,10 @@ namespace WorkWithXRIO
                                 if ((xelREFPOINT_MAG != null) && (R[idxofelement].bPolar))
                                 {
                                     if (name == "LINE")
-                                        R[idxofelement].begX = (float)GetDouble(GetX_ElementValue(xelREFPOINT_MAG), 0);
+                                        R[idxofelement].begX = (float)GetDouble(GetXElementValue(xelREFPOINT_MAG), 0);
 
                                     if (name == "ARC")
-                                        R[idxofelement].begY = (float)GetDouble(GetX_ElementValue(xelREFPOINT_MAG), 0);
+                                        R[idxofelement].begY = (float)GetDouble(GetXElementValue(xelREFPOINT_MAG), 0);
                                 }
 
                                 XElement xelREFPOINT_ANGLE = Elm.Element("REFPOINT_ANGLE");
@@ -307,7 +307,7 @@ namespace WorkWithXRIO
 
                                 if (xelREFPOINT_ANGLE_LINE != null)
                                 {
-                                    R[idxofelement].Angle = (float)(GetDouble(GetX_ElementValue(xelREFPOINT_ANGLE_LINE), 0));
+                                    R[idxofelement].Angle = (float)(GetDouble(GetXElementValue(xelREFPOINT_ANGLE_LINE), 0));
                                 }
 
                                 //ЧТЕНИЕ ПОЗИЦИИ ЗОНЫ

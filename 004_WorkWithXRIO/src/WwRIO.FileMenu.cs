@@ -16,7 +16,7 @@ namespace WorkWithXRIO
     {
         // Отображение данных открытого xml
         // Отображение открытого xml файла
-        private void OpenXMl_file(string FileName)
+        private void OpenXmlFile(string FileName)
         {
             // Начало чтения xml
             XmlDocument xmlSettings = new XmlDocument();
@@ -229,7 +229,7 @@ namespace WorkWithXRIO
                 FN = FileName;
                 if (FileName.Contains(".xml"))
                 {
-                    OpenXMl_file(FileName);
+                    OpenXmlFile(FileName);
                 }
                 else
                 {
@@ -252,7 +252,7 @@ namespace WorkWithXRIO
                     }
                 }
                 // Post-processing also runs after an XML load, which already did it inside
-                // OpenXMl_file, so the split and contour steps run twice for XML files.
+                // OpenXmlFile, so the split and contour steps run twice for XML files.
                 PostObrabotka();
             }
         }

@@ -62,13 +62,13 @@ namespace WorkWithXRIO
             ZoneSettings.Dispose();
             SystemSettings.Dispose();
 
-            // SF has to exist before ResetForm and OpenXMl_file run.
+            // SF has to exist before ResetForm and OpenXmlFile run.
             SF = new ServiceFunctions();
 
             ResetForm();
 
             //open xrio
-            OpenXMl_file(ExportFileName);
+            OpenXmlFile(ExportFileName);
 
 
         }
@@ -169,46 +169,46 @@ namespace WorkWithXRIO
         {            //отображение в форме элементов из структуры XRIO.DEVICE
             //секция NAMEPLATE
             XElement NAMEPLATE = DEVICE.Element("NAMEPLATE");
-            txtbxDEVICE_MODEL.Text = ServiceFunctions.GetX_ElementValue(NAMEPLATE.Element("DEVICE_MODEL"));
-            txtbxMANUFACTURER.Text = ServiceFunctions.GetX_ElementValue(NAMEPLATE.Element("MANUFACTURER"));
-            txtbxDEVICE_TYPE.Text = ServiceFunctions.GetX_ElementValue(NAMEPLATE.Element("DEVICE_TYPE"));
-            txtbxSERIALNR.Text = ServiceFunctions.GetX_ElementValue(NAMEPLATE.Element("SERIALNR"));
-            txtbxADDITIONALINFO2.Text = ServiceFunctions.GetX_ElementValue(NAMEPLATE.Element("ADDITIONAL_INFO2"));
+            txtbxDEVICE_MODEL.Text = ServiceFunctions.GetXElementValue(NAMEPLATE.Element("DEVICE_MODEL"));
+            txtbxMANUFACTURER.Text = ServiceFunctions.GetXElementValue(NAMEPLATE.Element("MANUFACTURER"));
+            txtbxDEVICE_TYPE.Text = ServiceFunctions.GetXElementValue(NAMEPLATE.Element("DEVICE_TYPE"));
+            txtbxSERIALNR.Text = ServiceFunctions.GetXElementValue(NAMEPLATE.Element("SERIALNR"));
+            txtbxADDITIONALINFO2.Text = ServiceFunctions.GetXElementValue(NAMEPLATE.Element("ADDITIONAL_INFO2"));
             //секция LOCATION
             XElement LOCATION = DEVICE.Element("LOCATION");
-            txtbxDEVICEADDRESS.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("DEVICE_ADDRESS"));
-            txtbxSUBSTATION.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("SUBSTATION"));
-            txtbxSUBSTATIONADDRESS.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("SUBSTATION_ADDRESS"));
-            txtbxPROTECTED_OBJECT_NAME.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("PROTECTED_OBJECT_NAME"));
-            txtbxBAY.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("BAY"));
-            txtbxBAYADDRESS.Text = ServiceFunctions.GetX_ElementValue(LOCATION.Element("BAY_ADDRESS"));
+            txtbxDEVICEADDRESS.Text = ServiceFunctions.GetXElementValue(LOCATION.Element("DEVICE_ADDRESS"));
+            txtbxSUBSTATION.Text = ServiceFunctions.GetXElementValue(LOCATION.Element("SUBSTATION"));
+            txtbxSUBSTATIONADDRESS.Text = ServiceFunctions.GetXElementValue(LOCATION.Element("SUBSTATION_ADDRESS"));
+            txtbxPROTECTED_OBJECT_NAME.Text = ServiceFunctions.GetXElementValue(LOCATION.Element("PROTECTED_OBJECT_NAME"));
+            txtbxBAY.Text = ServiceFunctions.GetXElementValue(LOCATION.Element("BAY"));
+            txtbxBAYADDRESS.Text = ServiceFunctions.GetXElementValue(LOCATION.Element("BAY_ADDRESS"));
             //секция NOMINALVALUES
             XElement NOMINALVALUES = DEVICE.Element("NOMINALVALUES");
-            string phase = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("PHASES"));
+            string phase = ServiceFunctions.GetXElementValue(NOMINALVALUES.Element("PHASES"));
             // Only the exact text "2" selects two phases. Any other value, including a missing
             // one, selects three.
             if (phase == "2")
                 rbtn2.Checked = true;
             else
                 rbtn3.Checked = true;
-            txtbxFNOM.Text = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("FNOM"));
-            txtbxVNOM.Text = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("VNOM"));
-            txtbxVPRIM_LL.Text = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("VPRIM_LL"));
-            txtbxINOM.Text = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("INOM"));
-            txtbxIPRIM.Text = ServiceFunctions.GetX_ElementValue(NOMINALVALUES.Element("IPRIM"));
+            txtbxFNOM.Text = ServiceFunctions.GetXElementValue(NOMINALVALUES.Element("FNOM"));
+            txtbxVNOM.Text = ServiceFunctions.GetXElementValue(NOMINALVALUES.Element("VNOM"));
+            txtbxVPRIM_LL.Text = ServiceFunctions.GetXElementValue(NOMINALVALUES.Element("VPRIM_LL"));
+            txtbxINOM.Text = ServiceFunctions.GetXElementValue(NOMINALVALUES.Element("INOM"));
+            txtbxIPRIM.Text = ServiceFunctions.GetXElementValue(NOMINALVALUES.Element("IPRIM"));
             //секция RESIDUALFACTORS
             XElement RESIDUALFACTORS = DEVICE.Element("RESIDUALFACTORS");
-            txtbxVLNVN.Text = ServiceFunctions.GetX_ElementValue(RESIDUALFACTORS.Element("VLNVN"));
-            txtbxININOM.Text = ServiceFunctions.GetX_ElementValue(RESIDUALFACTORS.Element("ININOM"));
+            txtbxVLNVN.Text = ServiceFunctions.GetXElementValue(RESIDUALFACTORS.Element("VLNVN"));
+            txtbxININOM.Text = ServiceFunctions.GetXElementValue(RESIDUALFACTORS.Element("ININOM"));
             //секция LIMITS
             XElement LIMITS = DEVICE.Element("LIMITS");
-            txtbxVMAX_LL.Text = ServiceFunctions.GetX_ElementValue(LIMITS.Element("VMAX_LL"));
-            txtbxIMAX.Text = ServiceFunctions.GetX_ElementValue(LIMITS.Element("IMAX"));
+            txtbxVMAX_LL.Text = ServiceFunctions.GetXElementValue(LIMITS.Element("VMAX_LL"));
+            txtbxIMAX.Text = ServiceFunctions.GetXElementValue(LIMITS.Element("IMAX"));
             //секция MISC
             XElement MISC = DEVICE.Element("MISC");
-            txtbxDEBOUNCETIME.Text = ServiceFunctions.GetX_ElementValue(MISC.Element("DEBOUNCETIME"));
-            txtbxDEGLITCHTIME.Text = ServiceFunctions.GetX_ElementValue(MISC.Element("DEGLITCHTIME"));
-            txtbxOVERLOADSUPTIME.Text = ServiceFunctions.GetX_ElementValue(MISC.Element("OVERLOADSUPTIME"));
+            txtbxDEBOUNCETIME.Text = ServiceFunctions.GetXElementValue(MISC.Element("DEBOUNCETIME"));
+            txtbxDEGLITCHTIME.Text = ServiceFunctions.GetXElementValue(MISC.Element("DEGLITCHTIME"));
+            txtbxOVERLOADSUPTIME.Text = ServiceFunctions.GetXElementValue(MISC.Element("OVERLOADSUPTIME"));
         }
 
         //перерисовка

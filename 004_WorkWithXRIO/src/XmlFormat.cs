@@ -126,11 +126,11 @@ namespace WorkWithXRIO
         /// </summary>
         public static void FillFigureByXmlData(XElement XFigure, ref FigureInfo FI)
         {
-            FI.Info[0].ArchAngle = (float)ServiceFunctions.GetDoubleFromX_Element(XFigure.XPathSelectElement("Structure/Ugol"));
-            FI.Info[0].Radius = (float)ServiceFunctions.GetDoubleFromX_Element(XFigure.XPathSelectElement("Structure/Radius"));
-            FI.Info[0].ArchAvzone = (float)ServiceFunctions.GetDoubleFromX_Element(XFigure.XPathSelectElement("Structure/Avzone"));
-            FI.Info[0].Archoffset = (float)ServiceFunctions.GetDoubleFromX_Element(XFigure.XPathSelectElement("Structure/Offset"));
-            FI.Info[0].ArchABkoef = (float)ServiceFunctions.GetDoubleFromX_Element(XFigure.XPathSelectElement("Structure/ArchAbKoef"));
+            FI.Info[0].ArchAngle = (float)ServiceFunctions.GetDoubleFromXElement(XFigure.XPathSelectElement("Structure/Ugol"));
+            FI.Info[0].Radius = (float)ServiceFunctions.GetDoubleFromXElement(XFigure.XPathSelectElement("Structure/Radius"));
+            FI.Info[0].ArchAvzone = (float)ServiceFunctions.GetDoubleFromXElement(XFigure.XPathSelectElement("Structure/Avzone"));
+            FI.Info[0].Archoffset = (float)ServiceFunctions.GetDoubleFromXElement(XFigure.XPathSelectElement("Structure/Offset"));
+            FI.Info[0].ArchABkoef = (float)ServiceFunctions.GetDoubleFromXElement(XFigure.XPathSelectElement("Structure/ArchAbKoef"));
 
         }
 
