@@ -466,7 +466,7 @@ namespace WorkWithXRIO
             this.MAN_LABEL = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.TYPE = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.FAULTLOOP = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.TripTIme = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.TripTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.TTOLPLUS = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.TTOLMINUS = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.TTOLREL = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1186,10 +1186,10 @@ namespace WorkWithXRIO
             // label27
             // 
             this.label27.AutoSize = true;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeDistanceTab();
+            this.InitializeSynchroDifferentialOvercurrentTabs();
+            this.InitializeMeterTransducerTabs();
+            this.InitializeZoneGridAndForm();
         }
     }
 }

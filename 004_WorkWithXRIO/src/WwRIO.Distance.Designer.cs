@@ -24,7 +24,7 @@ namespace WorkWithXRIO
         /// Продолжение InitializeComponent (от label27 до label58): страницы "Дистанционная защита"
         /// и "Пуск по току/напряжению", панели диаграмм, редактор зон и кнопки левой панели.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeDistanceTab()
         {
             this.label27.Location = new System.Drawing.Point(6, 90);
             this.label27.Name = "label27";
@@ -1030,7 +1030,7 @@ namespace WorkWithXRIO
             this.AddToXrio.Text = "Добавить в XRIO";
             this.toolTipHelp.SetToolTip(this.AddToXrio, "Добавить зоны в открытый файл XRIO");
             this.AddToXrio.UseVisualStyleBackColor = true;
-            this.AddToXrio.Click += new System.EventHandler(this.button15_Click);
+            this.AddToXrio.Click += new System.EventHandler(this.AddToXrio_Click);
             // 
             // SaveToFile
             // 
@@ -1787,7 +1787,7 @@ namespace WorkWithXRIO
         private System.Windows.Forms.DataGridViewCheckBoxColumn MAN_LABEL;
         private System.Windows.Forms.DataGridViewComboBoxColumn TYPE;
         private System.Windows.Forms.DataGridViewTextBoxColumn FAULTLOOP;
-        private System.Windows.Forms.DataGridViewTextBoxColumn TripTIme;
+        private System.Windows.Forms.DataGridViewTextBoxColumn TripTime;
         private System.Windows.Forms.DataGridViewTextBoxColumn TTOLPLUS;
         private System.Windows.Forms.DataGridViewTextBoxColumn TTOLMINUS;
         private System.Windows.Forms.DataGridViewTextBoxColumn TTOLREL;

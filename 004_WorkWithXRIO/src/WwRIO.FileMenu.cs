@@ -609,7 +609,7 @@ namespace WorkWithXRIO
             }
         }
 
-        private void cmbbxNumOfChararmBlock_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbbxNumOfCharharmBlock_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {

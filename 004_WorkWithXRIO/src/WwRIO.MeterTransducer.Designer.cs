@@ -10,7 +10,7 @@ namespace WorkWithXRIO
         /// <summary>
         /// Sets layout, combo items and tooltips for tolerance, meter and transducer tabs.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeMeterTransducerTabs()
         {
             label143.Name = "label143";
             label143.Size = new System.Drawing.Size(45, 13);

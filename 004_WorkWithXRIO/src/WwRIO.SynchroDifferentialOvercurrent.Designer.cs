@@ -15,7 +15,7 @@ namespace WorkWithXRIO
         /// Only sets properties and nests controls, so every control field must already be
         /// constructed before this runs.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeSynchroDifferentialOvercurrentTabs()
         {
             this.label58.Name = "label58";
             this.label58.Size = new Size(170, 13);
@@ -737,7 +737,7 @@ namespace WorkWithXRIO
             this.cmbbxNumOfCharharmBlock.Name = "cmbbxNumOfCharharmBlock";
             this.cmbbxNumOfCharharmBlock.Size = new Size(0xa9, 0x15);
             this.cmbbxNumOfCharharmBlock.TabIndex = 5;
-            this.cmbbxNumOfCharharmBlock.SelectedIndexChanged += new EventHandler(this.cmbbxNumOfChararmBlock_SelectedIndexChanged);
+            this.cmbbxNumOfCharharmBlock.SelectedIndexChanged += new EventHandler(this.cmbbxNumOfCharharmBlock_SelectedIndexChanged);
             this.label99.AutoSize = true;
             this.label99.Location = new Point(7, 0x16);
             this.label99.Name = "label99";

@@ -363,7 +363,7 @@ namespace WorkWithXRIO
             finally { tw.Close(); }
         }
         #endregion
-        private void button15_Click(object sender, EventArgs e)
+        private void AddToXrio_Click(object sender, EventArgs e)
         {
             if (ZoneData != null)
             {

@@ -9,7 +9,7 @@ namespace WorkWithXRIO {
     using System.Windows.Media;
 
     public partial class WwRIO : Form {
-        private void InitializeComponentPart5()
+        private void InitializeZoneGridAndForm()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WwRIO));
             this.toolTipHelp.SetToolTip(this.label50, "Время отключения");
@@ -23,7 +23,7 @@ namespace WorkWithXRIO {
             this.MAN_LABEL,
             this.TYPE,
             this.FAULTLOOP,
-            this.TripTIme,
+            this.TripTime,
             this.TTOLPLUS,
             this.TTOLMINUS,
             this.TTOLREL,
@@ -98,12 +98,12 @@ namespace WorkWithXRIO {
             this.FAULTLOOP.ReadOnly = true;
             this.FAULTLOOP.Width = 88;
             // 
-            // TripTIme
+            // TripTime
             // 
-            this.TripTIme.HeaderText = "TripTime";
-            this.TripTIme.Name = "TripTIme";
-            this.TripTIme.ReadOnly = true;
-            this.TripTIme.Visible = false;
+            this.TripTime.HeaderText = "TripTime";
+            this.TripTime.Name = "TripTime";
+            this.TripTime.ReadOnly = true;
+            this.TripTime.Visible = false;
             // 
             // TTOLPLUS
             // 
