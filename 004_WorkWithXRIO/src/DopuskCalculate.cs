@@ -9,7 +9,7 @@ namespace WorkWithXRIO
         /// Вычисление параметров допуска для заданного контура
         /// </summary>
         /// <param name="KonturPoints"></param>
-       public static void CalcDopuscKontur(List<PointF> KonturPoints)
+       public static void CalcDopuskKontur(List<PointF> KonturPoints)
         {
  
             // A contour needs at least three points to enclose an area; with fewer, nothing is

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace WorkWithXRIO
 {
-    public static class Programm
+    public static class Program
     {
         /// <summary>
         /// Главная точка входа для приложения.

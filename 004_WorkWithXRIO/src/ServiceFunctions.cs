@@ -184,7 +184,7 @@ namespace WorkWithXRIO
 
         /// <summary>
         /// Evaluates a formula in passes: innermost brackets are reduced to a number, function
-        /// calls are replaced by their rounded result, and whatever remains goes to InBrakets.
+        /// calls are replaced by their rounded result, and whatever remains goes to InBrackets.
         /// Trigonometric functions take their argument in radians, as Math does.
         /// </summary>
         public string CalculateFormula(string formula) //вычисление значения формулы formula
@@ -210,7 +210,7 @@ namespace WorkWithXRIO
                         // Replace acts on every identical "(…)" in the formula, so repeated
                         // subexpressions are all reduced in one pass.
                         formula = formula.Replace('(' + InPrBrakets + ')', ("temp"));
-                        InPrBrakets = InBrakets(InPrBrakets);
+                        InPrBrakets = InBrackets(InPrBrakets);
                         if ((!InPrBrakets.Contains(",")) & (!InPrBrakets.Contains("."))) InPrBrakets = InPrBrakets + ".0";
                         formula = formula.Replace("temp", InPrBrakets);
                         // The formula has changed length, so scanning restarts from the beginning.
@@ -431,7 +431,7 @@ namespace WorkWithXRIO
                 }
             }
             // No function calls or brackets are left here, only numbers and the operators + - * /.
-            resultStr = ((Convert.ToString(InBrakets(formula))));
+            resultStr = ((Convert.ToString(InBrackets(formula))));
             return resultStr;
         }
 
@@ -440,7 +440,7 @@ namespace WorkWithXRIO
         /// first, so "2-3-1" gives 2-(3-1) = 0 and "2*3+1" gives 2*(3+1) = 8. Every result is
         /// rounded to 2 decimal places.
         /// </summary>
-        public string InBrakets(string expr)
+        public string InBrackets(string expr)
         {
             string num1 = "";
             string num2 = "";
@@ -468,7 +468,7 @@ namespace WorkWithXRIO
 
                 if (expr.Contains("+") | expr.Contains("-") | expr.Contains("*") | expr.Contains("/"))
                 {
-                    num2 = InBrakets(expr);
+                    num2 = InBrackets(expr);
                 }
                 else num2 = expr;
             }

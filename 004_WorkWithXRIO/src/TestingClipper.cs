@@ -19,7 +19,7 @@ namespace WorkWithXRIO
         /// delta is scaled the same way. The offset may return several polygons or none, for
         /// example when a negative delta shrinks the shape away.
         /// </summary>
-        public static List<List<Drawing.PointF>> go(List<Drawing.PointF> PointsList, double delta)
+        public static List<List<Drawing.PointF>> Offset(List<Drawing.PointF> PointsList, double delta)
         {
             List<List<Drawing.PointF>> apaths = new List<List<Drawing.PointF>>();
             //Меняем координаты зоны с вещественных на целочисленные

@@ -570,7 +570,7 @@ namespace WorkWithXRIO
                         PointF Isk2 = new PointF(ZoneData.FI[i].Info[h].endX, ZoneData.FI[i].Info[h].endY);
                         // Elements whose base segment has collapsed to 0.001 or shorter are not
                         // grouped.
-                        if (RasstPoitn2Point(Isx2, Isk2)>0.001 && RasstPoitn2Point(Isx1, Isk1)>0.001)
+                        if (RasstPoint2Point(Isx2, Isk2)>0.001 && RasstPoint2Point(Isx1, Isk1)>0.001)
                         Group_Elements.Add(j);
                     }
                     #endregion

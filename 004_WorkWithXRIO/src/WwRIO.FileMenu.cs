@@ -166,11 +166,11 @@ namespace WorkWithXRIO
                                 //вычисление минимального расстояния от точки (0,0) до отрезка (читай в обратном порядке)
                                 double minRasst = MinRasstPoint2Otr(BonusPoint, start1, end1);
                                 //вычисление расстояния от точки до конечной точки линии((0,0)-конец)
-                                double minRasst2 = RasstPoitn2Point(BonusPoint, end1);
+                                double minRasst2 = RasstPoint2Point(BonusPoint, end1);
 
                                 //вычисление расстояния от точки до начальной точки линии
 
-                                double minRasst3 = RasstPoitn2Point(BonusPoint, start1);
+                                double minRasst3 = RasstPoint2Point(BonusPoint, start1);
 
                                 // An edge counts as passing through the origin when it lies within
                                 // 0.01 of it while both its ends are farther than 0.01, so a
@@ -300,8 +300,8 @@ namespace WorkWithXRIO
             {
                 // The inner contour is offset by minus delta and the outer one by plus delta; with
                 // delta 0 both match the cut contour.
-                figItem.InKonturPoints = TestingClipper.go(figItem.CutedKontur, -1 * figItem.delta);
-                figItem.OutKonturPoints = TestingClipper.go(figItem.CutedKontur, 1 * figItem.delta);
+                figItem.InKonturPoints = TestingClipper.Offset(figItem.CutedKontur, -1 * figItem.delta);
+                figItem.OutKonturPoints = TestingClipper.Offset(figItem.CutedKontur, 1 * figItem.delta);
             }
         }
 

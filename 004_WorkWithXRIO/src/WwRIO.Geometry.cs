@@ -232,7 +232,7 @@ namespace WorkWithXRIO
         }
 
         #region Расстояние between TWO POINTS_ИЩЕМ РАССТОЯНИЕ ОТ ТОЧКИ ДО ДРУГОЙ ТОЧКИ
-        public double RasstPoitn2Point(PointF start, PointF end)    //Считаем расстояние между точками
+        public double RasstPoint2Point(PointF start, PointF end)    //Считаем расстояние между точками
         {
             return Math.Sqrt(Math.Pow(start.X - end.X, 2) + Math.Pow(start.Y - end.Y, 2));
         }
@@ -257,7 +257,7 @@ namespace WorkWithXRIO
             if (minPoint.X >= Math.Min(start.X, end.X) && minPoint.X <= Math.Max(start.X, end.X) && minPoint.Y >= Math.Min(start.Y, end.Y) && minPoint.Y <= Math.Max(start.Y, end.Y))      //Смотрим, попадает ли точка пересечения перпендикуляра в диапазон координат от крайних точек заданного отрезка, чтобы выяснить, кратчайший ли он
                 min = RasstLineToPoint(tochka.X, tochka.Y, koef[0], koef[1]);
             else
-                min = Math.Min(RasstPoitn2Point(tochka, start), RasstPoitn2Point(tochka, end));    //Если нет - берем расстояние до ближайшего конца отрезка
+                min = Math.Min(RasstPoint2Point(tochka, start), RasstPoint2Point(tochka, end));    //Если нет - берем расстояние до ближайшего конца отрезка
             return min;
         }
         #endregion

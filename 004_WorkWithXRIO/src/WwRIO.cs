@@ -52,7 +52,7 @@ namespace WorkWithXRIO
         private void WwRIO_Load(object sender, EventArgs e)
         {
             //изначальное отображение без ступеней KZ
-            DopuskCalculate.CalcDopuscKontur(new List<PointF>());
+            DopuskCalculate.CalcDopuskKontur(new List<PointF>());
             VIstarting.Dispose();
             Synhro.Dispose();
             Differential.Dispose();

@@ -88,7 +88,7 @@ namespace WorkWithXRIO
             X_Zone.Add(FillData(GeometryFigure, false));
  
 
-            X_Zone.Add(CretaeZonesStructure(figure));
+            X_Zone.Add(CreateZonesStructure(figure));
 
             return X_Zone;
         }
@@ -102,7 +102,7 @@ namespace WorkWithXRIO
         /// </summary>
         /// <param name="figure"></param>
         /// <returns></returns>
-        private static XElement CretaeZonesStructure( FigureInfo figure)
+        private static XElement CreateZonesStructure( FigureInfo figure)
         {
             XElement XStructure = null;
             
@@ -121,7 +121,7 @@ namespace WorkWithXRIO
 
 
         /// <summary>
-        /// Reads back the Structure block written by CretaeZonesStructure into Info[0], using the
+        /// Reads back the Structure block written by CreateZonesStructure into Info[0], using the
         /// same element names; values are narrowed from double to float.
         /// </summary>
         public static void FillFigureByXmlData(XElement XFigure, ref FigureInfo FI)

@@ -71,7 +71,7 @@ namespace WorkWithXRIO
         /// The search starts strictly after i, so pass -1 to scan from the first figure. Returns -1
         /// when every later figure is closed.
         /// </summary>
-        public int FindNoNClosed(int i)
+        public int FindNonClosed(int i)
         {
             for (int j = i + 1; j < FI.Length; j++)
             {

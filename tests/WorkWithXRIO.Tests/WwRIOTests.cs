@@ -12,7 +12,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace WorkWithXRIO.Tests
 {
-    // The window as Programm.Main and a host program create it, driven through its menu handlers.
+    // The window as Program.Main and a host program create it, driven through its menu handlers.
     // Modal dialogs are answered from inside their loop by a timer.
     [Collection("WinGeometry")]
     public class WwRIOTests

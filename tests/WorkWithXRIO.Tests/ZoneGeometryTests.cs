@@ -62,26 +62,26 @@ namespace WorkWithXRIO.Tests
             WinGeometry.FillAngles();
             foreach (WinGeometry.Figure f in WinGeometry.FiguresList)
             {
-                f.InKonturPoints = TestingClipper.go(f.CutedKontur, -1 * f.delta);
-                f.OutKonturPoints = TestingClipper.go(f.CutedKontur, 1 * f.delta);
+                f.InKonturPoints = TestingClipper.Offset(f.CutedKontur, -1 * f.delta);
+                f.OutKonturPoints = TestingClipper.Offset(f.CutedKontur, 1 * f.delta);
             }
         }
 
         [Fact]
         public void GoOffsetsSquareOutwardAndInward()
         {
-            List<List<PointF>> outer = TestingClipper.go(Square(0, 1), 0.1);
+            List<List<PointF>> outer = TestingClipper.Offset(Square(0, 1), 0.1);
             Assert.Single(outer);
             Near(-0.1, outer[0].Min(p => p.X));
             Near(1.1, outer[0].Max(p => p.Y));
 
-            List<List<PointF>> inner = TestingClipper.go(Square(0, 1), -0.1);
+            List<List<PointF>> inner = TestingClipper.Offset(Square(0, 1), -0.1);
             Assert.Single(inner);
             Assert.Equal(4, inner[0].Count);
             Near(0.64, Area(inner[0]));
 
             // A shrink by more than half the side leaves nothing.
-            Assert.Empty(TestingClipper.go(Square(0, 1), -0.6));
+            Assert.Empty(TestingClipper.Offset(Square(0, 1), -0.6));
         }
 
         [Fact]
