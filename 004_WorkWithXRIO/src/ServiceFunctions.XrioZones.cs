@@ -143,7 +143,7 @@ namespace WorkWithXRIO
                         R = new Coordinats[1];
                         
                         // Ищем можеть это GENERICSHAPE
-                        XElement xel_ichem = xelZone.Element("GENERICSHAPE");
+                        XElement xelGeneric = xelZone.Element("GENERICSHAPE");
 
                         //Заполняем информацию о зоне общую
                         ZI.FI[idx].delta = GetDouble(GetXElementValue(xelZone.Element("TOLERANCES").Element("ZTOLABS")),0);
@@ -159,7 +159,7 @@ namespace WorkWithXRIO
                         // active.
                         bool.TryParse(GetXElementValue(xelZone.Element("ACTIVE")), out ZI.FI[idx].active);
 
-                        if (xel_ichem != null)
+                        if (xelGeneric != null)
                         {
                             // The shape checks below are not exclusive. If a zone holds both a
                             // GENERICSHAPE and an MHOSHAPE or LENSTOMATOSHAPE, the later one
@@ -168,13 +168,13 @@ namespace WorkWithXRIO
 
                             // When AUTOCLOSE or INVERT cannot be parsed, the field is set to false
                             // rather than left unchanged.
-                            bool.TryParse(GetXElementValue(xel_ichem.Element("AUTOCLOSE")), out ZI.FI[idx].AutoClose);
-                            bool.TryParse(GetXElementValue(xel_ichem.Element("INVERT")), out ZI.FI[idx].bInvert);
-                            bool.TryParse(GetXElementValue(xel_ichem.Element("AUTOCLOSE")), out ZI.FI[idx].AutoClose);
+                            bool.TryParse(GetXElementValue(xelGeneric.Element("AUTOCLOSE")), out ZI.FI[idx].AutoClose);
+                            bool.TryParse(GetXElementValue(xelGeneric.Element("INVERT")), out ZI.FI[idx].bInvert);
+                            bool.TryParse(GetXElementValue(xelGeneric.Element("AUTOCLOSE")), out ZI.FI[idx].AutoClose);
 
                             //Собираем всё  разрешённое или линию или дугу
                             
-                            var xelLines = xel_ichem.Elements("LINE").ToList();
+                            var xelLines = xelGeneric.Elements("LINE").ToList();
                             var AllLineGood = new List<XElement>();
 
                             foreach (var t in xelLines)
@@ -189,7 +189,7 @@ namespace WorkWithXRIO
                             }
 
 
-                            var xelArc = xel_ichem.Elements("ARC").ToList();
+                            var xelArc = xelGeneric.Elements("ARC").ToList();
                             var AllArcGood = new List<XElement>();
 
                             foreach (var t in xelArc)
@@ -303,11 +303,11 @@ namespace WorkWithXRIO
                                 // A line's ANGLE element is applied after REFPOINT_ANGLE and goes
                                 // into the same Angle field that an arc's polar angle uses. For an
                                 // arc that has both, ANGLE wins.
-                                XElement xelREFPOINT_ANGLE_LINE = Elm.Element("ANGLE");
+                                XElement xelANGLE = Elm.Element("ANGLE");
 
-                                if (xelREFPOINT_ANGLE_LINE != null)
+                                if (xelANGLE != null)
                                 {
-                                    R[idxofelement].Angle = (float)(GetDouble(GetXElementValue(xelREFPOINT_ANGLE_LINE), 0));
+                                    R[idxofelement].Angle = (float)(GetDouble(GetXElementValue(xelANGLE), 0));
                                 }
 
                                 //ЧТЕНИЕ ПОЗИЦИИ ЗОНЫ
@@ -428,28 +428,28 @@ namespace WorkWithXRIO
 
                             ZI.FI[idx].NameOfFigure = "LENSTOMATOSHAPE";
 
-                            var xelMhoAngle = xelLenso.Element("ANGLE");
-                            if (xelMhoAngle != null)
+                            var xelLensAngle = xelLenso.Element("ANGLE");
+                            if (xelLensAngle != null)
                             {
-                                R[0].Angle = (float)GetDouble(xelMhoAngle.Element("Value").Value, 0);
+                                R[0].Angle = (float)GetDouble(xelLensAngle.Element("Value").Value, 0);
                             }
 
-                            var xelMhoReach = xelLenso.Element("REACH");
-                            if (xelMhoReach != null)
+                            var xelLensReach = xelLenso.Element("REACH");
+                            if (xelLensReach != null)
                             {
-                                R[0].begX = (float)GetDouble(xelMhoReach.Element("Value").Value, 0);
+                                R[0].begX = (float)GetDouble(xelLensReach.Element("Value").Value, 0);
                             }
 
-                            var xelMhoOffset = xelLenso.Element("OFFSET");
-                            if (xelMhoOffset != null)
+                            var xelLensOffset = xelLenso.Element("OFFSET");
+                            if (xelLensOffset != null)
                             {
-                                R[0].begY = (float)GetDouble(xelMhoOffset.Element("Value").Value, 0);
+                                R[0].begY = (float)GetDouble(xelLensOffset.Element("Value").Value, 0);
                             }
 
-                            var xelMhoInvert = xelLenso.Element("INVERT");
-                            if (xelMhoInvert != null)
+                            var xelLensInvert = xelLenso.Element("INVERT");
+                            if (xelLensInvert != null)
                             {
-                                if (xelMhoInvert.Element("Value").Value.ToLower() == "true")
+                                if (xelLensInvert.Element("Value").Value.ToLower() == "true")
                                 {
                                     ZI.FI[idx].bInvert = true;
                                 }
@@ -459,11 +459,11 @@ namespace WorkWithXRIO
                                 }
                             }
 
-                            var xelMhoModRadius = xelLenso.Element("SHAPEMODE");
-                            if (xelMhoModRadius != null)
+                            var xelLensShapeMode = xelLenso.Element("SHAPEMODE");
+                            if (xelLensShapeMode != null)
                             {
 
-                                if (xelMhoModRadius.Element("Value").Value.ToUpper() == "WIDTH")
+                                if (xelLensShapeMode.Element("Value").Value.ToUpper() == "WIDTH")
                                 {
                                     // bPolar is reused as a flag: true means the lens is set by
                                     // WIDTH and false means it is set by RATIO_AB.
@@ -475,19 +475,19 @@ namespace WorkWithXRIO
                                 }
                             }
 
-                            var xelMhoW = xelLenso.Element("WIDTH");
-                            if (xelMhoW != null)
+                            var xelLensWidth = xelLenso.Element("WIDTH");
+                            if (xelLensWidth != null)
                             {
                                 // WIDTH and RATIO_AB both write Radius, and RATIO_AB is read last.
                                 // If both are present, the ratio overwrites the width whatever
                                 // SHAPEMODE says.
-                                R[0].Radius = (float)GetDouble(xelMhoW.Element("Value").Value, 0);
+                                R[0].Radius = (float)GetDouble(xelLensWidth.Element("Value").Value, 0);
                             }
 
-                            var xelMhoRatio_AB = xelLenso.Element("RATIO_AB");
-                            if (xelMhoRatio_AB != null)
+                            var xelLensRatio_AB = xelLenso.Element("RATIO_AB");
+                            if (xelLensRatio_AB != null)
                             {
-                                R[0].Radius = (float)GetDouble(xelMhoRatio_AB.Element("Value").Value, 0);
+                                R[0].Radius = (float)GetDouble(xelLensRatio_AB.Element("Value").Value, 0);
                             }
                         }
 

@@ -742,13 +742,13 @@ namespace WorkWithXRIO
            Single VertScroll,
            Single HorizScroll, Color C1, Color C2, System.Drawing.Drawing2D.GraphicsPath GRPath)
         {
-            System.Drawing.Drawing2D.HatchBrush horizontalBrush = new System.Drawing.Drawing2D.HatchBrush(
+            System.Drawing.Drawing2D.HatchBrush backgroundBrush = new System.Drawing.Drawing2D.HatchBrush(
                 System.Drawing.Drawing2D.HatchStyle.Cross, Color.WhiteSmoke, C1);
             // A pen as wide as the panel, drawn down the middle, fills the whole panel with the C1
             // hatch. For example, a 400-pixel panel gives a pen 400 wide on x = 200, which covers
             // 0 to 400.
-            Pen p1 = new Pen(horizontalBrush, P.Width);
-            GR.DrawLine(p1, P.Width / 2, 0, P.Width / 2, P.Height);
+            Pen backgroundPen = new Pen(backgroundBrush, P.Width);
+            GR.DrawLine(backgroundPen, P.Width / 2, 0, P.Width / 2, P.Height);
 
             System.Drawing.Drawing2D.HatchBrush pathBrush = new System.Drawing.Drawing2D.HatchBrush(
                 System.Drawing.Drawing2D.HatchStyle.Cross, Color.WhiteSmoke, C2);
@@ -771,18 +771,18 @@ namespace WorkWithXRIO
             #endregion
 
             //Рисую оси
-            Pen DrawAxis = new Pen(Color.Black, 1);
+            Pen axisPen = new Pen(Color.Black, 1);
             // The axes are moved by the scroll amounts, so they track the panned origin. The hatch
             // and grid stay fixed to the panel.
-            GR.DrawLine(DrawAxis, P.Width / 2 + HorizScroll, 0, P.Width / 2 + HorizScroll, P.Height);
+            GR.DrawLine(axisPen, P.Width / 2 + HorizScroll, 0, P.Width / 2 + HorizScroll, P.Height);
             // With zero scroll the horizontal axis runs through the panel's vertical centre. For
             // example, a panel 300 high puts it at y = 150.
-            GR.DrawLine(DrawAxis, 0, P.Height / 2 + VertScroll, P.Width, P.Height / 2 + VertScroll);
+            GR.DrawLine(axisPen, 0, P.Height / 2 + VertScroll, P.Width, P.Height / 2 + VertScroll);
 
-            p1.Dispose();
-            horizontalBrush.Dispose();
+            backgroundPen.Dispose();
+            backgroundBrush.Dispose();
             pathBrush.Dispose();
-            DrawAxis.Dispose();
+            axisPen.Dispose();
         }
 
         //Функция по изменению направления фигуры.
