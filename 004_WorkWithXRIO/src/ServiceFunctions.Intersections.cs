@@ -66,8 +66,7 @@ namespace WorkWithXRIO
             res[3] = x2;
             res[4] = y2;
 
-            double[] dod_res = new double[2];
-            dod_res = this.RoundDuga( x1, y1, x2, y2, x0r, y0r );
+            double[] dod_res = this.RoundDuga( x1, y1, x2, y2, x0r, y0r );
 
             res[5] = dod_res[0];
             res[6] = dod_res[1];
@@ -190,8 +189,7 @@ namespace WorkWithXRIO
                 res[3] = x0 - h*(y2 - y1)/R;
                 res[4] = y0 + h*(x2 - x1)/R;
 
-                double[] dod_res = new double[2];
-                dod_res = RoundDuga( res[1], res[2], res[3], res[4], x1, y1 );
+                double[] dod_res = RoundDuga( res[1], res[2], res[3], res[4], x1, y1 );
                 res[5] = dod_res[0];
                 res[6] = dod_res[1];
                 dod_res = RoundDuga(res[1], res[2], res[3], res[4], x2, y2 );
@@ -210,10 +208,10 @@ namespace WorkWithXRIO
         /// </summary>
         private void AngleMaker(Coordinats[] Figures, int j)
         {
-            bool ch = false;
-            bool chend = false;
-            double Endstart = Figures[j].EndAngle;
-            double EndAngle = Figures[j].StartAngle;
+            bool endMatched = false;
+            bool startMatched = false;
+            double endAngle = Figures[j].EndAngle;
+            double startAngle = Figures[j].StartAngle;
 
 
             int predish = j;
@@ -241,34 +239,32 @@ namespace WorkWithXRIO
             double deltastartnext = 0;
             double deltaendnextend = 360;
 
-            // Local names are crossed: EndAngle holds the start angle and Endstart holds the end
-            // angle, and they are written back the same crossed way at the end. The natural order
-            // is kept only for a negative reversed range on a figure whose Incide differs from a
-            // neighbour.
-            if ((EndAngle < 0 & Endstart < 0 & EndAngle > Endstart) & (Figures[j].Incide != Figures[predish].Incide || Figures[j].Incide != Figures[nachish].Incide))
+            // The angles are read swapped only for a negative reversed range on a figure whose
+            // Incide differs from a neighbour.
+            if ((startAngle < 0 & endAngle < 0 & startAngle > endAngle) & (Figures[j].Incide != Figures[predish].Incide || Figures[j].Incide != Figures[nachish].Incide))
             {
-                Endstart = Figures[j].StartAngle;
-                EndAngle = Figures[j].EndAngle;
+                endAngle = Figures[j].StartAngle;
+                startAngle = Figures[j].EndAngle;
             }
             else
             {
-                EndAngle = Figures[j].StartAngle;
-                Endstart = Figures[j].EndAngle;
+                startAngle = Figures[j].StartAngle;
+                endAngle = Figures[j].EndAngle;
             }
 
             // For a figure with Dir set, start and end are swapped, unless the range already
             // touches 0 or 360.
-            if (Figures[j].Dir == true & EndAngle != 0 & Endstart != 360)
+            if (Figures[j].Dir == true & startAngle != 0 & endAngle != 360)
             {
-                double perekl = EndAngle;
-                EndAngle = Endstart;
-                Endstart = perekl;
+                double perekl = startAngle;
+                startAngle = endAngle;
+                endAngle = perekl;
             }
 
 
             if (Figures[predish].bLineOrArc == false)
             {
-                double[] result = new double[7];
+                double[] result;
                 double kpre;
                 double kpretg = Figures[predish].ArchAngle;
 
@@ -300,7 +296,7 @@ namespace WorkWithXRIO
             }
             else
             {
-                double[] result = new double[9];
+                double[] result;
                 if (Figures[j].bPolar)
                 {
                     result = this.RoundRoundPoint( Figures[j].begY * Math.Cos( 0.017453292519943295 * Figures[j].Angle ), Figures[j].begY * Math.Sin( (0.017453292519943295 * Figures[j].Angle) ), Figures[j].Radius, Figures[predish].bPolar ? (Figures[predish].begY * Math.Cos( 0.017453292519943295 * Figures[predish].Angle )) : Figures[predish].begX, Figures[predish].bPolar ? (Figures[predish].begY * Math.Sin( 0.017453292519943295 * Figures[predish].Angle )) : Figures[predish].begY, Figures[predish].Radius );
@@ -315,14 +311,14 @@ namespace WorkWithXRIO
 
             if (Figures[nachish].bLineOrArc == false)
             {
-                double[] result = new double[7];
+                double[] result;
                 double kpos;
-                double kpretg = Figures[nachish].ArchAngle;
-                if (kpretg == 90 || kpretg == 270 || kpretg == -270 || kpretg == -90)
+                double kpostg = Figures[nachish].ArchAngle;
+                if (kpostg == 90 || kpostg == 270 || kpostg == -270 || kpostg == -90)
                 {
-                    kpretg = kpretg + 0.0001;
+                    kpostg = kpostg + 0.0001;
                 }
-                kpos = Math.Tan(0.01745329251994329444 * kpretg);
+                kpos = Math.Tan(0.01745329251994329444 * kpostg);
                 double bpos = Figures[nachish].ArchX - (kpos * Figures[nachish].ArchR);
 
                 if (Figures[j].bPolar)
@@ -338,7 +334,7 @@ namespace WorkWithXRIO
             }
             else
             {
-                double[] result = new double[9];
+                double[] result;
                 if (Figures[j].bPolar)
                 {
                     result = this.RoundRoundPoint(Figures[j].begY * Math.Cos(0.01745329251994329444 * Figures[j].Angle), Figures[j].begY * Math.Sin(0.01745329251994329444 * Figures[j].Angle), Figures[j].Radius, Figures[nachish].bPolar ? (Figures[nachish].begY * Math.Cos(0.01745329251994329444 * Figures[nachish].Angle)) : Figures[nachish].begX, Figures[nachish].bPolar ? (Figures[nachish].begY * Math.Sin(0.01745329251994329444 * Figures[nachish].Angle)) : Figures[nachish].begY, Figures[nachish].Radius);
@@ -356,22 +352,22 @@ namespace WorkWithXRIO
             // the four intersection angles with the neighbours. A start of exactly 0 or an end of
             // exactly 360 never counts as matched, which forces a recompute for arcs left at the
             // full-circle defaults.
-            if ( ( ( Math.Round( EndAngle, 1 ) == Math.Round( deltastartnext, 1 ) ) || ( Math.Round( EndAngle, 1 ) == Math.Round( deltastart, 1 ) ) ) || ( ( Math.Round( EndAngle, 1 ) == Math.Round( deltaendnextend, 1 ) ) || ( Math.Round( EndAngle, 1 ) == Math.Round( deltaend, 1 ) ) ) )
+            if ( ( ( Math.Round( startAngle, 1 ) == Math.Round( deltastartnext, 1 ) ) || ( Math.Round( startAngle, 1 ) == Math.Round( deltastart, 1 ) ) ) || ( ( Math.Round( startAngle, 1 ) == Math.Round( deltaendnextend, 1 ) ) || ( Math.Round( startAngle, 1 ) == Math.Round( deltaend, 1 ) ) ) )
             {
-                if ( EndAngle != 0 )
+                if ( startAngle != 0 )
                 {
-                    chend = true;
+                    startMatched = true;
                 }
             }
-            if ( ( ( Math.Round( Endstart, 1 ) == Math.Round( deltastartnext, 1 ) ) || ( Math.Round( Endstart, 1 ) == Math.Round( deltastart, 1 ) ) ) || ( ( Math.Round( Endstart, 1 ) == Math.Round( deltaendnextend, 1 ) ) || ( Math.Round( Endstart, 1 ) == Math.Round( deltaend, 1 ) ) ) )
+            if ( ( ( Math.Round( endAngle, 1 ) == Math.Round( deltastartnext, 1 ) ) || ( Math.Round( endAngle, 1 ) == Math.Round( deltastart, 1 ) ) ) || ( ( Math.Round( endAngle, 1 ) == Math.Round( deltaendnextend, 1 ) ) || ( Math.Round( endAngle, 1 ) == Math.Round( deltaend, 1 ) ) ) )
             {
-                if ( Endstart != 360f )
+                if ( endAngle != 360f )
                 {
-                    ch = true;
+                    endMatched = true;
                 }
             }
 
-            if ( !ch || !chend )
+            if ( !endMatched || !startMatched )
             {
                 double sa;
                 double ea;
@@ -379,19 +375,19 @@ namespace WorkWithXRIO
                 // full circle 0..360.
                 if ( Figures.Length > 1 )
                 {
-                    this.AngleOptimizeFinder(Figures[j], deltastart, deltaend, deltastartnext, deltaendnextend, EndAngle, Endstart, out sa, out ea);
+                    this.AngleOptimizeFinder(Figures[j], deltastart, deltaend, deltastartnext, deltaendnextend, startAngle, endAngle, out sa, out ea);
                 }
                 else
                 {
                     sa = 0;
                     ea = 360;
                 }
-                EndAngle = sa;
-                Endstart = ea;
+                startAngle = sa;
+                endAngle = ea;
             }
 
-            Figures[j].EndAngle = (float)Endstart;
-            Figures[j].StartAngle = (float)EndAngle;
+            Figures[j].EndAngle = (float)endAngle;
+            Figures[j].StartAngle = (float)startAngle;
         }
 
         /// <summary>
@@ -422,38 +418,38 @@ namespace WorkWithXRIO
                 ea2 = swap2;
             }
 
-            duga _1 = new duga();
-            _1.start = sa1;
-            _1.end = sa2;
-            dugi.Add(_1);
-            _1 = new duga();
-            _1.start = sa1;
-            _1.end = ea2;
-            dugi.Add(_1);
-            _1 = new duga();
-            _1.start = sa2;
-            _1.end = sa1;
-            dugi.Add(_1);
-            _1 = new duga();
-            _1.start = sa2;
-            _1.end = ea1;
-            dugi.Add(_1);
-            _1 = new duga();
-            _1.start = ea2;
-            _1.end = sa1;
-            dugi.Add(_1);
-            _1 = new duga();
-            _1.start = ea2;
-            _1.end = ea1;
-            dugi.Add(_1);
-            _1 = new duga();
-            _1.start = ea1;
-            _1.end = sa2;
-            dugi.Add(_1);
-            _1 = new duga();
-            _1.start = ea1;
-            _1.end = ea2;
-            dugi.Add(_1);
+            duga candidate = new duga();
+            candidate.start = sa1;
+            candidate.end = sa2;
+            dugi.Add(candidate);
+            candidate = new duga();
+            candidate.start = sa1;
+            candidate.end = ea2;
+            dugi.Add(candidate);
+            candidate = new duga();
+            candidate.start = sa2;
+            candidate.end = sa1;
+            dugi.Add(candidate);
+            candidate = new duga();
+            candidate.start = sa2;
+            candidate.end = ea1;
+            dugi.Add(candidate);
+            candidate = new duga();
+            candidate.start = ea2;
+            candidate.end = sa1;
+            dugi.Add(candidate);
+            candidate = new duga();
+            candidate.start = ea2;
+            candidate.end = ea1;
+            dugi.Add(candidate);
+            candidate = new duga();
+            candidate.start = ea1;
+            candidate.end = sa2;
+            dugi.Add(candidate);
+            candidate = new duga();
+            candidate.start = ea1;
+            candidate.end = ea2;
+            dugi.Add(candidate);
 
             for (int i = 0; i < dugi.Count; i++)
             {
@@ -466,10 +462,10 @@ namespace WorkWithXRIO
                 }
             }
 
-            double end_work = 0;
-            duga _dop = new duga();
-            _dop.start = StartAngle;
-            _dop.end = EndAngle;
+            double bestOverlap = 0;
+            duga currentArc = new duga();
+            currentArc.start = StartAngle;
+            currentArc.end = EndAngle;
             duga cc_res = new duga();
             double deltanalosh = 0;
 
@@ -478,7 +474,7 @@ namespace WorkWithXRIO
                 // duga is mutated through references here, so it is treated as a class. CmpDugs
                 // changes and returns the candidate itself, which means cc_res and i_outer are the
                 // same object and its start/end become normalised to 0..360.
-                cc_res = CmpDugs(i_outer, _dop);
+                cc_res = CmpDugs(i_outer, currentArc);
                 if (cc_res.start < cc_res.end)
                 {
                     i_outer.dugalen = cc_res.end - cc_res.start;
@@ -493,9 +489,9 @@ namespace WorkWithXRIO
                 // A candidate replaces the best so far if its overlap percentage is at least as
                 // high and its overlap is over half the best overlap, or if its overlap is larger
                 // and covers more than 80 % of its own length.
-                if (((cc_res.dlina_nalosh_percent >= deltanalosh) & (cc_res.reslen > (end_work / 2))) | ((cc_res.reslen > end_work) & (cc_res.reslen > (cc_res.dugalen * 0.8))))
+                if (((cc_res.dlina_nalosh_percent >= deltanalosh) & (cc_res.reslen > (bestOverlap / 2))) | ((cc_res.reslen > bestOverlap) & (cc_res.reslen > (cc_res.dugalen * 0.8))))
                 {
-                    end_work = cc_res.reslen;
+                    bestOverlap = cc_res.reslen;
                     deltanalosh = i_outer.dlina_nalosh_percent;
                     start_out = cc_res.start;
                     end_out = cc_res.end;
