@@ -10,10 +10,10 @@ namespace WorkWithXRIO
         {
             float x1 = 0, y1 = 0, r1 = 0, x = 0, k = 0, b = 0, m = 0, n = 0;
             double ugol1 = 0, ugol_begin = 0, ugol_end = 0;
-            float ugol_end1 = 0;
-            float ugol_end2 = 0;
-            float ugol_begin1 = 0;
-            float ugol_begin2 = 0;
+            float nextInnerIntercept = 0;
+            float nextOuterIntercept = 0;
+            float innerIntercept = 0;
+            float outerIntercept = 0;
             switch (Figure.NameOfFigure)
             {
                 case "GENERICSHAPE":
@@ -50,8 +50,8 @@ namespace WorkWithXRIO
                             if (ugol_end < ugol_begin) ugol_end += 360;
                             // The point count is the arc span divided by 5 and rounded: a 90° span
                             // gives 18 points, and a span under 2.5° gives 0. With 0 points
-                            // nothing is spliced in, the slot keeps bLineOrArc set, and line 86
-                            // skips it.
+                            // nothing is spliced in, the slot keeps bLineOrArc set, and the
+                            // bLineOrArc check below skips it.
                             Coordinats[] arc = new Coordinats[(int)Math.Round(Math.Abs(ugol_end - ugol_begin) / 5, 0)];
                             float centerX, centerY;
                             if (Figure.Info[i].bPolar)
@@ -208,8 +208,8 @@ namespace WorkWithXRIO
                             // Корректировка угла
                             int znak;
                             // znak is +1 when the segment runs right to left and −1 otherwise. It
-                            // decides which side of the line counts as inner (ugol_begin1) and
-                            // which as outer (ugol_begin2).
+                            // decides which side of the line counts as inner (innerIntercept) and
+                            // which as outer (outerIntercept).
                             if (Figure.Info[i].begX > Figure.Info[i].endX)
                             {
                                 znak = 1;
@@ -227,13 +227,13 @@ namespace WorkWithXRIO
                             if ((Figure.Info[i].Angle == 0) || (Figure.Info[i].Angle == 180) || (Figure.Info[i].Angle == -180))
                             {
                                 // A horizontal line is shifted by exactly delta, since cos is ±1.
-                                ugol_begin2 = b - znak * (float)Figure.delta;
-                                ugol_begin1 = b + znak * (float)Figure.delta;
+                                outerIntercept = b - znak * (float)Figure.delta;
+                                innerIntercept = b + znak * (float)Figure.delta;
                             }
                             else
                             {
-                                ugol_begin1 = b + (znak * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[i].Angle) * Math.PI / 180))));
-                                ugol_begin2 = b - (znak * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[i].Angle) * Math.PI / 180))));
+                                innerIntercept = b + (znak * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[i].Angle) * Math.PI / 180))));
+                                outerIntercept = b - (znak * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[i].Angle) * Math.PI / 180))));
                             }
 
                         }
@@ -266,13 +266,13 @@ namespace WorkWithXRIO
                                 //Приращение ординаты точки 
                                 if ((Figure.Info[(i + 1) % Figure.Info.Length].Angle == 0) || (Figure.Info[(i + 1) % Figure.Info.Length].Angle == 180) || (Figure.Info[(i + 1) % Figure.Info.Length].Angle == -180))
                                 {
-                                    ugol_end2 = n - znak * (float)Figure.delta;
-                                    ugol_end1 = n + znak * (float)Figure.delta;
+                                    nextOuterIntercept = n - znak * (float)Figure.delta;
+                                    nextInnerIntercept = n + znak * (float)Figure.delta;
                                 }
                                 else
                                 {
-                                    ugol_end1 = n + (znak) * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[(i + 1) % Figure.Info.Length].Angle) * Math.PI / 180)));
-                                    ugol_end2 = n - (znak) * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[(i + 1) % Figure.Info.Length].Angle) * Math.PI / 180)));
+                                    nextInnerIntercept = n + (znak) * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[(i + 1) % Figure.Info.Length].Angle) * Math.PI / 180)));
+                                    nextOuterIntercept = n - (znak) * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[(i + 1) % Figure.Info.Length].Angle) * Math.PI / 180)));
                                 }
 
                                 // This segment is vertical. Its inner and outer x move by delta to
@@ -282,9 +282,9 @@ namespace WorkWithXRIO
                                 else znak = -1;
 
                                 Figure.Info[i].endXin = Figure.Info[(i + 1) % Figure.Info.Length].begXin = Figure.Info[i].begX + znak * (float)Figure.delta;
-                                Figure.Info[i].endYin = Figure.Info[(i + 1) % Figure.Info.Length].begYin = m * Figure.Info[i].begXin + ugol_end1;
+                                Figure.Info[i].endYin = Figure.Info[(i + 1) % Figure.Info.Length].begYin = m * Figure.Info[i].begXin + nextInnerIntercept;
                                 Figure.Info[i].endXout = Figure.Info[(i + 1) % Figure.Info.Length].begXout = Figure.Info[i].begX - znak * (float)Figure.delta;
-                                Figure.Info[i].endYout = Figure.Info[(i + 1) % Figure.Info.Length].begYout = m * Figure.Info[i].begXout + ugol_end2;
+                                Figure.Info[i].endYout = Figure.Info[(i + 1) % Figure.Info.Length].begYout = m * Figure.Info[i].begXout + nextOuterIntercept;
 
                             }
                         }
@@ -309,21 +309,21 @@ namespace WorkWithXRIO
                                         Figure.Info[(i + 1) % Figure.Info.Length].Angle += 0.0001f;
                                     if ((Figure.Info[(i + 1) % Figure.Info.Length].Angle == 0) || (Figure.Info[(i + 1) % Figure.Info.Length].Angle == 180) || (Figure.Info[(i + 1) % Figure.Info.Length].Angle == -180))
                                     {
-                                        ugol_end2 = n - znak * (float)Figure.delta;
-                                        ugol_end1 = n + znak * (float)Figure.delta;
+                                        nextOuterIntercept = n - znak * (float)Figure.delta;
+                                        nextInnerIntercept = n + znak * (float)Figure.delta;
                                     }
                                     else
                                     {
-                                        ugol_end1 = n + znak * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[(i + 1) % Figure.Info.Length].Angle) * Math.PI / 180)));
-                                        ugol_end2 = n - znak * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[(i + 1) % Figure.Info.Length].Angle) * Math.PI / 180)));
+                                        nextInnerIntercept = n + znak * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[(i + 1) % Figure.Info.Length].Angle) * Math.PI / 180)));
+                                        nextOuterIntercept = n - znak * Math.Abs((float)(Figure.delta / Math.Cos((Figure.Info[(i + 1) % Figure.Info.Length].Angle) * Math.PI / 180)));
                                     }
                                     // The inner corner is where the two shifted lines meet, at x =
                                     // (n' − b') / (k − m). The outer corner uses the other pair of
                                     // intercepts.
-                                    Figure.Info[i].endXin = Figure.Info[(i + 1) % Figure.Info.Length].begXin = (ugol_end1 - ugol_begin1) / (k - m);
-                                    Figure.Info[i].endYin = Figure.Info[(i + 1) % Figure.Info.Length].begYin = m * (((ugol_end1 - ugol_begin1) / (k - m))) + ugol_end1;
-                                    Figure.Info[i].endXout = Figure.Info[(i + 1) % Figure.Info.Length].begXout = (ugol_end2 - ugol_begin2) / (k - m);
-                                    Figure.Info[i].endYout = Figure.Info[(i + 1) % Figure.Info.Length].begYout = m * (((ugol_end2 - ugol_begin2) / (k - m))) + ugol_end2;
+                                    Figure.Info[i].endXin = Figure.Info[(i + 1) % Figure.Info.Length].begXin = (nextInnerIntercept - innerIntercept) / (k - m);
+                                    Figure.Info[i].endYin = Figure.Info[(i + 1) % Figure.Info.Length].begYin = m * (((nextInnerIntercept - innerIntercept) / (k - m))) + nextInnerIntercept;
+                                    Figure.Info[i].endXout = Figure.Info[(i + 1) % Figure.Info.Length].begXout = (nextOuterIntercept - outerIntercept) / (k - m);
+                                    Figure.Info[i].endYout = Figure.Info[(i + 1) % Figure.Info.Length].begYout = m * (((nextOuterIntercept - outerIntercept) / (k - m))) + nextOuterIntercept;
                                 }
                             }
                             else
@@ -341,7 +341,7 @@ namespace WorkWithXRIO
                                     Figure.Info[(i + 1) % Figure.Info.Length].begXin = Figure.Info[(i + 1) % Figure.Info.Length].begX + (float)Figure.delta;
                                 }
                                 Figure.Info[i].endXin = Figure.Info[(i + 1) % Figure.Info.Length].begXin;
-                                Figure.Info[i].endYin = Figure.Info[(i + 1) % Figure.Info.Length].begYin = k * Figure.Info[(i + 1) % Figure.Info.Length].begXin + ugol_begin1;
+                                Figure.Info[i].endYin = Figure.Info[(i + 1) % Figure.Info.Length].begYin = k * Figure.Info[(i + 1) % Figure.Info.Length].begXin + innerIntercept;
 
                                 if (Figure.Info[(i + 1) % Figure.Info.Length].begY > Figure.Info[(i + 1) % Figure.Info.Length].endY)
                                 {
@@ -352,7 +352,7 @@ namespace WorkWithXRIO
                                     Figure.Info[(i + 1) % Figure.Info.Length].begXout = Figure.Info[(i + 1) % Figure.Info.Length].begX - (float)Figure.delta;
                                 }
                                 Figure.Info[i].endXout = Figure.Info[(i + 1) % Figure.Info.Length].begXout;
-                                Figure.Info[i].endYout = Figure.Info[(i + 1) % Figure.Info.Length].begYout = k * Figure.Info[(i + 1) % Figure.Info.Length].begXout + ugol_begin2;
+                                Figure.Info[i].endYout = Figure.Info[(i + 1) % Figure.Info.Length].begYout = k * Figure.Info[(i + 1) % Figure.Info.Length].begXout + outerIntercept;
                             }
                     }
                     break;
@@ -379,7 +379,7 @@ namespace WorkWithXRIO
                     x1 -= r1;
                     y1 += r1;
                     // 72 points at 5° steps cover the full 360°.
-                    Figure.Info = new WorkWithXRIO.Coordinats[72];
+                    Figure.Info = new Coordinats[72];
                     Figure.delta = x;
                     Figure.Info[0].ArchX = x1;
                     Figure.Info[0].ArchY = y1;
@@ -393,8 +393,8 @@ namespace WorkWithXRIO
                     // r)·cos θ. For reach 10 and offset 2 that is 4 units, which is (reach −
                     // offset)/2. y1 is stored negated, which is why −y1 is used when building
                     // points.
-                    x1 = -(float)Convert.ToDouble(Math.Cos((ugol1) / (180 / Math.PI)) * (offset - r1));
-                    y1 = (float)Convert.ToDouble(Math.Sin((ugol1) / (180 / Math.PI)) * (offset - r1));
+                    x1 = -(float)(Math.Cos((ugol1) / (180 / Math.PI)) * (offset - r1));
+                    y1 = (float)(Math.Sin((ugol1) / (180 / Math.PI)) * (offset - r1));
                     float radius = Figure.Info[0].ArchR;
 
                     for (int i = 0, j = 0; i < 360; i += 5, j++)
@@ -432,35 +432,35 @@ namespace WorkWithXRIO
                     ugol1 = Figure.Info[0].Angle;
                     // The sum begX + begY is the lens length L along the axis. When bPolar is
                     // false, the Radius field is a ratio and is scaled by L to get the width w.
-                    float deltaFigeur = x1 + y1;
+                    float lensLength = x1 + y1;
                     if (Figure.Info[0].bPolar == false)
-                        r1 = r1 * deltaFigeur;
+                        r1 = r1 * lensLength;
                     // d is the radius of a circle through a chord of length L whose arc bulges w/2
                     // from it: d = (L² + w²)/(4w). For L = 10 and w = 4, d = 7.25.
-                    float d = (float)((deltaFigeur * deltaFigeur + r1 * r1) / (4 * r1));//радиус объекта
-                    // XX and YY are the midpoint of the lens axis, taken at L/2 − begY along the
+                    float d = (float)((lensLength * lensLength + r1 * r1) / (4 * r1));//радиус объекта
+                    // midX and midY are the midpoint of the lens axis, taken at L/2 − begY along the
                     // angle.
-                    float XX = (float)((deltaFigeur / 2 - y1) * Math.Cos(ugol1 * Math.PI / 180));
-                    float YY = (float)((deltaFigeur / 2 - y1) * Math.Sin(ugol1 * Math.PI / 180));
+                    float midX = (float)((lensLength / 2 - y1) * Math.Cos(ugol1 * Math.PI / 180));
+                    float midY = (float)((lensLength / 2 - y1) * Math.Sin(ugol1 * Math.PI / 180));
                     // When w < L, each arc's centre lies d − w/2 from the midpoint on the far side
                     // of the axis, giving a lens. With the numbers above that distance is 5.25.
                     // Half the arc span is acos((d − w/2)/d), and angles here are in radians.
-                    if (r1 < deltaFigeur)
+                    if (r1 < lensLength)
                     {
-                        x1 = XX - (d - r1 / 2) * (float)Math.Cos((90 - ugol1) * Math.PI / 180);
-                        y1 = YY + (d - r1 / 2) * (float)Math.Sin((90 - ugol1) * Math.PI / 180);
-                        k = (float)(Math.Sqrt((x1 - XX) * (x1 - XX) + (y1 - YY) * (y1 - YY)));
+                        x1 = midX - (d - r1 / 2) * (float)Math.Cos((90 - ugol1) * Math.PI / 180);
+                        y1 = midY + (d - r1 / 2) * (float)Math.Sin((90 - ugol1) * Math.PI / 180);
+                        k = (float)(Math.Sqrt((x1 - midX) * (x1 - midX) + (y1 - midY) * (y1 - midY)));
                         ugol_begin = Math.Acos(k / d);
                         ugol_end = ugol_begin * 2;
                         ugol_begin = ((90 - ugol1) * Math.PI / 180) - ugol_begin;
                     }
                     // When w > L, the centre lies on the near side and the arc takes the larger
                     // sweep, 2π minus twice the half-angle, giving a tomato shape.
-                    if (r1 > deltaFigeur)
+                    if (r1 > lensLength)
                     {
-                        x1 = XX + (d - r1 / 2) * (float)Math.Cos((90 - ugol1) * Math.PI / 180);
-                        y1 = YY - (d - r1 / 2) * (float)Math.Sin((90 - ugol1) * Math.PI / 180);
-                        k = (float)(Math.Sqrt((x1 - XX) * (x1 - XX) + (y1 - YY) * (y1 - YY)));
+                        x1 = midX + (d - r1 / 2) * (float)Math.Cos((90 - ugol1) * Math.PI / 180);
+                        y1 = midY - (d - r1 / 2) * (float)Math.Sin((90 - ugol1) * Math.PI / 180);
+                        k = (float)(Math.Sqrt((x1 - midX) * (x1 - midX) + (y1 - midY) * (y1 - midY)));
                         ugol_begin = Math.Acos(k / d);
                         ugol_end = ugol_begin * 2;
                         ugol_begin = ((90 - ugol1) * Math.PI / 180) - ugol_begin + ugol_end;
@@ -469,11 +469,11 @@ namespace WorkWithXRIO
                     }
                     // When w == L, the shape is a full circle of radius L/2 centred on the
                     // midpoint.
-                    if (r1 == deltaFigeur) //<кружок
+                    if (r1 == lensLength) //<кружок
                     {
                         d = r1 / 2;
-                        x1 = XX;
-                        y1 = YY;
+                        x1 = midX;
+                        y1 = midY;
                         ugol_begin = 0;
                         ugol_end = Math.PI * 2;
                     }
@@ -492,31 +492,31 @@ namespace WorkWithXRIO
                     // The second arc mirrors the first across the axis: its centre is on the
                     // opposite side, and its start angle is turned by π. It is stored in endX/endY
                     // and StartAngle_/EndAngle_.
-                    if (r1 < deltaFigeur)
+                    if (r1 < lensLength)
                     {
-                        x1 = XX + (d - r1 / 2) * (float)Math.Cos((90 - ugol1) * Math.PI / 180);
-                        y1 = YY - (d - r1 / 2) * (float)Math.Sin((90 - ugol1) * Math.PI / 180);
-                        k = (float)(Math.Sqrt((x1 - XX) * (x1 - XX) + (y1 - YY) * (y1 - YY)));
+                        x1 = midX + (d - r1 / 2) * (float)Math.Cos((90 - ugol1) * Math.PI / 180);
+                        y1 = midY - (d - r1 / 2) * (float)Math.Sin((90 - ugol1) * Math.PI / 180);
+                        k = (float)(Math.Sqrt((x1 - midX) * (x1 - midX) + (y1 - midY) * (y1 - midY)));
                         ugol_begin = Math.Acos(k / d);
                         ugol_end = ugol_begin * 2;
                         ugol_begin = Math.PI + ((90 - ugol1) * Math.PI / 180) - ugol_begin;
                     }
-                    if (r1 > deltaFigeur)
+                    if (r1 > lensLength)
                     {
-                        x1 = XX - (d - r1 / 2) * (float)Math.Cos((90 - ugol1) * Math.PI / 180);
-                        y1 = YY + (d - r1 / 2) * (float)Math.Sin((90 - ugol1) * Math.PI / 180);
-                        k = (float)(Math.Sqrt((x1 - XX) * (x1 - XX) + (y1 - YY) * (y1 - YY)));
+                        x1 = midX - (d - r1 / 2) * (float)Math.Cos((90 - ugol1) * Math.PI / 180);
+                        y1 = midY + (d - r1 / 2) * (float)Math.Sin((90 - ugol1) * Math.PI / 180);
+                        k = (float)(Math.Sqrt((x1 - midX) * (x1 - midX) + (y1 - midY) * (y1 - midY)));
                         ugol_begin = Math.Acos(k / d);
                         ugol_end = ugol_begin * 2;
                         ugol_begin = Math.PI + ((90 - ugol1) * Math.PI / 180) - ugol_begin + ugol_end;
                         ugol_end = Math.PI * 2 - ugol_end;
 
                     }
-                    if (r1 == deltaFigeur) //<кружок
+                    if (r1 == lensLength) //<кружок
                     {
                         d = r1 / 2;
-                        x1 = XX;
-                        y1 = YY;
+                        x1 = midX;
+                        y1 = midY;
                         ugol_begin = 0;
                         ugol_end = Math.PI * 2;
                     }
@@ -530,10 +530,10 @@ namespace WorkWithXRIO
 
                     // Point 0 is taken from the clone, because Info is replaced by 72 fresh
                     // points next, and point 0's computed arc data has to be kept.
-                    FigureInfo button3_Click3_FigureClone = (FigureInfo)Figure.Clone();
+                    FigureInfo figureClone = (FigureInfo)Figure.Clone();
 
-                    Figure.Info = new WorkWithXRIO.Coordinats[72];
-                    Figure.Info[0] = button3_Click3_FigureClone.Info[0];
+                    Figure.Info = new Coordinats[72];
+                    Figure.Info[0] = figureClone.Info[0];
 
 
                     float rW = 0, rH = 0;
@@ -543,8 +543,7 @@ namespace WorkWithXRIO
                     rW = (Figure.Info[0].ArchAvzone + Figure.Info[0].Archoffset) / 2;
                     rH = r1 / 2;
                     Figure.delta = x;
-                    float ugol = 0;
-                    ugol = Figure.Info[0].ArchAngle;
+                    float ugol = Figure.Info[0].ArchAngle;
 
 
                     // The ellipse centre lies (reach − offset)/2 along the angle, rotated by
@@ -563,30 +562,22 @@ namespace WorkWithXRIO
                             PM.X = (float)(rW + x) * (float)Math.Cos(i * ((float)Math.PI / 180));
                             PM.Y = (float)(rH + x) * (float)Math.Sin(i * ((float)Math.PI / 180));
 
-                            PointF P = new PointF();
-                            P.X = PM.X;
-                            P.Y = PM.Y;
-                            Figure.Info[j].begXin = x1 + P.X * (float)Math.Cos(-ugol * ((float)Math.PI / 180)) + P.Y * (float)Math.Sin(-ugol * ((float)Math.PI / 180));
-                            Figure.Info[j].begYin = -y1 + P.X * -(float)Math.Sin(-ugol * ((float)Math.PI / 180)) + P.Y * (float)Math.Cos(-ugol * ((float)Math.PI / 180));
+                            Figure.Info[j].begXin = x1 + PM.X * (float)Math.Cos(-ugol * ((float)Math.PI / 180)) + PM.Y * (float)Math.Sin(-ugol * ((float)Math.PI / 180));
+                            Figure.Info[j].begYin = -y1 + PM.X * -(float)Math.Sin(-ugol * ((float)Math.PI / 180)) + PM.Y * (float)Math.Cos(-ugol * ((float)Math.PI / 180));
 
                             // The reduced ellipse in begXout/begYout collapses an axis to zero
                             // when delta exceeds that semi-axis, so that axis never goes negative.
                             PM.X = (x <= rW) ? (float)(rW - x) * (float)Math.Cos(i * ((float)Math.PI / 180)) : 0;
                             PM.Y = (x <= rH) ? (float)(rH - x) * (float)Math.Sin(i * ((float)Math.PI / 180)) : 0;
-                            P.X = PM.X;
-                            P.Y = PM.Y;
 
-                            Figure.Info[j].begXout = x1 + P.X * (float)Math.Cos(-ugol * ((float)Math.PI / 180)) + P.Y * (float)Math.Sin(-ugol * ((float)Math.PI / 180));
-                            Figure.Info[j].begYout = -y1 + P.X * -(float)Math.Sin(-ugol * ((float)Math.PI / 180)) + P.Y * (float)Math.Cos(-ugol * ((float)Math.PI / 180));
+                            Figure.Info[j].begXout = x1 + PM.X * (float)Math.Cos(-ugol * ((float)Math.PI / 180)) + PM.Y * (float)Math.Sin(-ugol * ((float)Math.PI / 180));
+                            Figure.Info[j].begYout = -y1 + PM.X * -(float)Math.Sin(-ugol * ((float)Math.PI / 180)) + PM.Y * (float)Math.Cos(-ugol * ((float)Math.PI / 180));
 
                             PM = new PointF();
                             PM.X = (float)rW * (float)Math.Cos(i * ((float)Math.PI / 180));
                             PM.Y = (float)rH * (float)Math.Sin(i * ((float)Math.PI / 180));
-                            P = new PointF();
-                            P.X = PM.X;
-                            P.Y = PM.Y;
-                            Figure.Info[j].begX = x1 + P.X * (float)Math.Cos(-ugol * ((float)Math.PI / 180)) + P.Y * (float)Math.Sin(-ugol * ((float)Math.PI / 180));
-                            Figure.Info[j].begY = -y1 + P.X * -(float)Math.Sin(-ugol * ((float)Math.PI / 180)) + P.Y * (float)Math.Cos(-ugol * ((float)Math.PI / 180));
+                            Figure.Info[j].begX = x1 + PM.X * (float)Math.Cos(-ugol * ((float)Math.PI / 180)) + PM.Y * (float)Math.Sin(-ugol * ((float)Math.PI / 180));
+                            Figure.Info[j].begY = -y1 + PM.X * -(float)Math.Sin(-ugol * ((float)Math.PI / 180)) + PM.Y * (float)Math.Cos(-ugol * ((float)Math.PI / 180));
 
                         }
                     }
