@@ -102,8 +102,8 @@ namespace WorkWithXRIO
                                     Prov = OtrezokMeshdu(k, b, IntersectionPoint, b_M_V, ZoneData.FI[i].delta);
                                     PointF IsxPer = new PointF(ZoneData.FI[i].Info[h].begX, ZoneData.FI[i].Info[h].begY);
                                     PointF IskPer = new PointF(ZoneData.FI[i].Info[h].endX, ZoneData.FI[i].Info[h].endY);
-                                    double[] koef_IsxIskPerehskaut = PointsToLine(IsxPer, IskPer);
-                                    double k_perehvat = koef_IsxIskPerehskaut[0]; double b_perehvat = koef_IsxIskPerehskaut[1];
+                                    double[] koef_IsxIskPerehvat = PointsToLine(IsxPer, IskPer);
+                                    double k_perehvat = koef_IsxIskPerehvat[0]; double b_perehvat = koef_IsxIskPerehvat[1];
                                     // This is the distance from the end of j's out offset to the
                                     // base line of h. Below Math.Round(delta, 4), that end is
                                     // treated as lying on h.
@@ -266,8 +266,8 @@ namespace WorkWithXRIO
                                     Prov = OtrezokMeshdu(k, b, IntersectionPoint, b_M_V, ZoneData.FI[i].delta);
                                     PointF IsxPer = new PointF(ZoneData.FI[i].Info[h].begX, ZoneData.FI[i].Info[h].begY);
                                     PointF IskPer = new PointF(ZoneData.FI[i].Info[h].endX, ZoneData.FI[i].Info[h].endY);
-                                    double[] koef_IsxIskPerehskaut = PointsToLine(IsxPer, IskPer);
-                                    double k_perehvat = koef_IsxIskPerehskaut[0]; double b_perehvat = koef_IsxIskPerehskaut[1];
+                                    double[] koef_IsxIskPerehvat = PointsToLine(IsxPer, IskPer);
+                                    double k_perehvat = koef_IsxIskPerehvat[0]; double b_perehvat = koef_IsxIskPerehvat[1];
                                     double RasstFromToPerehvat = RasstLineToPoint(ZoneData.FI[i].Info[j].endXin, ZoneData.FI[i].Info[j].endYin, k_perehvat, b_perehvat);
 
                                     PointF IsxMeshMine = new PointF(ZoneData.FI[i].Info[j].begX, ZoneData.FI[i].Info[j].begY);
@@ -412,14 +412,14 @@ namespace WorkWithXRIO
                 {
                     // 999999 is a start value for the running minimum below. Any real distance
                     // replaces it.
-                    double ix1 = 999999;
-                    double iy1 = 999999;
+                    double minRasstBegOut = 999999;
+                    double minRasstEndOut = 999999;
                     bool ib = false;
                     bool ie = false;
                     for (int j = 0; j < ZoneData.FI[i].Info.Length; j++)
                     {
-                        ix1 = 999999;
-                        iy1 = 999999;
+                        minRasstBegOut = 999999;
+                        minRasstEndOut = 999999;
 
                         ib = false; ie = false;
                         for (int h = 0; h < ZoneData.FI[i].Info.Length; h++)
@@ -431,19 +431,19 @@ namespace WorkWithXRIO
                                 PointF EndVnitri = new PointF(ZoneData.FI[i].Info[h].endX, ZoneData.FI[i].Info[h].endY);
                                 PointF EndOut = new PointF(ZoneData.FI[i].Info[j].endXout, ZoneData.FI[i].Info[j].endYout);
                                 double MinPoint2BegOut = MinRasstPoint2Otr(BegOut, BegVnitri, EndVnitri);
-                                ix1 = Math.Min(MinPoint2BegOut, ix1);
+                                minRasstBegOut = Math.Min(MinPoint2BegOut, minRasstBegOut);
                                 MinPoint2BegOut = MinRasstPoint2Otr(EndOut, BegVnitri, EndVnitri);
-                                iy1 = Math.Min(MinPoint2BegOut, iy1);
+                                minRasstEndOut = Math.Min(MinPoint2BegOut, minRasstEndOut);
                             }
                         }
                         // A distance counts as "inside" only if it is below delta and more than
                         // about 0.0005 away from it after rounding to 3 places. For delta=1,
-                        // ix1=0.9996 gives Math.Round(-0.0004,3)=0, so it is not flagged.
-                        if (ix1 < ZoneData.FI[i].delta && Math.Round(ix1 - ZoneData.FI[i].delta, 3) != 0)
+                        // minRasstBegOut=0.9996 gives Math.Round(-0.0004,3)=0, so it is not flagged.
+                        if (minRasstBegOut < ZoneData.FI[i].delta && Math.Round(minRasstBegOut - ZoneData.FI[i].delta, 3) != 0)
                         {
                             ib = true;
                         }
-                        if (iy1 < ZoneData.FI[i].delta && Math.Round(iy1 - ZoneData.FI[i].delta, 3) != 0)
+                        if (minRasstEndOut < ZoneData.FI[i].delta && Math.Round(minRasstEndOut - ZoneData.FI[i].delta, 3) != 0)
                         {
 
                             ie = true;
@@ -473,9 +473,9 @@ namespace WorkWithXRIO
                     if (NeOptimalUgolsMeti.Count == OldIndexes.Count)
                     {
                         OldIndexes_match = true;
-                        for (int lol = 0; lol < NeOptimalUgolsMeti.Count; lol++)
+                        for (int n = 0; n < NeOptimalUgolsMeti.Count; n++)
                         {
-                            if (NeOptimalUgolsMeti[lol] != OldIndexes[lol]) OldIndexes_match = false;
+                            if (NeOptimalUgolsMeti[n] != OldIndexes[n]) OldIndexes_match = false;
                         }
                     }
                     //вторая проверка
@@ -583,29 +583,29 @@ namespace WorkWithXRIO
                 // This first list is a placeholder that is never filled and is removed after
                 // grouping. Because of it, the first index always opens a new group.
                 DelMeti.Add(new List<int>());
-                int OpMa = 0;
+                int groupIndex = 0;
 
                 //Если в одном из массивов есть один из индексов +1-1 от рассматриваемого элемента, добавляем весь массив при пересечении.
 
                 foreach (int ix in Group_Elements)
                 {
-                    int pr1 = ix - 1;
-                    int pr2 = ix + 1;
+                    int prevIndex = ix - 1;
+                    int nextIndex = ix + 1;
                     // Only the group being built is checked. An index that touches an earlier
                     // group starts a new one.
-                    if (DelMeti[OpMa].Contains(pr1) || DelMeti[OpMa].Contains(pr2))
+                    if (DelMeti[groupIndex].Contains(prevIndex) || DelMeti[groupIndex].Contains(nextIndex))
                     {
-                        if (!DelMeti[OpMa].Contains(ix))
+                        if (!DelMeti[groupIndex].Contains(ix))
                         {
-                            DelMeti[OpMa].Add(ix);
+                            DelMeti[groupIndex].Add(ix);
                         }
                     }
                     else
                     {
-                        OpMa +=1;
+                        groupIndex +=1;
                         DelMeti.Add(new List<int>());
-                        if (!DelMeti[OpMa].Contains(ix))
-                            DelMeti[OpMa].Add(ix);
+                        if (!DelMeti[groupIndex].Contains(ix))
+                            DelMeti[groupIndex].Add(ix);
                     }
                 }
                 DelMeti.RemoveAt(0);
@@ -639,13 +639,13 @@ namespace WorkWithXRIO
         {
             for (int j = 0; j < ZoneData.FI[i].Info.Length; j++)
             {
-                int k_ele = (j + 1) % ZoneData.FI[i].Info.Length;
-                double x_if = DataPlusIndexToLinesToUgol(ZoneData.FI[i].Info, j, k_ele, in_out);
-                double x_koc = DataPlusIndexToLinesToUgol(ZoneData.FI[i].Info, j, k_ele, "kontur");
-                if (!CmpUgols(x_if, x_koc))
+                int k_elem = (j + 1) % ZoneData.FI[i].Info.Length;
+                double ugolOffset = DataPlusIndexToLinesToUgol(ZoneData.FI[i].Info, j, k_elem, in_out);
+                double ugolKontur = DataPlusIndexToLinesToUgol(ZoneData.FI[i].Info, j, k_elem, "kontur");
+                if (!CmpUgols(ugolOffset, ugolKontur))
                 {
                     if (!UgolRaznii.Contains(j)) UgolRaznii.Add(j);
-                    if (!UgolRaznii.Contains(k_ele)) UgolRaznii.Add(k_ele);
+                    if (!UgolRaznii.Contains(k_elem)) UgolRaznii.Add(k_elem);
                 }
             }
         }
@@ -655,14 +655,14 @@ namespace WorkWithXRIO
         /// Splits the list into runs of ring neighbours. Each run is then joined on the point where
         /// its first and last inner lines meet.
         /// </summary>
-        private void DelMetkaIndex(List<int> listiks, int i, bool out_in)
+        private void DelMetkaIndex(List<int> indexes, int i, bool out_in)
         {
             List<List<int>> IndexGroup = new List<List<int>>();
             IndexGroup.Add(new List<int>());
             int c = 0;
             //Разделение unform block на группы
 
-            foreach(int g in listiks)
+            foreach(int g in indexes)
             {
                 int h1 = g - 1;
                 // Element 0's predecessor is the last element, so runs may wrap through index 0.
@@ -690,18 +690,18 @@ namespace WorkWithXRIO
             }
             foreach (List<int> group in IndexGroup)
             {
-                // mink and maxk are the first and last added, not the numeric minimum and maximum.
+                // firstIdx and lastIdx are the first and last added, not the numeric minimum and maximum.
                 // For a wrapping run such as 5, 0, 1 they are 5 and 1.
-                int mink = group[0];
-                int maxk = group[group.Count - 1];
+                int firstIdx = group[0];
+                int lastIdx = group[group.Count - 1];
                 PointF NovPoint = new PointF();
                 // The point always comes from the inner lines, whichever side out_in writes to.
-                NovPoint = SF.LineLinePeresechenieIn(ZoneData.FI[i].Info, mink, maxk);
+                NovPoint = SF.LineLinePeresechenieIn(ZoneData.FI[i].Info, firstIdx, lastIdx);
                 foreach (int ll in group)
                 {
                     // The first element keeps its start and ends at the new point, and the last
                     // element starts there. Elements in between shrink to that point.
-                    if (ll == mink)
+                    if (ll == firstIdx)
                     {
                         // out_in true writes the in fields and false writes the out fields.
                         if (out_in == true)
@@ -713,7 +713,7 @@ namespace WorkWithXRIO
                             this.ZoneData.FI[i].Info[ll].endXout = NovPoint.X; this.ZoneData.FI[i].Info[ll].endYout = NovPoint.Y;
                         }
                     }
-                    if (ll == maxk)
+                    if (ll == lastIdx)
                     {
                         if (out_in == true)
                         {
@@ -724,9 +724,9 @@ namespace WorkWithXRIO
                             this.ZoneData.FI[i].Info[ll].begXout = NovPoint.X; this.ZoneData.FI[i].Info[ll].begYout = NovPoint.Y;
                         }
                     }
-                    // A one-element group has mink equal to maxk, so both its start and end are
+                    // A one-element group has firstIdx equal to lastIdx, so both its start and end are
                     // set to the point.
-                    if (ll != mink && ll != maxk)
+                    if (ll != firstIdx && ll != lastIdx)
                     {
                         if (out_in == true)
                         {
