@@ -19,28 +19,27 @@ namespace WorkWithXRIO
         private void OpenXmlFile(string FileName)
         {
             // Начало чтения xml
-            XmlDocument xmlSettings = new XmlDocument();
-            xmlSettings.Load(FileName);
+            XmlDocument xmlZones = new XmlDocument();
+            xmlZones.Load(FileName);
 
-            if (xmlSettings != null)
+            if (xmlZones != null)
             {
-                DataXml itemReg = new DataXml();
-                itemReg = Deserialize(FileName);
+                DataXml dataXml = Deserialize(FileName);
                 DataXml.Zone zone = new DataXml.Zone();
                 // Подсчет количества зон
                 int countZones = 0;
-                foreach (XmlNode child in xmlSettings.SelectNodes("//Zones/Zone[Decart/ZonePoints/Point]"))
+                foreach (XmlNode child in xmlZones.SelectNodes("//Zones/Zone[Decart/ZonePoints/Point]"))
                 {
                     countZones++;
                 }
                 ZoneData = new ZoneInfo(countZones);
                 // Конец подсчета количества зон
                 int i = 0;
-                List<DataXml.Zone> zonesWithPoints = itemReg.Zones.Cast<DataXml.Zone>().Where(z => z.Decart.ZonePoints.Count > 0).ToList();
+                List<DataXml.Zone> zonesWithPoints = dataXml.Zones.Cast<DataXml.Zone>().Where(z => z.Decart.ZonePoints.Count > 0).ToList();
 
 
                 // Циклы забива точек и типа фигур зон
-                foreach (XmlNode child in xmlSettings.SelectNodes("//Zones/Zone[Decart/ZonePoints/Point]/Decart"))
+                foreach (XmlNode child in xmlZones.SelectNodes("//Zones/Zone[Decart/ZonePoints/Point]/Decart"))
                 {
                     int j = 0;
                     // Each Decart zone gets as many segments as it has ZonePoints children; a zone
@@ -121,7 +120,7 @@ namespace WorkWithXRIO
                 }
                 // The line angle is read from the second child of PROTECTEDOBJECT, second
                 // attribute; 75 is used when the text does not parse.
-                ZoneData.LineAngle = (float) ServiceFunctions.GetDouble(xmlSettings["DataXml"]["PROTECTEDOBJECT"].ChildNodes[1].Attributes[1].InnerText, 75);
+                ZoneData.LineAngle = (float) ServiceFunctions.GetDouble(xmlZones["DataXml"]["PROTECTEDOBJECT"].ChildNodes[1].Attributes[1].InnerText, 75);
 
                 // The order matters: tables are refilled from ZoneData, then the post-processing
                 // adds split points and tolerance bands before the chart is redrawn.
@@ -153,7 +152,7 @@ namespace WorkWithXRIO
                         for (int iA = 0; iA < ZoneData.FI[idFigure].Info.Length; iA++)
                         {
                             //берем искомую точку (0,0)
-                            PointF BonusPoint = new PointF(0, 0);
+                            PointF origin = new PointF(0, 0);
                             //берем очередную точку фигуры по оси
                             PointF start1 = new PointF(ZoneData.FI[idFigure].Info[iA].begX, ZoneData.FI[idFigure].Info[iA].begY);
                             PointF end1 = new PointF(ZoneData.FI[idFigure].Info[iA].endX, ZoneData.FI[idFigure].Info[iA].endY);
@@ -164,20 +163,20 @@ namespace WorkWithXRIO
 
                             {
                                 //вычисление минимального расстояния от точки (0,0) до отрезка (читай в обратном порядке)
-                                double minRasst = MinRasstPoint2Otr(BonusPoint, start1, end1);
+                                double minRasst = MinRasstPoint2Otr(origin, start1, end1);
                                 //вычисление расстояния от точки до конечной точки линии((0,0)-конец)
-                                double minRasst2 = RasstPoint2Point(BonusPoint, end1);
+                                double rasstToEnd = RasstPoint2Point(origin, end1);
 
                                 //вычисление расстояния от точки до начальной точки линии
 
-                                double minRasst3 = RasstPoint2Point(BonusPoint, start1);
+                                double rasstToStart = RasstPoint2Point(origin, start1);
 
                                 // An edge counts as passing through the origin when it lies within
                                 // 0.01 of it while both its ends are farther than 0.01, so a
                                 // vertex already at the origin is not split again.
                                 if ((minRasst < 0.01) &&
-                                    minRasst2 > 0.01 &&
-                                    minRasst3 > 0.01)
+                                    rasstToEnd > 0.01 &&
+                                    rasstToStart > 0.01)
                                 {
                                     // Two zero-length segments at the origin are inserted, with
                                     // angles 0.01 degree above and below the edge angle, so the
@@ -441,15 +440,14 @@ namespace WorkWithXRIO
                             ZoneData.FI[i].delta = Delta;
 
 
-                            // Чтобы фигура не была Generik Shape
+                            // Чтобы фигура не была GENERICSHAPE
                             ZoneData.FI[i].NameOfFigure = "MHOSHAPE";
                             break;
 
                         case "LENSTOMATOSHAPE":
                             // The same for a lens opened from xml, which has no arcs.
                             if (ZoneData.FI[i].Info[0].EndAngle == 0) goto case "GENERICSHAPE";
-                            Coordinats tempInfo = new Coordinats();
-                            tempInfo = ZoneData.FI[i].Info[0];
+                            Coordinats lensInfo = ZoneData.FI[i].Info[0];
                             float LSx = ZoneData.FI[i].Info[0].ArchX;
                             float LSy = ZoneData.FI[i].Info[0].ArchY;
                             float LEx = ZoneData.FI[i].Info[0].endX;
@@ -459,7 +457,7 @@ namespace WorkWithXRIO
                             // Stored angles are in radians; they are converted to degrees because
                             // both arcs are sampled one point per whole degree.
                             float angle = ZoneData.FI[i].Info[0].EndAngle * 180 / (float)Math.PI;
-                            float CheckAngle = angle;
+                            float arcAngle = angle;
                             float startangle = ZoneData.FI[i].Info[0].StartAngle * 180 / (float)Math.PI;
                             float startangle_ = ZoneData.FI[i].Info[0].StartAngle_ * 180 / (float)Math.PI;
                             int i3 = 1;
@@ -487,10 +485,10 @@ namespace WorkWithXRIO
                             }
 
                             // Slot 0 is kept free for the original parameters, which are restored
-                            // from tempInfo after the points are written into slots 1 and up.
+                            // from lensInfo after the points are written into slots 1 and up.
                             ZoneData.FI[i] = (FigureInfo)ZoneData.FI[i].Clone();
                             ZoneData.FI[i].Info = new Coordinats[az.OP[i].Points.Length + 1];
-                            angle = CheckAngle;
+                            angle = arcAngle;
                             float par3 = 360.00f - startangle - angle;
                             while (angle > 0)
                             {
@@ -504,7 +502,7 @@ namespace WorkWithXRIO
                                 angle -= 1;
                                 i3++;
                             }
-                            angle = CheckAngle;
+                            angle = arcAngle;
                             float par4 = 360.00f - startangle_ - angle;
                             while (angle > 0)
                             {
@@ -517,13 +515,13 @@ namespace WorkWithXRIO
                                 i3++;
                             }
 
-                            for (int j3 = 0; j3 < az.OP[i].Points.Length; j3++) // j == индекс точки зоны
+                            for (int j = 0; j < az.OP[i].Points.Length; j++) // j == индекс точки зоны
                             {
-                                ZoneData.FI[i].Info[(j3 + 1)].begX = az.OP[i].Points[j3].X;
-                                ZoneData.FI[i].Info[(j3 + 1)].begY = az.OP[i].Points[j3].Y;
+                                ZoneData.FI[i].Info[(j + 1)].begX = az.OP[i].Points[j].X;
+                                ZoneData.FI[i].Info[(j + 1)].begY = az.OP[i].Points[j].Y;
                             }
-                            ZoneData.FI[i].Info[0] = tempInfo;
-                            // Чтобы фигура не была Generik Shape
+                            ZoneData.FI[i].Info[0] = lensInfo;
+                            // Чтобы фигура не была GENERICSHAPE
                             ZoneData.FI[i].NameOfFigure = "LENSTOMATOSHAPE";
                             break;
 
@@ -772,9 +770,9 @@ namespace WorkWithXRIO
                 // FormClosed handler.
                 PaintForm.ShowDialog();
             }
-            catch (Exception message)
+            catch (Exception ex)
             {
-                MessageBox.Show(message.Message, "Ошибка", MessageBoxButtons.OK);
+                MessageBox.Show(ex.Message, "Ошибка", MessageBoxButtons.OK);
                 dbPanel2.Visible = true;
                 btnUnlockdbPanel2.Enabled = true;
             }
