@@ -32,7 +32,7 @@ namespace WorkWithXRIO
 
             if (pathlist.Count > 0)
             {
-                string lastBlock = pathlist.Last();
+                string parameterId = pathlist.Last();
                 pathlist.Remove(pathlist.Last());
 
                 XElement CurrentElement = DocumentRoot;
@@ -46,7 +46,7 @@ namespace WorkWithXRIO
 
                 // The last ID names a Parameter directly under the final block, not a Block, so it
                 // is removed from the walk above and matched here.
-                XElement Parameter = CurrentElement.Elements("Parameter").Where(a => a.Attribute("Id").Value == lastBlock).First();
+                XElement Parameter = CurrentElement.Elements("Parameter").Where(a => a.Attribute("Id").Value == parameterId).First();
                 val = Parameter.Element("Value").Value;
 
             }

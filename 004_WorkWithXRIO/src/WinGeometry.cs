@@ -47,11 +47,11 @@ namespace WorkWithXRIO
 
                         // The edge vector is used as a complex number only to get its direction;
                         // its length does not matter.
-                        Complex HalfAngleComplex = new Complex(point1.X - point0.X, point1.Y - point0.Y);
+                        Complex edgeVector = new Complex(point1.X - point0.X, point1.Y - point0.Y);
                      
                         // Phase is in radians in the range -pi to pi, so angles fall in -180 to
                         // 180 degrees; an edge from (0,0) to (0,1) gives 90.
-                        figure.AnglesList.Add(HalfAngleComplex.Phase * (180/Math.PI));
+                        figure.AnglesList.Add(edgeVector.Phase * (180/Math.PI));
                     }
 
                     

@@ -32,7 +32,7 @@ namespace WorkWithXRIO
         }
 
         //Вычислялка угла между отрезками - вариант для подсчета 'угла при вершине' по индексам фигур, при этом учитываем 'format', т.е. какие координаты сравнивать: контур, внутренние или внешние
-        public double DataPlusIndexToLinesToUgol(Coordinats[] Info, int firs, int second, string format)
+        public double DataPlusIndexToLinesToUgol(Coordinats[] Info, int first, int second, string format)
         {
             PointF point1, point2, point3;
             point1 = new PointF();
@@ -41,20 +41,20 @@ namespace WorkWithXRIO
             switch (format)
             {
                 case "kontur":
-                    point1 = new PointF(Info[firs].begX, Info[firs].begY);
-                    point2 = new PointF(Info[firs].endX, Info[firs].endY);
+                    point1 = new PointF(Info[first].begX, Info[first].begY);
+                    point2 = new PointF(Info[first].endX, Info[first].endY);
                     point3 = new PointF(Info[second].endX, Info[second].endY);
                     break;
                 // The "in" case reads the *out fields and the "out" case reads the *in fields, so
                 // the label and the field set are swapped.
                 case "in":
-                    point1 = new PointF(Info[firs].begXout, Info[firs].begYout);
-                    point2 = new PointF(Info[firs].endXout, Info[firs].endYout);
+                    point1 = new PointF(Info[first].begXout, Info[first].begYout);
+                    point2 = new PointF(Info[first].endXout, Info[first].endYout);
                     point3 = new PointF(Info[second].endXout, Info[second].endYout);
                     break;
                 case "out":
-                    point1 = new PointF(Info[firs].begXin, Info[firs].begYin);
-                    point2 = new PointF(Info[firs].endXin, Info[firs].endYin);
+                    point1 = new PointF(Info[first].begXin, Info[first].begYin);
+                    point2 = new PointF(Info[first].endXin, Info[first].endYin);
                     point3 = new PointF(Info[second].endXin, Info[second].endYin);
                     break;
             }
@@ -62,8 +62,8 @@ namespace WorkWithXRIO
             // (degrees times pi/180) gives the ray a direction and keeps the divisor non-zero.
             if (point1 == point2)
             {
-                point1.X += (float)Math.Cos((Info[firs].Angle * 0.017453292519943295));
-                point1.Y += (float)Math.Sin((Info[firs].Angle * 0.017453292519943295));
+                point1.X += (float)Math.Cos((Info[first].Angle * 0.017453292519943295));
+                point1.Y += (float)Math.Sin((Info[first].Angle * 0.017453292519943295));
             }
             if (point3 == point2)
             {
@@ -154,8 +154,7 @@ namespace WorkWithXRIO
         //Тупо решаются 2 уравнения
         public PointF IntersectionLineLine(double k1, double b1, double k2, double b2)
         {
-            PointF pototok;
-            pototok = new PointF();
+            PointF point = new PointF();
             // Equal slopes would divide by zero; nudging k1 by 1e-8 returns a very distant point
             // instead of an exception.
             if (k1 == k2)
@@ -164,9 +163,9 @@ namespace WorkWithXRIO
             }
             // Solves k1*x + b1 = k2*x + b2. Vertical lines cannot be expressed in this y = kx + b
             // form.
-            pototok.X = (float)((b2 - b1) / (k1 - k2));
-            pototok.Y = (float)((k1 * pototok.X) + b1);
-            return pototok;
+            point.X = (float)((b2 - b1) / (k1 - k2));
+            point.Y = (float)((k1 * point.X) + b1);
+            return point;
         }
         #region Дельта от зоны
         /// <summary>
@@ -305,20 +304,20 @@ namespace WorkWithXRIO
         /// </summary>
         private string FindParametr(ArrayList parametrs, string param_name)   //функция поиска параметра в блоке обрабатываемой зоны
         {
-            DataXml.Zone.Parameter MyVar = null;
+            DataXml.Zone.Parameter found = null;
 
             foreach (DataXml.Zone.Parameter param in parametrs)
             {
                 if (param.name == param_name)
-                    MyVar = param;
+                    found = param;
             }
-            if (MyVar == null)
+            if (found == null)
             {
-                MyVar = new DataXml.Zone.Parameter { };
+                found = new DataXml.Zone.Parameter { };
                 if (param_name != "TRIPTIME" && param_name != "DELTA" && param_name != "DELTA_PERCENT")
-                    MyVar.value = "null";
+                    found.value = "null";
             }
-            return MyVar.value;
+            return found.value;
         }
         #endregion
         private void Data2ProgramProverki_Click(object sender, EventArgs e)

@@ -261,11 +261,11 @@ namespace WorkWithXRIO
                     for (int i = 0; i < zona.Decart.ZonePoints.Count; i++)
                     {
                         DataXml.Zone.Point Point = (DataXml.Zone.Point)zona.Decart.ZonePoints[i];
-                        DataXml.Zone.Point LastPoint = (DataXml.Zone.Point)zona.Decart.ZonePoints[((i + 1) % zona.Decart.ZonePoints.Count)];
+                        DataXml.Zone.Point nextPoint = (DataXml.Zone.Point)zona.Decart.ZonePoints[((i + 1) % zona.Decart.ZonePoints.Count)];
                         // If no point has y > 0 followed by y <= 0, ya stays 0. The first loop
                         // then only swaps index 0 with itself.
                         if (Point.y > 0)
-                            if (LastPoint.y <= 0)
+                            if (nextPoint.y <= 0)
                                 ya = Convert.ToInt16(Point.name);
                     }
                     // Reverses positions 0..ya in all six lists. The next loop reverses positions
@@ -397,20 +397,20 @@ namespace WorkWithXRIO
                 #endregion
 
                 #region Добавление новой конфигурации в выбранный файл
-                XmlDocument xmlFirst = new XmlDocument();
-                xmlFirst.Load(FN + "add");
-                XmlDocument xmlSecond = new XmlDocument();
-                xmlSecond.Load(FileName);
-                // ImportNode makes the generated Zones subtree belong to xmlSecond. AppendChild
+                XmlDocument addedZonesXml = new XmlDocument();
+                addedZonesXml.Load(FN + "add");
+                XmlDocument xrioXml = new XmlDocument();
+                xrioXml.Load(FileName);
+                // ImportNode makes the generated Zones subtree belong to xrioXml. AppendChild
                 // below then moves the Decart and Polar nodes rather than copying them.
-                XmlNode rootNode = xmlSecond.ImportNode(xmlFirst.DocumentElement["Zones"], true);
+                XmlNode zonesNode = xrioXml.ImportNode(addedZonesXml.DocumentElement["Zones"], true);
                 // ZoneData.FI holds the ZONEs that are not Enabled="false", in file order, and
                 // the generated file holds only the active ones of them.
-                XmlNodeList enabledZones = xmlSecond.DocumentElement["RIO"]["DISTANCE"]["PROTECTIONDEVICE"]["ZONES"].SelectNodes("ZONE[not(@Enabled='false')]");
-                for (int i = 0; i < rootNode.ChildNodes.Count; i++)
+                XmlNodeList enabledZones = xrioXml.DocumentElement["RIO"]["DISTANCE"]["PROTECTIONDEVICE"]["ZONES"].SelectNodes("ZONE[not(@Enabled='false')]");
+                for (int i = 0; i < zonesNode.ChildNodes.Count; i++)
                 {
-                    XmlNode Decart = rootNode.ChildNodes[i]["Decart"];
-                    XmlNode Polar = rootNode.ChildNodes[i]["Polar"];
+                    XmlNode Decart = zonesNode.ChildNodes[i]["Decart"];
+                    XmlNode Polar = zonesNode.ChildNodes[i]["Polar"];
                     // Zone i of the generated file goes to the ZONE of the i-th active zone.
                     enabledZones[activeZones[i]].AppendChild(Decart);
                     enabledZones[activeZones[i]].AppendChild(Polar);
@@ -428,7 +428,7 @@ namespace WorkWithXRIO
                 TextWriter writer = new StreamWriter(tw, new System.Text.UTF8Encoding());
                 try
                 {
-                    x.Serialize(writer, xmlSecond);
+                    x.Serialize(writer, xrioXml);
                     MessageBox.Show("Операция прошла усппешно");
                 }
                 catch { MessageBox.Show("Операция была неуспешна"); }

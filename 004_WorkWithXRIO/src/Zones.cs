@@ -42,17 +42,17 @@ namespace WorkWithXRIO
                 // Each call copies the whole array, so building n points costs O(n^2). When pCount
                 // is 1, Points may be null, which is why the copy is skipped.
                 pCount++;
-                Point_[] Po = new Point_[pCount]; //Создаем промежуточный массив из точек и записываем туда все данные о зоне.
+                Point_[] newPoints = new Point_[pCount]; //Создаем промежуточный массив из точек и записываем туда все данные о зоне.
                 if (pCount != 1) //Если в зоне больше одной точки, то мы записываем всю информацию.
                 {
                     for (int i = 0; i < Points.Length; i++)
                     {
-                        Po[i] = Points[i];
+                        newPoints[i] = Points[i];
                     }
                 }
-                Po[pCount - 1] = P; //Записываем информацию о точке зоны.
+                newPoints[pCount - 1] = P; //Записываем информацию о точке зоны.
                 Points = new Point_[pCount]; //Перезаписываем кол-во точек  в оригинальный массив
-                Points = Po; //Перезаписываем данные в оригинальный массив
+                Points = newPoints; //Перезаписываем данные в оригинальный массив
             }
             catch (Exception e)
             {
@@ -70,17 +70,17 @@ namespace WorkWithXRIO
                 if (y < 0.0001 && y > -0.0001)
                     y = 0;
                 pCount++;
-                Point_[] Po = new Point_[pCount]; //Создаем промежуточный массив из точек и записываем туда все данные о зоне.
+                Point_[] newPoints = new Point_[pCount]; //Создаем промежуточный массив из точек и записываем туда все данные о зоне.
                 if (pCount != 1) //Если в зоне больше одной точки, то мы записываем всю информацию.
                 {
                     for (int i = 0; i < Points.Length; i++)
                     {
-                        Po[i] = Points[i];
+                        newPoints[i] = Points[i];
                     }
                 }
-                Po[pCount - 1] = new Point_(x, y); //Записываем информацию о точке зоны.
+                newPoints[pCount - 1] = new Point_(x, y); //Записываем информацию о точке зоны.
                 Points = new Point_[pCount]; //Перезаписываем кол-во точек  в оригинальный массив
-                Points = Po; //Перезаписываем данные в оригинальный массив
+                Points = newPoints; //Перезаписываем данные в оригинальный массив
             }
             catch (Exception e)
             {
