@@ -11,7 +11,7 @@ namespace WorkWithXRIO
 {
     public partial class ServiceFunctions
     {        
-        #region переделка под графсы
+        #region zone
         /// <summary>
         /// Builds one path of every selected figure in the zone, in panel pixels. A model point (x,
         /// y) maps to (x*m + Width/2 + HorizScroll, Height/2 - y*m + VertScroll), so model origin
@@ -430,7 +430,7 @@ namespace WorkWithXRIO
                         case "LENSTOMATOSHAPE":        //если это фигура типа линза
 
                             GP.StartFigure();
-#region LEZA
+#region LENSTOMATO
                             // The lens arc is shrunk the same way as the circle: the corner moves
                             // inward by delta and the side drops by 2*delta*m. The angles are
                             // unchanged, so the arc spans the same sweep on a smaller radius.
@@ -668,7 +668,7 @@ namespace WorkWithXRIO
         }
         #endregion
 
-        #region тоже перевод на графсы
+        #region figure
         /// <summary>
         /// Draws only the figure at index RowClick, using the same pixel mapping as the whole-zone
         /// builder. RowClick must be a valid index into Z.FI, or the array access throws. Unlike
@@ -689,7 +689,7 @@ namespace WorkWithXRIO
                     case "GENERICSHAPE":    //если это эррегулярная фигура
 
                         GP.StartFigure();       //начинаем рисовать новую фигуру
-                        #region генерик
+                        #region generic
                         for (int SecondCounter = 0; SecondCounter < Z.FI[RowClick].Info.Length; SecondCounter++)//перебираем внутренности фигуры
                         {
                             if (Z.FI[RowClick].Info[SecondCounter].bLineOrArc == false) //если контур описывается прямой линией
@@ -832,7 +832,7 @@ namespace WorkWithXRIO
                     case "MHOSHAPE":               //если это овал
 
                         GP.StartFigure();
-#region мангл
+#region MHO
                         // The circle uses the plain ArchX, ArchY and ArchR, with no tolerance band
                         // applied.
                         GP.AddEllipse(Z.FI[RowClick].Info[0].ArchX * (float)m + P.Width / 2 + HorizScroll,
@@ -846,7 +846,7 @@ namespace WorkWithXRIO
                     case "LENSTOMATOSHAPE":        //если это фигура типа линза
 
                         GP.StartFigure();
-#region лёза
+#region LENSTOMATO
                         GP.AddArc(Z.FI[RowClick].Info[0].ArchX * (float)m + P.Width / 2 + HorizScroll,                  //добавляем дугу
                         P.Height / 2 - Z.FI[RowClick].Info[0].ArchY * (float)m + VertScroll,
                         Z.FI[RowClick].Info[0].Radius * (float)m * 2, Z.FI[RowClick].Info[0].Radius * (float)m * 2,

@@ -183,7 +183,7 @@ namespace WorkWithXRIO
                     }
                 }
                 #endregion
-                #region определение groupы, состоящих из group, пересекающихся с окружностями обфассета
+                #region определение группы, состоящей из групп, пересекающихся с окружностями обфассета
                 // The first pass can leave crossings between the out offset and the base contour.
                 // This step settles them and must run after the loop above, on the already trimmed
                 // data.
@@ -337,7 +337,7 @@ namespace WorkWithXRIO
                         }
                     }
                 }
-                #region Обрезка дополнительных lines обфассета, которые пересектаются с внутренним обфссетом
+                #region Обрезка дополнительных линий обфассета, которые пересектаются с внутренним обфссетом
 
                 // Group_Elements is passed by ref. ObrezkaDopKonturaOut appends to it and never
                 // clears it.
@@ -359,7 +359,7 @@ namespace WorkWithXRIO
         private void ObrezkaDopKonturaIn(ref ZoneInfo ZoneData, int i, ref List<int> Group_Elements)
         {
             int geo_count = 0;
-            #region Определение IndexMassive, которые относятся к внешнему(не вырезаемому) обфассету а так же определение dop группы
+            #region Определение индексов, которые относятся к внешнему(не вырезаемому) обфассету а так же определение dop группы
             List<int> OldIndexes = new List<int>();
             List<int> NeOptimalUgolsMeti = new List<int>();
             bool OldIndexes_match = false;
