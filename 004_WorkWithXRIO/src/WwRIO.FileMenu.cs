@@ -222,10 +222,10 @@ namespace WorkWithXRIO
             if (openFileRIO.ShowDialog() != DialogResult.OK) return;
             openFile = true;
             ResetForm();
-            if (openFileRIO.FileName.ToString().Length != 0)
+            if (openFileRIO.FileName.Length != 0)
             {
                 FileName = openFileRIO.FileName;
-                FN = FileName;
+                OpenedFileName = FileName;
                 if (FileName.Contains(".xml"))
                 {
                     OpenXmlFile(FileName);

@@ -392,13 +392,13 @@ namespace WorkWithXRIO
                 List<int> activeZones = new List<int>();
                 for (int i = 0; i < ZoneData.FI.Length; i++) if (ZoneData.FI[i].active) activeZones.Add(i);
                 // The zone file must be written before it is loaded on the next lines. It is
-                // written next to FN with "add" appended to the name.
-                DataSerialize(FN + "add");
+                // written next to OpenedFileName with "add" appended to the name.
+                DataSerialize(OpenedFileName + "add");
                 #endregion
 
                 #region Добавление новой конфигурации в выбранный файл
                 XmlDocument addedZonesXml = new XmlDocument();
-                addedZonesXml.Load(FN + "add");
+                addedZonesXml.Load(OpenedFileName + "add");
                 XmlDocument xrioXml = new XmlDocument();
                 xrioXml.Load(FileName);
                 // ImportNode makes the generated Zones subtree belong to xrioXml. AppendChild
@@ -416,15 +416,15 @@ namespace WorkWithXRIO
                     enabledZones[activeZones[i]].AppendChild(Polar);
                 }
                 XmlSerializer x = new XmlSerializer(typeof(XmlDocument));
-                // Inserts "Added" before the last five characters of FN, so a name like
-                // "data.abcd" is saved as "dataAdded.abcd". This assumes FN ends in a dot and a
+                // Inserts "Added" before the last five characters of OpenedFileName, so a name like
+                // "data.abcd" is saved as "dataAdded.abcd". This assumes OpenedFileName ends in a dot and a
                 // four-letter extension.
-                FN = FN.Insert(FN.Length - 5, "Added");
-                FileStream tw = new FileStream(FN, FileMode.Create);
-                // Removes the same five characters again, so FN is back to its original value for
+                OpenedFileName = OpenedFileName.Insert(OpenedFileName.Length - 5, "Added");
+                FileStream tw = new FileStream(OpenedFileName, FileMode.Create);
+                // Removes the same five characters again, so OpenedFileName is back to its original value for
                 // the next click. The new length minus 10 is the index where "Added" was inserted:
                 // 14 - 10 = 4 in the example above.
-                FN = FN.Remove(FN.Length - 10, 5);
+                OpenedFileName = OpenedFileName.Remove(OpenedFileName.Length - 10, 5);
                 TextWriter writer = new StreamWriter(tw, new System.Text.UTF8Encoding());
                 try
                 {

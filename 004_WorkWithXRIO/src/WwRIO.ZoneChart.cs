@@ -27,7 +27,7 @@ namespace WorkWithXRIO
         KeyEventArgs GlobalTableKey;
         bool datagridkeydown;
         //открытый файл XRIO
-        string FN;
+        string OpenedFileName;
 
         //возврат формы к состоянию "ничего не отрисовано"
         private void ResetForm()
