@@ -215,8 +215,8 @@ namespace WorkWithXRIO
                                         {
                                             double polarAngle = Z.FI[i].Info[point].begY;
                                             double polarRadius = Z.FI[i].Info[point].begX;
-                                            Z.FI[i].Info[point].begX = (float)polarRadius * (float)Math.Cos((polarAngle * 3.141592653589793) / 180.0);
-                                            Z.FI[i].Info[point].begY = (float)polarRadius * (float)Math.Sin((polarAngle * 3.141592653589793) / 180.0);
+                                            Z.FI[i].Info[point].begX = (float)polarRadius * (float)Math.Cos((polarAngle * Math.PI) / 180.0);
+                                            Z.FI[i].Info[point].begY = (float)polarRadius * (float)Math.Sin((polarAngle * Math.PI) / 180.0);
                                         }
                                     }
 
@@ -330,7 +330,7 @@ namespace WorkWithXRIO
                                             }
                                         }
                                         Z.FI[i].napravlen = true;
-                                        sector[0].Radius = (float)99999.0;
+                                        sector[0].Radius = 99999f;
                                         sector[0].bLineOrArc = true;
                                         // With a single line, the sector is a half-turn starting
                                         // at that line's direction, for example 30 to 210 degrees.
@@ -585,7 +585,7 @@ namespace WorkWithXRIO
                                     // The figure is replaced by 72 points, one for every 5 degrees
                                     // from 0 to 355. The original inputs survive only in the Arch
                                     // fields of point 0.
-                                    Z.FI[i].Info = new Coordinats[0x48];
+                                    Z.FI[i].Info = new Coordinats[72];
                                     Z.FI[i].Info[0].ArchX = pointX;
                                     Z.FI[i].Info[0].ArchY = pointY;
                                     Z.FI[i].Info[0].ArchR = radius;
@@ -597,8 +597,8 @@ namespace WorkWithXRIO
                                     // radius) along the characteristic angle, so the circle passes
                                     // through the reach and the offset. Y is negated when the
                                     // points are placed.
-                                    float shiftX = -(float)Convert.ToDouble(Math.Cos(angle * 0.017453292519943295) * (offset - radius));
-                                    float shiftY = (float)Convert.ToDouble(Math.Sin(angle * 0.017453292519943295) * (offset - radius));
+                                    float shiftX = -(float)(Math.Cos(angle * 0.017453292519943295) * (offset - radius));
+                                    float shiftY = (float)(Math.Sin(angle * 0.017453292519943295) * (offset - radius));
                                     float circleRadius = Z.FI[i].Info[0].ArchR;
                                     float band = delta;
                                     int degree = 0;
@@ -704,7 +704,7 @@ namespace WorkWithXRIO
                                         slope = (float)Math.Sqrt((double)(((pointX - centerX) * (pointX - centerX)) + ((pointY - centerY) * (pointY - centerY))));
                                         startAngle = Math.Acos((double)(slope / radius));
                                         endAngle = startAngle * 2.0;
-                                        startAngle = 3.141592653589793 + ((90.0 - angle) * 0.017453292519943295) - startAngle;
+                                        startAngle = Math.PI + ((90.0 - angle) * 0.017453292519943295) - startAngle;
                                     }
                                     if (width > length)
                                     {
@@ -713,7 +713,7 @@ namespace WorkWithXRIO
                                         slope = (float)Math.Sqrt((double)(((pointX - centerX) * (pointX - centerX)) + ((pointY - centerY) * (pointY - centerY))));
                                         startAngle = Math.Acos((double)(slope / radius));
                                         endAngle = startAngle * 2.0;
-                                        startAngle = 3.141592653589793 + ((90.0 - angle) * 0.017453292519943295) - startAngle + endAngle;
+                                        startAngle = Math.PI + ((90.0 - angle) * 0.017453292519943295) - startAngle + endAngle;
                                         endAngle = 6.283185307179586 - endAngle;
                                     }
                                     if (width == length)
@@ -733,7 +733,7 @@ namespace WorkWithXRIO
                                     // Point 0 is cloned first because Info is replaced by 72 fresh
                                     // points next, and point 0's computed arc data has to be kept.
                                     FigureInfo fi = (FigureInfo)Z.FI[i].Clone();
-                                    Z.FI[i].Info = new Coordinats[0x48];
+                                    Z.FI[i].Info = new Coordinats[72];
                                     Z.FI[i].Info[0] = fi.Info[0];
                                     // The plotted outline is an ellipse with semi-axes of half the
                                     // length and half the width, turned by -tilt.

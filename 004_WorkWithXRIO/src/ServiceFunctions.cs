@@ -194,7 +194,6 @@ namespace WorkWithXRIO
             int OpenBrakets = -1;
             int i = 0;
             string InPrBrakets = "";
-            string resultStr = "";
             while (formula.Length > i)
             {
                 // A function case restarts the scan only when it has replaced a call.
@@ -351,9 +350,7 @@ namespace WorkWithXRIO
                             }
                             // When the compared values match, the text before the first comma is
                             // returned. Otherwise the text after the last comma is returned.
-                            resultStr = (var == num) ? ReadWord(formula, ",") : ReadEndWord(formula, ",");
-                            
-                            return resultStr;
+                            return (var == num) ? ReadWord(formula, ",") : ReadEndWord(formula, ",");
                         }
                         i = formula.Length;
                         break;
@@ -431,8 +428,7 @@ namespace WorkWithXRIO
                 }
             }
             // No function calls or brackets are left here, only numbers and the operators + - * /.
-            resultStr = ((Convert.ToString(InBrackets(formula))));
-            return resultStr;
+            return InBrackets(formula);
         }
 
         /// <summary>

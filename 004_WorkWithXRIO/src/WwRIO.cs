@@ -243,7 +243,7 @@ namespace WorkWithXRIO
                         // turns degrees into radians. An angle of 0 makes tan zero, so the end X
                         // becomes infinite.
                         e.Graphics.DrawLine(Pens.Red, dbPanel1.Width / 2 + HS1, dbPanel1.Height / 2 + VS1,
-                            dbPanel1.Width / 2 + (float)(dbPanel1.Height / 2 + VS1) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS1, (float)0.0f);
+                            dbPanel1.Width / 2 + (float)(dbPanel1.Height / 2 + VS1) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS1, 0f);
 
                         // This is the reverse half of the same ray, from the bottom edge (y =
                         // Height) back to the origin. Together with the previous line it draws the
@@ -319,7 +319,7 @@ namespace WorkWithXRIO
                     e.Graphics.DrawPath(Pens.Red, mark);
 
                     e.Graphics.DrawLine(Pens.Red, dbPanel2.Width / 2 + HS2, dbPanel2.Height / 2 + VS2,
-                        dbPanel2.Width / 2 + (float)(dbPanel2.Height / 2 + VS2) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS2, (float)0.0f);
+                        dbPanel2.Width / 2 + (float)(dbPanel2.Height / 2 + VS2) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS2, 0f);
 
                     e.Graphics.DrawLine(Pens.Red, dbPanel2.Width / 2 - (float)(dbPanel2.Height / 2 - VS2) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS2,
                         dbPanel2.Height, dbPanel2.Width / 2 + HS2, dbPanel2.Height / 2 + VS2);
@@ -357,7 +357,7 @@ namespace WorkWithXRIO
                 e.Graphics.DrawPath(Pens.Red, mark);
 
                 e.Graphics.DrawLine(Pens.Red, dbPanel3.Width / 2 + HS3, dbPanel3.Height / 2 + VS3,
-                    dbPanel3.Width / 2 + (float)(dbPanel3.Height / 2 + VS3) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS3, (float)0.0f);
+                    dbPanel3.Width / 2 + (float)(dbPanel3.Height / 2 + VS3) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS3, 0f);
 
                 e.Graphics.DrawLine(Pens.Red, dbPanel3.Width / 2 - (float)(dbPanel3.Height / 2 - VS3) / (float)Math.Tan(SF.ConvertStrToDouble(txtbxLINEANGLE.Text) * 17.453292519943295E-3) + HS3,
                     dbPanel3.Height, dbPanel3.Width / 2 + HS3, dbPanel3.Height / 2 + VS3);
@@ -412,10 +412,10 @@ namespace WorkWithXRIO
         {
             // This is the inverse of the drawing transform, turning pixels into plane units. For
             // example, Width 600, HS1 0, m1 50 and e.X 400 give (400 - 300) / 50 = 2.
-            MouseLocX1.Text = Math.Round((Convert.ToDouble(e.X) - dbPanel1.Width / 2 - HS1) / (double)m1, 2).ToString();
+            MouseLocX1.Text = Math.Round((Convert.ToDouble(e.X) - dbPanel1.Width / 2 - HS1) / m1, 2).ToString();
             // Y is flipped because screen Y grows downward. Height 400, VS1 0, m1 50 and e.Y 100
             // give (200 - 100) / 50 = 2.
-            MouseLocY1.Text = Math.Round((dbPanel1.Height / 2 + VS1 - Convert.ToDouble(e.Y)) / (double)m1, 2).ToString();
+            MouseLocY1.Text = Math.Round((dbPanel1.Height / 2 + VS1 - Convert.ToDouble(e.Y)) / m1, 2).ToString();
         }
 
         private void dbPanel1_MouseLeave(object sender, EventArgs e)
@@ -426,8 +426,8 @@ namespace WorkWithXRIO
 
         private void dbPanel2_MouseMove(object sender, MouseEventArgs e)
         {
-            MouseLocX2.Text = Math.Round((Convert.ToDouble(e.X) - dbPanel2.Width / 2 - HS2) / (double)m2, 2).ToString();
-            MouseLocY2.Text = Math.Round((dbPanel2.Height / 2 + VS2 - Convert.ToDouble(e.Y)) / (double)m2, 2).ToString();
+            MouseLocX2.Text = Math.Round((Convert.ToDouble(e.X) - dbPanel2.Width / 2 - HS2) / m2, 2).ToString();
+            MouseLocY2.Text = Math.Round((dbPanel2.Height / 2 + VS2 - Convert.ToDouble(e.Y)) / m2, 2).ToString();
         }
 
         private void dbPanel2_MouseLeave(object sender, EventArgs e)
@@ -438,8 +438,8 @@ namespace WorkWithXRIO
 
         private void dbPanel3_MouseMove(object sender, MouseEventArgs e)
         {
-            MouseLocX3.Text = Math.Round((Convert.ToDouble(e.X) - dbPanel3.Width / 2 - HS3) / (double)m3, 2).ToString();
-            MouseLocY3.Text = Math.Round((dbPanel3.Height / 2 + VS3 - Convert.ToDouble(e.Y)) / (double)m3, 2).ToString();
+            MouseLocX3.Text = Math.Round((Convert.ToDouble(e.X) - dbPanel3.Width / 2 - HS3) / m3, 2).ToString();
+            MouseLocY3.Text = Math.Round((dbPanel3.Height / 2 + VS3 - Convert.ToDouble(e.Y)) / m3, 2).ToString();
         }
 
         private void dbPanel3_MouseLeave(object sender, EventArgs e)
