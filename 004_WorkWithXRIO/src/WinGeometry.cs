@@ -31,9 +31,8 @@ namespace WorkWithXRIO
                    
                     for (int i = 0; i < figure.KonturPoints.Count; i++)
                     {
-                        PointF point0 = new PointF();
-                        PointF point1 = new PointF();
-                        point0 = figure.KonturPoints[i];
+                        PointF point0 = figure.KonturPoints[i];
+                        PointF point1;
                         // The last edge closes the polygon back to the first point, so a polygon
                         // with n points gets n angles.
                         if ((i + 1) != figure.KonturPoints.Count)

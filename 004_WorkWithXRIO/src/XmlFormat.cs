@@ -104,10 +104,8 @@ namespace WorkWithXRIO
         /// <returns></returns>
         private static XElement CreateZonesStructure( FigureInfo figure)
         {
-            XElement XStructure = null;
-            
             // Only the first Info entry is written; First throws if figure.Info is empty.
-            XStructure = new XElement("Structure",
+            XElement XStructure = new XElement("Structure",
                                        new XElement("Avzone", figure.Info.First().ArchAvzone),
                                        new XElement("Offset", figure.Info.First().Archoffset),
                                        new XElement("Radius", figure.Info.First().Radius),
@@ -320,8 +318,7 @@ namespace WorkWithXRIO
             //
             //      Таким образом, мы избегаем накопления ошибки округления за счет того, что данное округление является
             //      нейтральным (среднестатистическим), то есть, не поднимает цифры вверх и не опускает их вниз в среднем.
-            double w = Math.Round(val, 3);
-            return w;
+            return Math.Round(val, 3);
         }
 
 

@@ -51,7 +51,6 @@ namespace WorkWithXRIO
                     }
                 }
                 newPoints[pCount - 1] = P; //Записываем информацию о точке зоны.
-                Points = new Point_[pCount]; //Перезаписываем кол-во точек  в оригинальный массив
                 Points = newPoints; //Перезаписываем данные в оригинальный массив
             }
             catch (Exception e)
@@ -79,7 +78,6 @@ namespace WorkWithXRIO
                     }
                 }
                 newPoints[pCount - 1] = new Point_(x, y); //Записываем информацию о точке зоны.
-                Points = new Point_[pCount]; //Перезаписываем кол-во точек  в оригинальный массив
                 Points = newPoints; //Перезаписываем данные в оригинальный массив
             }
             catch (Exception e)
